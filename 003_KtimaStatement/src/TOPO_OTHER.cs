@@ -1,0 +1,39 @@
+namespace KtimaStatement
+{
+    public class TOPO_OTHER
+    {
+        public int ben_id { get; set; }
+        public int statement_id { get; set; }
+        public int prop_id { get; set; }
+        public string year { get; set; }
+        public decimal? area { get; set; }
+
+        public virtual PROP PROP { get; set; }
+             
+        public TOPO_OTHER()
+        {
+
+        }
+
+        /// <summary>
+        /// Takes the prop, ben and statement keys from the given property so the record is tied to
+        /// it.
+        /// </summary>
+        public TOPO_OTHER(PROP prop)
+            : this()
+        {
+            this.PROP = prop;
+            this.prop_id = prop.prop_id;  
+            this.ben_id = prop.ben_id;
+            this.statement_id = prop.statement_id;
+        }
+
+
+        public TOPO_OTHER GetClone()
+        {
+            // Only year and area are copied; the keys and PROP are left unset until the copy is
+            // attached.
+            return new TOPO_OTHER { year = this.year, area = this.area };
+        }
+    }
+}
