@@ -1,4 +1,4 @@
-using GeoAPI.Geometries;
+using IGeometry = NetTopologySuite.Geometries.Geometry;
 using KtimaStatement.Classes;
 using KtimaStatement.LayerClasses;
 using KtimaStatement.Properties;

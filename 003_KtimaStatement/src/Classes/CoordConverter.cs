@@ -1,7 +1,6 @@
 using System.Collections.Generic;
-using GeoAPI.CoordinateSystems;
-using GeoAPI.CoordinateSystems.Transformations;
-using GeoAPI.Geometries;
+using ICoordinateSystem = ProjNet.CoordinateSystems.CoordinateSystem;
+using IPoint = NetTopologySuite.Geometries.Point;
 using KtimaStatement;
 using NetTopologySuite.Geometries;
 using ProjNet.CoordinateSystems;

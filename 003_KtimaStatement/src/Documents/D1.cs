@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 using KtimaStatement.Classes;
 using KtimaStatement.LayerClasses;
 using MigraDoc.DocumentObjectModel;

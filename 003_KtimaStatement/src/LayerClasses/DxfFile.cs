@@ -2,7 +2,6 @@ using System;
 using OSGeo.OGR;
 using System.Collections.Generic;
 using NetTopologySuite.Geometries;
-using GeoAPI.Geometries;
 using System.Drawing;
 using SharpMap.Converters.WellKnownBinary;
 using SharpMap.Data;
@@ -202,7 +201,7 @@ namespace KtimaStatement.LayerClasses
                 {
                     // The colour is matched by reference equality on the geometry object, so each
                     // feature must keep the same geometry instance the provider was built from.
-                    fea["Color"] = entities.FirstOrDefault(x => x.Geom == dxfGeometryFeatureProvider.GetFeature((uint)i).Geometry).Color;
+                    fea["Color"] = entities.FirstOrDefault(x => ReferenceEquals(x.Geom, dxfGeometryFeatureProvider.GetFeature((uint)i).Geometry)).Color;
                 }
             }
 
@@ -236,11 +235,11 @@ namespace KtimaStatement.LayerClasses
                 {
                     // Each column is looked up again by geometry reference; a text entity with no
                     // geometry is skipped and keeps empty columns.
-                    fea["Color"] = labels.FirstOrDefault(x => x.Geom == dxfLabelProvider.GetFeature((uint)i).Geometry).Color;
-                    fea["Height"] = labels.FirstOrDefault(x => x.Geom == dxfLabelProvider.GetFeature((uint)i).Geometry).Height;
-                    fea["Layer"] = labels.FirstOrDefault(x => x.Geom == dxfLabelProvider.GetFeature((uint)i).Geometry).Layer;
-                    fea["TextString"] = labels.FirstOrDefault(x => x.Geom == dxfLabelProvider.GetFeature((uint)i).Geometry).TextString;
-                    fea["Rotation"] = labels.FirstOrDefault(x => x.Geom == dxfLabelProvider.GetFeature((uint)i).Geometry).Rotation;
+                    fea["Color"] = labels.FirstOrDefault(x => ReferenceEquals(x.Geom, dxfLabelProvider.GetFeature((uint)i).Geometry)).Color;
+                    fea["Height"] = labels.FirstOrDefault(x => ReferenceEquals(x.Geom, dxfLabelProvider.GetFeature((uint)i).Geometry)).Height;
+                    fea["Layer"] = labels.FirstOrDefault(x => ReferenceEquals(x.Geom, dxfLabelProvider.GetFeature((uint)i).Geometry)).Layer;
+                    fea["TextString"] = labels.FirstOrDefault(x => ReferenceEquals(x.Geom, dxfLabelProvider.GetFeature((uint)i).Geometry)).TextString;
+                    fea["Rotation"] = labels.FirstOrDefault(x => ReferenceEquals(x.Geom, dxfLabelProvider.GetFeature((uint)i).Geometry)).Rotation;
                 }
             }
 
@@ -329,7 +328,7 @@ namespace KtimaStatement.LayerClasses
                     {
                         throw e;
                     }
-                    GeoAPI.Geometries.IGeometry g = SharpMap.Converters.WellKnownBinary.GeometryFromWKB.Parse(buffer, gf);
+                    NetTopologySuite.Geometries.Geometry g = SharpMap.Converters.WellKnownBinary.GeometryFromWKB.Parse(buffer, gf);
                     Geom = g;
                     geom.Dispose();
                 }
@@ -338,7 +337,7 @@ namespace KtimaStatement.LayerClasses
             #region properties
             public string Layer { get; set; }
             public Color Color { get; set; }
-            public GeoAPI.Geometries.IGeometry Geom { get; set; }
+            public NetTopologySuite.Geometries.Geometry Geom { get; set; }
             #endregion
 
         } 

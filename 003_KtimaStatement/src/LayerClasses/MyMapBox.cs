@@ -1,6 +1,6 @@
 using Sydevex.LiveLocker2;
-using GeoAPI.CoordinateSystems.Transformations;
-using GeoAPI.Geometries;
+using ProjNet.CoordinateSystems.Transformations;
+using IGeometry = NetTopologySuite.Geometries.Geometry;
 using NetTopologySuite.Geometries;
 using SharpMap.Data.Providers;
 using SharpMap.Forms;

@@ -1,5 +1,4 @@
-using GeoAPI.CoordinateSystems;
-using GeoAPI.CoordinateSystems.Transformations;
+using ICoordinateSystem = ProjNet.CoordinateSystems.CoordinateSystem;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 

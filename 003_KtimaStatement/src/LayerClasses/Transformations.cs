@@ -1,5 +1,4 @@
-using GeoAPI.Geometries;
-using GeoAPI.CoordinateSystems;
+using NetTopologySuite.Geometries;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 
@@ -11,7 +10,7 @@ namespace KtimaStatement.LayerClasses
     /// </summary>
     public abstract class TransformationType : ITransformationType
     {
-        protected GeoAPI.CoordinateSystems.Transformations.ICoordinateTransformation transformation;
+        protected ICoordinateTransformation transformation;
         public virtual Coordinate ApplyTransform(Coordinate coord)
         {
             return coord;
