@@ -694,7 +694,7 @@ namespace KtimaStatement
             var imageOriginPath = Path.Combine(
                 // ReSharper disable once AssignNullToNotNullAttribute
                 Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location),
-                @"data\");
+                "data");
             //---------
             bool saveToDisk = MessageBox.Show("Πατήστε YES αν θέλετε να σώσετε το έγγραφο στο δίσκο." +
                                             "\n" + "Πατήστε ΝΟ αν θέλετε να δείτε το έγγραφο σε προεπισκόπηση.",

@@ -1,20 +1,20 @@
 using System;
 using System.IO;
 using System.Linq;
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 using KtimaStatement.Classes;
 using KtimaStatement.LayerClasses;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using SharpMap.Forms;
 using SharpMap.Layers;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using evsazaCreator;
 using Bitmap = System.Drawing.Bitmap;
-using Document = MigraDoc.DocumentObjectModel.Document;
-using Unit = MigraDoc.DocumentObjectModel.Unit;
+using Document = MigraDocCore.DocumentObjectModel.Document;
+using Unit = MigraDocCore.DocumentObjectModel.Unit;
 
 namespace KtimaStatement.Documents
 {
@@ -1294,7 +1294,7 @@ namespace KtimaStatement.Documents
                         float gridSize = (float)MigraDocUtilities.CalculateGridSize(map.Map.Envelope.Width);
                         if ((float)map.Map.Envelope.MinX < (float)map.Map.Envelope.MaxX)
                         {
-                            sixImage = kc.createEvsaza((float)sixEnv.MinX, (float)sixEnv.MinY, (float)sixEnv.MaxX, (float)sixEnv.MaxY, gridSize, resBitmp, 10, new System.Drawing.Font("Arial", 11f), 10, TextDirection.West_East);
+                            sixImage = kc.createEvsaza((float)sixEnv.MinX, (float)sixEnv.MinY, (float)sixEnv.MaxX, (float)sixEnv.MaxY, gridSize, resBitmp, 10, new System.Drawing.Font("Arial", 11f), 10, TextDirection.Parallel);
                         }
                     }
 

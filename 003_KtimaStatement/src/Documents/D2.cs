@@ -1,8 +1,8 @@
 using System.Linq;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using Section = MigraDoc.DocumentObjectModel.Section;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using Section = MigraDocCore.DocumentObjectModel.Section;
 
 
 namespace KtimaStatement.Documents

@@ -1,10 +1,10 @@
 using System;
 using System.Drawing.Imaging;
 using System.Linq;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using Unit = MigraDoc.DocumentObjectModel.Unit;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using Unit = MigraDocCore.DocumentObjectModel.Unit;
 using IO = System.IO;
 
 namespace KtimaStatement.Documents
@@ -82,7 +82,7 @@ namespace KtimaStatement.Documents
 			return paragraph;
 		}
 
-		public static MigraDoc.DocumentObjectModel.Shapes.Image AddCustomImage(this Paragraph par,
+		public static MigraDocCore.DocumentObjectModel.Shapes.Image AddCustomImage(this Paragraph par,
             System.Drawing.Image mapImage)
         {
             // The image is written as PNG to a fresh temp file because the paragraph takes an

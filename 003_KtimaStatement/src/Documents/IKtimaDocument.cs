@@ -1,12 +1,9 @@
-using PdfSharp.Drawing;
-using SharpMap.Base;
+using PdfSharpCore.Drawing;
 using System.Data.Entity;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using TreasureHunt;
 using KtimaStatement.LayerClasses;
-using SharpMap.Rendering.Symbolizer;
-using static KtimaStatement.LayerClasses.DocumentLayerResolver;
 
 namespace KtimaStatement.Documents
 {

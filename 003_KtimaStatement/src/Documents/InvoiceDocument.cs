@@ -1,16 +1,16 @@
 using System.Diagnostics;
 using System.IO;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
 using KtimaStatement.Classes;
 using KtimaStatement.UIForms;
-using Colors = MigraDoc.DocumentObjectModel.Colors;
-using Unit = MigraDoc.DocumentObjectModel.Unit;
-using Document = MigraDoc.DocumentObjectModel.Document;
-using Row = MigraDoc.DocumentObjectModel.Tables.Row;
-using Table = MigraDoc.DocumentObjectModel.Tables.Table;
+using Colors = MigraDocCore.DocumentObjectModel.Colors;
+using Unit = MigraDocCore.DocumentObjectModel.Unit;
+using Document = MigraDocCore.DocumentObjectModel.Document;
+using Row = MigraDocCore.DocumentObjectModel.Tables.Row;
+using Table = MigraDocCore.DocumentObjectModel.Tables.Table;
 
 namespace KtimaStatement.Documents
 {

@@ -1,7 +1,7 @@
 using System;
 using KtimaStatement.Properties;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 
 namespace KtimaStatement.Documents
 {

@@ -130,6 +130,13 @@ namespace KtimaStatement.Documents.Authorization
 
         private string GetDocumentFilePath()
         {
+            // On first use the template shipped in data\ beside the program becomes the default one.
+            var shipped = Path.Combine(Path.GetDirectoryName(typeof(AuthorizationDocX).Assembly.Location), "data", "authorization.docx");
+            if (string.IsNullOrWhiteSpace(Properties.Settings.Default.AuthorizationTemplateDoc) && !File.Exists(DefaultDocumentFilePath) && File.Exists(shipped))
+            {
+                Directory.CreateDirectory(DefaultDocumentFolderPath);
+                File.Copy(shipped, DefaultDocumentFilePath);
+            }
             return string.IsNullOrWhiteSpace(Properties.Settings.Default.AuthorizationTemplateDoc)
                 ? DefaultDocumentFilePath
                 : Properties.Settings.Default.AuthorizationTemplateDoc;

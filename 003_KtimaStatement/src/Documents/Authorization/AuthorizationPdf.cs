@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
-using PdfSharp.Pdf;
-using Document = MigraDoc.DocumentObjectModel.Document;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
+using PdfSharpCore.Pdf;
+using Document = MigraDocCore.DocumentObjectModel.Document;
 
 namespace KtimaStatement.Documents.Authorization
 {
@@ -114,7 +114,7 @@ namespace KtimaStatement.Documents.Authorization
             introParagraph.Format.SpaceBefore = "1cm";
             introParagraph.Format.SpaceAfter = "1cm";
             Table table = _section1.AddTable();
-            table.Borders.Color = MigraDoc.DocumentObjectModel.Colors.Black;
+            table.Borders.Color = MigraDocCore.DocumentObjectModel.Colors.Black;
             table.AddColumn("7.5cm");
             table.AddColumn("6.5cm");
 
