@@ -149,6 +149,7 @@ namespace Tests.Documents
             Assert.All(placeHolders, p => Assert.Contains(p, WordText(template)));
             var text = WordText(output);
             Assert.All(placeHolders, p => Assert.DoesNotContain(p, text));
+            Assert.Equal(-1, text.IndexOfAny(new[] { '[', ']' })); // nor a piece of one left in a run
             foreach (var value in new[] { "ΠΑΠΑΔΟΠΟΥΛΟΣ", "03/05/1970", "Μαρία Ιωάννου", "ΑΚ112233", "Τ.Α. Βόλου", "Βόλος" })
                 Assert.Contains(value, text);
         }
