@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using KtimaStatement.Classes;
-using Sydevex.LiveLocker2;
 using System.Linq;
 using Sydevex.LiveLockerClient.LockerService;
 

@@ -119,7 +119,7 @@ namespace KtimaStatement
             // string cannot stop the main form from opening.
             try
             {
-                Sydevex.WinForm.SettingManager.UIManager.SetUserSettings(this, KtimaStatement.Properties.Settings.Default.MainFormSettings);
+                UISaver.SetControlValues(this, KtimaStatement.Properties.Settings.Default.MainFormSettings);
             }
             catch { }
         }
@@ -130,8 +130,8 @@ namespace KtimaStatement
             {
                 //Save the user settings.
 
-                string sett = Sydevex.WinForm.SettingManager.UIManager.GetUserSettings(this, txbSearchText,
-                pnlA1PhysicalEntity, pnlA2LegalEntity, pnlA2Address, ckbLegalEntity);
+                string sett = UISaver.GetControlValues(this, new Control[] { txbSearchText,
+                pnlA1PhysicalEntity, pnlA2LegalEntity, pnlA2Address, ckbLegalEntity });
 
                 // An empty result is not stored, so a failed read keeps the previously saved
                 // layout.

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Controls;
 using System.Windows.Forms;
-using Sydevex.WinForm.SettingManager;
 using KtimaStatement.ControllerExtensions;
 using KtimaStatement.Classes;
 using KtimaStatement.Documents;
@@ -647,7 +646,7 @@ namespace KtimaStatement
             // A missing or unreadable saved layout leaves the designer layout in place.
             try
             {
-                UIManager.SetUserSettings(this, Settings.Default.SecondaryFormSettings);
+                UISaver.SetControlValues(this, Settings.Default.SecondaryFormSettings);
             }
             catch (Exception)
             {
@@ -666,7 +665,7 @@ namespace KtimaStatement
             btnSave_Click(sender, EventArgs.Empty);
             try
             {
-                var s = UIManager.GetUserSettings(this,ExcludedFromSettingsControls.ToArray());
+                var s = UISaver.GetControlValues(this,ExcludedFromSettingsControls.ToArray());
                 if (!string.IsNullOrEmpty(s))
                 {
                     Settings.Default.SecondaryFormSettings = s;
@@ -750,7 +749,7 @@ namespace KtimaStatement
                 {
                     // IsD1Type selects which document layout is produced.
                     var doc = _statement.IsD1Type
-                        ? (ABaseDocument)new D1(imageOriginPath, _statement)
+                        ? (IKtimaDocument)new D1(imageOriginPath, _statement)
                         : new D2(imageOriginPath, _statement);
                     doc.GetDocument(filepath);
                 }

@@ -1,5 +1,4 @@
 using AWSManager;
-using SydevexWinFormSettingManager;
 using Sydevex.LiveLockerClient.AppCode;
 using Sydevex.LiveLockerClient.AppCode.Components;
 using Sydevex.LiveLockerClient.LockerService;
@@ -21,7 +20,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Threading;
 using TreasureHunt;
-using SharpMap.Base;
 using SharpMap.Layers;
 
 namespace KtimaStatement.Classes

@@ -1294,7 +1294,7 @@ namespace KtimaStatement.Documents
                         float gridSize = (float)MigraDocUtilities.CalculateGridSize(map.Map.Envelope.Width);
                         if ((float)map.Map.Envelope.MinX < (float)map.Map.Envelope.MaxX)
                         {
-                            sixImage = kc.createEvsaza((float)sixEnv.MinX, (float)sixEnv.MinY, (float)sixEnv.MaxX, (float)sixEnv.MaxY, gridSize, resBitmp, 10, new System.Drawing.Font("Arial", 11f), 10, TextDirection.West_East);
+                            sixImage = kc.createEvsaza((float)sixEnv.MinX, (float)sixEnv.MinY, (float)sixEnv.MaxX, (float)sixEnv.MaxY, gridSize, resBitmp, 10, new System.Drawing.Font("Arial", 11f), 10, TextDirection.Parallel);
                         }
                     }
 

@@ -3,7 +3,6 @@ using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using KtimaStatement.Classes;
-using KtimaStatement.Database;
 
 namespace KtimaStatement.UIForms.SubPropUserControls
 {

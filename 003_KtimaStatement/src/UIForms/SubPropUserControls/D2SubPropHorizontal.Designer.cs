@@ -98,7 +98,7 @@ namespace KtimaStatement.UIForms.SubPropUserControls
             // 
             // _bsSubProp
             // 
-            this._bsSubProp.DataSource = typeof(KtimaStatement.Database.SUBPROP);
+            this._bsSubProp.DataSource = typeof(KtimaStatement.SUBPROP);
             // 
             // D2SubPropHorizontal
             // 

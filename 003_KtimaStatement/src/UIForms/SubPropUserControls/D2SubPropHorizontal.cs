@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
 using KtimaStatement.Classes;
-using KtimaStatement.Database;
 
 namespace KtimaStatement.UIForms.SubPropUserControls
 {
