@@ -33,6 +33,7 @@ namespace KtimaStatement.UIForms
             this.btnPrintAsPdf = new System.Windows.Forms.Button();
             this.btnPrintAsDocX = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
+            this.btnPreviewAsDocX = new System.Windows.Forms.Button();
             this.txbIdDate = new System.Windows.Forms.TextBox();
             this.lblIdDate = new System.Windows.Forms.Label();
             this.txbCity = new System.Windows.Forms.TextBox();
@@ -90,6 +91,7 @@ namespace KtimaStatement.UIForms
             this.grbAuthIssuer.Controls.Add(this.btnPrintAsPdf);
             this.grbAuthIssuer.Controls.Add(this.btnPrintAsDocX);
             this.grbAuthIssuer.Controls.Add(this.btnCancel);
+            this.grbAuthIssuer.Controls.Add(this.btnPreviewAsDocX);
             this.grbAuthIssuer.Controls.Add(this.txbIdDate);
             this.grbAuthIssuer.Controls.Add(this.lblIdDate);
             this.grbAuthIssuer.Controls.Add(this.txbCity);
@@ -143,6 +145,16 @@ namespace KtimaStatement.UIForms
             this.btnCancel.Text = "Επιστροφή";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
+            // 
+            // btnPreviewAsDocX
+            // 
+            this.btnPreviewAsDocX.Location = new System.Drawing.Point(372, 359);
+            this.btnPreviewAsDocX.Name = "btnPreviewAsDocX";
+            this.btnPreviewAsDocX.Size = new System.Drawing.Size(96, 23);
+            this.btnPreviewAsDocX.TabIndex = 17;
+            this.btnPreviewAsDocX.Text = "Προεπισκόπηση";
+            this.btnPreviewAsDocX.UseVisualStyleBackColor = true;
+            this.btnPreviewAsDocX.Click += new System.EventHandler(this.btnPreviewAsDocX_Click);
             // 
             // txbIdDate
             // 
@@ -600,6 +612,7 @@ namespace KtimaStatement.UIForms
         private System.Windows.Forms.TextBox txbName;
         private System.Windows.Forms.Button btnPrintAsDocX;
         private System.Windows.Forms.Button btnCancel;
+        private System.Windows.Forms.Button btnPreviewAsDocX;
         private System.Windows.Forms.TextBox txbIdDate;
         private System.Windows.Forms.Label lblIdDate;
         private System.Windows.Forms.TextBox txbCity;
