@@ -1,4 +1,5 @@
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
 // Γενικές πληροφορίες του προγράμματος (η AboutBox τις διαβάζει από εδώ).
@@ -10,3 +11,6 @@ using System.Runtime.InteropServices;
 [assembly: ComVisible(false)]
 [assembly: AssemblyVersion("1.0.0.0")]
 [assembly: AssemblyFileVersion("1.0.0.0")]
+
+// Οι δοκιμές (tests/Tests.csproj) χρησιμοποιούν και internal κλάσεις, π.χ. KtimaLogUpdater.
+[assembly: InternalsVisibleTo("Tests")]
