@@ -1,4 +1,3 @@
-using Sydevex.LiveLocker2;
 using ProjNet.CoordinateSystems.Transformations;
 using IGeometry = NetTopologySuite.Geometries.Geometry;
 using NetTopologySuite.Geometries;
