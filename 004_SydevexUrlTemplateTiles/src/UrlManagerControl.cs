@@ -281,7 +281,8 @@ namespace Sydevex.UrlTemplateTiles
             // something else saves.
             foreach (DataGridViewRow selectedRow in gridUrlTemplate.SelectedRows)
             {
-                gridUrlTemplate.Rows.Remove(selectedRow);
+                // Through the binding source: Mono's Rows.Remove leaves a bound list unchanged.
+                _bs.Remove(selectedRow.DataBoundItem);
             }
         }
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using BruTile;
 using BruTile.PreDefined;
 using BruTile.Web;
-using GeoAPI.Geometries;
+using NetTopologySuite.Geometries;
 using SharpMap;
 using SharpMap.Forms;
 

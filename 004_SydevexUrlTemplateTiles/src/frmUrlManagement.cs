@@ -103,7 +103,8 @@ namespace Sydevex.UrlTemplateTiles
             {
                 foreach (DataGridViewRow item in gridUrlTemplate.SelectedRows)
                 {
-                    gridUrlTemplate.Rows.Remove(item);
+                    // Through the binding source: Mono's Rows.Remove leaves a bound list unchanged.
+                    _bs.Remove(item.DataBoundItem);
                 }
             }
         }
