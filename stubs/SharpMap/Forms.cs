@@ -29,7 +29,7 @@ namespace SharpMap.Forms
         public MapBox()
         {
             DoubleBuffered = true;
-            Map = new Map(ClientSize);
+            Map = new Map();
         }
 
         public Map Map
