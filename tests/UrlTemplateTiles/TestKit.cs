@@ -22,6 +22,7 @@ namespace Tests.UrlTemplateTiles
 
         protected SaveFileTest()
         {
+            if (File.Exists(_kept)) Dispose();  // left by a run that was killed
             if (File.Exists(SaveFile)) File.Move(SaveFile, _kept);
         }
 
