@@ -4,7 +4,6 @@ using NetTopologySuite.Geometries;
 using SharpMap.Data.Providers;
 using SharpMap.Forms;
 using SharpMap.Layers;
-using SharpMap.UI;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
