@@ -25,6 +25,7 @@ namespace KtimaStatement
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            KtimaStatement.Documents.MigraDocCompat.Init();
 
            
            
