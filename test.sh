@@ -3,6 +3,6 @@
 set -e
 cd "$(dirname "$0")"
 source stubs/servers/env.sh
-start_servers
 trap stop_servers EXIT
+start_servers
 xvfb-run -a dotnet test Ktima.sln "$@"

@@ -30,6 +30,7 @@ namespace AWSManager
         public AwsManager(string groupId)
         {
             SetupSecurityProtocol();
+            AWSConfigs.InitializeCollections = true; // AWSSDK v4 leaves request/response lists null otherwise
             if (string.IsNullOrEmpty(groupId))
             {
                 throw new ArgumentNullException($"AwsManager: Group id cannot be empty or null");

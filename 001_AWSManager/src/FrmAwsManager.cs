@@ -54,7 +54,7 @@ namespace AWSManager
             {
                 var oldIp = Properties.Settings.Default.PreviousRuleIP;
 
-                lblMessage.Text = UpdateIP(fromPort, toPort, newIP, oldIp, Properties.Settings.Default.DefaultGroupID);
+                lblMessage.Text = UpdateIP(fromPort, toPort, newIP, oldIp, txbGroupId.Text.Trim());
                 
             }
             catch (Exception ex)
@@ -98,7 +98,7 @@ namespace AWSManager
 
             try
             {
-                lblMessage.Text = AddIP(fromPort, toPort, newIP, Properties.Settings.Default.DefaultGroupID);
+                lblMessage.Text = AddIP(fromPort, toPort, newIP, txbGroupId.Text.Trim());
             }
             catch (Exception ex)
             {

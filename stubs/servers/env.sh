@@ -1,13 +1,35 @@
-# Stand-in servers and the environment that points the programs at them (source this file).
+# Stand-in servers and the environment that points the programs at them (source this file, then start_servers).
+# moto_server stands in for AWS EC2 (AWS_ENDPOINT_URL); stubserver.py for checkip, the update server and tile
+# servers (http_proxy). start_servers also makes a temp folder for the update files ($UPDATE_DIR) and the AWS
+# credentials/config files the program writes, so the user's ~/.aws stays untouched.
 export AWS_ENDPOINT_URL=http://127.0.0.1:5055
 export AWS_ACCESS_KEY_ID=testing AWS_SECRET_ACCESS_KEY=testing
 export http_proxy=http://127.0.0.1:8089 no_proxy=127.0.0.1,localhost
 STUBS_DIR="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 start_servers() {
-    moto_server -H 127.0.0.1 -p 5055 >/tmp/moto_server.log 2>&1 &
+    if curl -s -o /dev/null --noproxy '*' http://127.0.0.1:5055/ || curl -s -o /dev/null --noproxy '*' http://127.0.0.1:8089/; then
+        echo "port 5055 or 8089 is taken (stand-in servers already running?)" >&2; return 1
+    fi
+    STUBS_TMP=$(mktemp -d)
+    export UPDATE_DIR=$STUBS_TMP/update AWS_SHARED_CREDENTIALS_FILE=$STUBS_TMP/aws/credentials AWS_CONFIG_FILE=$STUBS_TMP/aws/config
+    cp -r "$STUBS_DIR/update" "$UPDATE_DIR"
+    mkdir "$STUBS_TMP/aws" && touch "$AWS_SHARED_CREDENTIALS_FILE" "$AWS_CONFIG_FILE"  # the SDK takes them only if they exist
+    moto_server -H 127.0.0.1 -p 5055 >"$STUBS_TMP/moto_server.log" 2>&1 &
     MOTO_PID=$!
-    for i in $(seq 1 50); do curl -s -o /dev/null --noproxy '*' http://127.0.0.1:5055/ && break; sleep 0.2; done
+    python3 "$STUBS_DIR/stubserver.py" 8089 >"$STUBS_TMP/stubserver.log" 2>&1 &
+    STUB_PID=$!
+    for i in $(seq 1 100); do
+        curl -sf -o /dev/null --noproxy '*' http://127.0.0.1:5055/moto-api/ &&
+            curl -sf -o /dev/null -x http://127.0.0.1:8089 http://checkip.dyndns.org/ && return 0
+        sleep 0.2
+    done
+    echo "stand-in servers did not start (logs in $STUBS_TMP)" >&2
+    return 1
+}
+new_security_group() {  # makes an EC2 security group in moto, in AWSManager's region (eu-west-1), and prints its id
+    python3 -c "import boto3,sys; print(boto3.client('ec2', region_name='eu-west-1').create_security_group(GroupName=sys.argv[1], Description='RDP')['GroupId'])" "${1:-rdp}"
 }
 stop_servers() {
-    kill $MOTO_PID 2>/dev/null || true
+    kill $MOTO_PID $STUB_PID 2>/dev/null && wait $MOTO_PID $STUB_PID 2>/dev/null || true
+    rm -rf "$STUBS_TMP"
 }
