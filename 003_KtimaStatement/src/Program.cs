@@ -42,6 +42,7 @@ namespace KtimaStatement
             {
                 _context.SetupConnectionString();
                 _context.Database.Connection.Open();
+                _context.ApplyDatabaseUpdates();
             }
             catch (Exception e)
             {
