@@ -2,25 +2,26 @@
 # moto_server stands in for AWS EC2 (AWS_ENDPOINT_URL); stubserver.py for checkip, the update server and tile
 # servers (http_proxy). start_servers also makes a temp folder for the update files ($UPDATE_DIR) and the AWS
 # credentials/config files the program writes, so the user's ~/.aws stays untouched.
-export AWS_ENDPOINT_URL=http://127.0.0.1:5055
+MOTO_PORT=${MOTO_PORT:-5055} STUB_PORT=${STUB_PORT:-8089}
+export AWS_ENDPOINT_URL=http://127.0.0.1:$MOTO_PORT
 export AWS_ACCESS_KEY_ID=testing AWS_SECRET_ACCESS_KEY=testing
-export http_proxy=http://127.0.0.1:8089 no_proxy=127.0.0.1,localhost
+export http_proxy=http://127.0.0.1:$STUB_PORT no_proxy=127.0.0.1,localhost
 STUBS_DIR="$(cd "$(dirname "${BASH_SOURCE[0]}")" && pwd)"
 start_servers() {
-    if curl -s -o /dev/null --noproxy '*' http://127.0.0.1:5055/ || curl -s -o /dev/null --noproxy '*' http://127.0.0.1:8089/; then
-        echo "port 5055 or 8089 is taken (stand-in servers already running?)" >&2; return 1
+    if curl -s -o /dev/null --noproxy '*' http://127.0.0.1:$MOTO_PORT/ || curl -s -o /dev/null --noproxy '*' http://127.0.0.1:$STUB_PORT/; then
+        echo "port $MOTO_PORT or $STUB_PORT is taken (stand-in servers already running?)" >&2; return 1
     fi
     STUBS_TMP=$(mktemp -d)
     export UPDATE_DIR=$STUBS_TMP/update AWS_SHARED_CREDENTIALS_FILE=$STUBS_TMP/aws/credentials AWS_CONFIG_FILE=$STUBS_TMP/aws/config
     cp -r "$STUBS_DIR/update" "$UPDATE_DIR"
     mkdir "$STUBS_TMP/aws" && touch "$AWS_SHARED_CREDENTIALS_FILE" "$AWS_CONFIG_FILE"  # the SDK takes them only if they exist
-    moto_server -H 127.0.0.1 -p 5055 >"$STUBS_TMP/moto_server.log" 2>&1 &
+    moto_server -H 127.0.0.1 -p $MOTO_PORT >"$STUBS_TMP/moto_server.log" 2>&1 &
     MOTO_PID=$!
-    python3 "$STUBS_DIR/stubserver.py" 8089 >"$STUBS_TMP/stubserver.log" 2>&1 &
+    python3 "$STUBS_DIR/stubserver.py" $STUB_PORT >"$STUBS_TMP/stubserver.log" 2>&1 &
     STUB_PID=$!
     for i in $(seq 1 100); do
-        curl -sf -o /dev/null --noproxy '*' http://127.0.0.1:5055/moto-api/ &&
-            curl -sf -o /dev/null -x http://127.0.0.1:8089 http://checkip.dyndns.org/ && return 0
+        curl -sf -o /dev/null --noproxy '*' http://127.0.0.1:$MOTO_PORT/moto-api/ &&
+            curl -sf -o /dev/null -x http://127.0.0.1:$STUB_PORT http://checkip.dyndns.org/ && return 0
         sleep 0.2
     done
     echo "stand-in servers did not start (logs in $STUBS_TMP)" >&2

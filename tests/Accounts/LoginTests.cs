@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GallaLia;
 using KtimaStatement;
+using Tests.Data;
 using Tests.Helpers;
 using Xunit;
 

@@ -40,6 +40,9 @@ namespace Tests.Data
                 context.ApplyDatabaseUpdates();
             return file;
         }
+
+        /// <summary>A context on a new database file with the schema and seed.</summary>
+        public static KtimaStatementEntities NewContext() => Open(Create());
     }
 }
 #endif
