@@ -394,7 +394,7 @@ namespace KtimaStatement
             var cD = oCurrent as DELEGATE;
             if (cD == null) return;
             if (Messages.DeleteWarning("Επιβεβαίωση διαγραφής") != DialogResult.Yes) return;
-            if (_context.DELEGATE.FirstOrDefault(d => d.delegate_id == cD.delegate_id) != null)
+            if (_context.DELEGATE.Local.Contains(cD))
                 _context.DELEGATE.Remove(cD);
             bsDelegate.RemoveCurrent();
         }
@@ -472,7 +472,7 @@ namespace KtimaStatement
             if (cD == null) return;
             if (Messages.DeleteWarning("Επιβεβαίωση διαγραφής") != DialogResult.Yes) return;
        
-            if (_context.SCANNED_DOC.FirstOrDefault(sc => sc.scanned_id == cD.scanned_id) != null)
+            if (_context.SCANNED_DOC.Local.Contains(cD))
                 _context.SCANNED_DOC.Remove(cD);
             bsScannedDocFilePath.RemoveCurrent();
         }

@@ -49,6 +49,96 @@ namespace Tests.Statement
                 Assert.Equal(("0201", "ΘΕΣΣΑΛΟΝΙΚΗΣ", "ΘΕΣΣΑΛΟΝΙΚΗΣ"), (statement.per_en_code, statement.dimos, statement.kinotita));
             }
         }
+        [Fact]
+        public void ScannedDocumentsAreAddedDeletedOpenedAndMissingFilesMarked()
+        {
+            var file = TestDb.Create();
+            var paths = new[] { TempFile("a.pdf"), TempFile("b.pdf"), TempFile("c.pdf") };
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, NewStatement(db));
+                var next = 0;
+                using (new Dialogs(f => f.GetType().Name == "DialogForm" ? PickFile(f, paths[next++]) : DialogResult.Yes))
+                {
+                    for (var i = 0; i < 3; i++)
+                        Dialogs.Invoke(form, "itemAddScannedFilePath_Click", null, EventArgs.Empty);
+                    F<BindingSource>(form, "bsScannedDocFilePath").Position = 1;
+                    Dialogs.Invoke(form, "itemDeleteScannedDocFilePath_Click", null, EventArgs.Empty);
+                }
+                form.Close();
+            }
+            File.Delete(paths[2]);
+            using (var db = TestDb.Open(file))
+            using (var dialogs = new Dialogs(DialogResult.OK))
+            {
+                var form = Open(db, db.STATEMENT.Single());
+                var grid = F<DataGridView>(form, "gridScannedDoc");
+                Assert.Equal(new[] { paths[0], paths[2] }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+                Assert.Equal(new[] { Color.White, Color.Yellow }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Style.BackColor));
+                // Opening: no desktop program here, so the code's own message; a missing file is only marked.
+                Dialogs.Invoke(form, "gridScannedDoc_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
+                Dialogs.Invoke(form, "gridScannedDoc_CellContentClick", grid, new DataGridViewCellEventArgs(0, 1));
+                Assert.Equal(new[] { "Σφάλμα κατά το άνοιγμα της εικόνας\n" }, dialogs.Texts);
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void DelegatesContactInfoAndNumberOfDocuments()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var statement = NewStatement(db);
+                db.SCANNED_DOC.Add(new SCANNED_DOC("/tmp/id.pdf", statement) { scanned_doc_desc_id = 1 });
+                var form = Open(db, statement);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 1;
+                var grid = F<DataGridView>(form, "gridDelegate");
+                var add = F<ToolStripButton>(form, "itemAddDelegate");
+                Dialogs.Invoke(form, "ItemAddDelegate_Click", add, EventArgs.Empty);
+                grid.Rows[0].Cells[1].Value = "ΝΙΚΟΛΑΟΥ";
+                Dialogs.Invoke(form, "btnSave_Click", null, EventArgs.Empty);
+                Dialogs.Invoke(form, "ItemAddDelegate_Click", add, EventArgs.Empty);
+                Dialogs.Invoke(form, "ItemAddDelegate_Click", add, EventArgs.Empty);
+                // The surname box of a new row suggests the saved surnames.
+                grid.CurrentCell = grid.Rows[1].Cells[1];
+                grid.BeginEdit(true);
+                Assert.Contains("ΝΙΚΟΛΑΟΥ", ((TextBox)grid.EditingControl).AutoCompleteCustomSource.Cast<string>());
+                grid.EndEdit();
+                grid.Rows[1].Cells[1].Value = "ΓΕΩΡΓΙΟΥ";
+                F<BindingSource>(form, "bsDelegate").Position = 2;
+                using (new Dialogs(DialogResult.Yes))
+                    Dialogs.Invoke(form, "ItemDeleteDelegate_Click", null, EventArgs.Empty);
+
+                F<RadioButton>(form, "rdbContactDown").Checked = true;
+                var phone = F<TextBox>(form, "txbContactPhone");
+                phone.Text = "2101234567";
+                phone.DataBindings[0].WriteValue();
+                Dialogs.Invoke(form, "btnSuggest_Click", null, EventArgs.Empty);
+                var docs = F<TextBox>(form, "txbNumberOfDocs");
+                Assert.Equal("1", docs.Text);
+                var letter = new KeyPressEventArgs('a');
+                var digit = new KeyPressEventArgs('7');
+                Dialogs.Invoke(form, "txbNumberOfDocs_KeyPress", docs, letter);
+                Dialogs.Invoke(form, "txbNumberOfDocs_KeyPress", docs, digit);
+                Assert.Equal((true, false), (letter.Handled, digit.Handled));
+                docs.Text = "7";
+                docs.DataBindings[0].WriteValue();
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var statement = db.STATEMENT.Single();
+                Assert.Equal(new[] { "ΝΙΚΟΛΑΟΥ", "ΓΕΩΡΓΙΟΥ" }, statement.DELEGATE.Select(d => d.surname).OrderByDescending(x => x));
+                Assert.Equal(("2101234567", 7), (statement.CONTACT_INFO.phone, statement.total_docs));
+                var form = Open(db, statement);
+                Assert.True(F<RadioButton>(form, "rdbContactDown").Checked);
+                F<RadioButton>(form, "rdbContactUp").Checked = true;
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+                Assert.Null(db.STATEMENT.Single().CONTACT_INFO);
+        }
     }
 }
 #endif
