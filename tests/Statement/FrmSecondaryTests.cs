@@ -139,6 +139,82 @@ namespace Tests.Statement
             using (var db = TestDb.Open(file))
                 Assert.Null(db.STATEMENT.Single().CONTACT_INFO);
         }
+        [Fact]
+        public void PropertyTabsAreAddedCopiedDeletedAndCopiedToTheClipboard()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var statement = NewStatement(db);
+                var prop = statement.PROP.Single();
+                prop.street = "ΚΥΠΡΟΥ";
+                db.BLD.Add(new BLD(prop) { year = "1990" });
+                db.SaveChanges();
+                var form = Open(db, statement);
+                var tabs = F<TabControl>(form, "tabHeadControl");
+                tabs.SelectedIndex = 2;
+                Dialogs.Invoke(form, "btnAddCopyProp_Click", F<Button>(form, "btnCopyProp"), EventArgs.Empty);
+                Dialogs.Invoke(form, "btnAddCopyProp_Click", F<Button>(form, "btnAddNewProp"), EventArgs.Empty);
+                Assert.Equal(new[] { "ΚΥΠΡΟΥ", "ΚΥΠΡΟΥ", "<Νέα δήλωση>" }, tabs.TabPages.Cast<TabPage>().Skip(2).Select(t => t.Text));
+                using (new Dialogs(DialogResult.Yes))
+                    Dialogs.Invoke(form, "btnDeleteProp_Click", null, EventArgs.Empty);
+                Assert.Equal(4, tabs.TabPages.Count);
+                Assert.Same(tabs.TabPages[3], tabs.SelectedTab);
+
+                Dialogs.Invoke(form, "itemCopyProp_Click", null, EventArgs.Empty);
+                Assert.True(PROP.TextIsPropIdentity(Clipboard.GetText(), out long[] ids));
+                Assert.Equal(new long[] { ((PROP)tabs.SelectedTab.Tag).prop_id, statement.statement_id }, ids);
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var statement = db.STATEMENT.Single();
+                Assert.Equal(new[] { "1990", "1990" }, statement.PROP.Select(p => p.BLD.Single().year));
+                Assert.All(statement.PROP, p => Assert.Equal("ΚΥΠΡΟΥ", p.street));
+                var form = Open(db, statement);
+                var tabs = F<TabControl>(form, "tabHeadControl");
+                using (new Dialogs(DialogResult.Yes))
+                {
+                    tabs.SelectedIndex = 2;
+                    Dialogs.Invoke(form, "btnDeleteProp_Click", null, EventArgs.Empty);
+                    // The last property is never deleted.
+                    Dialogs.Invoke(form, "btnDeleteProp_Click", null, EventArgs.Empty);
+                }
+                Assert.Equal(3, tabs.TabPages.Count);
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+                Assert.Single(db.PROP);
+        }
+        [Fact]
+        public void EscapeSavesAndClosesAndTheLayoutsComeBack()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, NewStatement(db));
+                form.WindowState = FormWindowState.Normal;
+                form.Size = new Size(1000, 700);
+                F<DataGridView>(form, "gridScannedDoc").Columns[0].Width = 321;
+                F<DataGridView>(Right(form), "gridBld").Columns[0].Width = 77;
+                Right(form).Prop.street = "ΕΡΜΟΥ";
+                var escape = new KeyEventArgs(Keys.Escape);
+                using (var dialogs = new Dialogs(DialogResult.No))
+                    Dialogs.Invoke(form, "frmSecondary_KeyDown", form, escape);
+                Assert.True(form.Visible);
+                using (var dialogs = new Dialogs(DialogResult.Yes))
+                    Dialogs.Invoke(form, "frmSecondary_KeyDown", form, escape);
+                Assert.True(form.IsDisposed);
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, db.STATEMENT.Single());
+                Assert.Equal("ΕΡΜΟΥ", Right(form).Prop.street);
+                Assert.Equal(new Size(1000, 700), form.Size);
+                Assert.Equal((321, 77), (F<DataGridView>(form, "gridScannedDoc").Columns[0].Width, F<DataGridView>(Right(form), "gridBld").Columns[0].Width));
+                form.Close();
+            }
+        }
     }
 }
 #endif
