@@ -205,12 +205,15 @@ namespace KtimaStatement.Properties {
             }
         }
         
-        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("ΑΝΑΤΟΛΙΚΗΣ ΑΤΤΙΚΗΣ")]
         public string DefaultPerif_Enotita {
             get {
                 return ((string)(this["DefaultPerif_Enotita"]));
+            }
+            set {
+                this["DefaultPerif_Enotita"] = value;
             }
         }
     }
