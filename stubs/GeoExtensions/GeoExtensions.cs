@@ -7,11 +7,12 @@ namespace NetTopologySuite.Geometries
 {
     public static class GeoExtensions
     {
-        /// <summary>Transforms the X and Y of one coordinate (Z is not carried).</summary>
+        /// <summary>Transforms the X and Y of one coordinate (Z is not carried). The array overload is used because
+        /// the tuple one can't be bound where a test host brings its own System.ValueTuple.</summary>
         public static Coordinate Transform(this MathTransform transform, Coordinate coordinate)
         {
-            var (x, y) = transform.Transform(coordinate.X, coordinate.Y);
-            return new Coordinate(x, y);
+            var p = transform.Transform(new[] { coordinate.X, coordinate.Y });
+            return new Coordinate(p[0], p[1]);
         }
 
         /// <summary>The lower left corner.</summary>

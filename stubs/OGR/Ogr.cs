@@ -96,12 +96,19 @@ namespace OSGeo.OGR
     {
         [DllImport(Ogr.Lib)] static extern void OGR_F_Destroy(IntPtr f);
         [DllImport(Ogr.Lib)] static extern IntPtr OGR_F_GetFieldAsString(IntPtr f, int i);
+        [DllImport(Ogr.Lib)] static extern int OGR_F_GetFieldIndex(IntPtr f, string name);
         [DllImport(Ogr.Lib)] static extern IntPtr OGR_F_GetStyleString(IntPtr f);
         [DllImport(Ogr.Lib)] static extern IntPtr OGR_F_GetGeometryRef(IntPtr f);
         IntPtr _h;
         internal Feature(IntPtr h) { _h = h; }
 
-        public string GetFieldAsString(int index) => Ogr.Str(OGR_F_GetFieldAsString(_h, index));
+        /// <summary>Fields are numbered as in the GDAL the code was written for, whose DXF layer had SubClasses second:
+        /// the PaperSpace field that this GDAL puts before it is skipped.</summary>
+        public string GetFieldAsString(int index)
+        {
+            int paperSpace = OGR_F_GetFieldIndex(_h, "PaperSpace");
+            return Ogr.Str(OGR_F_GetFieldAsString(_h, paperSpace >= 0 && index >= paperSpace ? index + 1 : index));
+        }
         public string GetStyleString() => Ogr.Str(OGR_F_GetStyleString(_h));
         /// <summary>The geometry stays owned by the feature and is valid until the feature is disposed.</summary>
         public Geometry GetGeometryRef()

@@ -108,13 +108,13 @@ namespace SharpMap.Forms.ToolBar
     /// <summary>
     /// Items: 0 zoom to extents, 1 separator, 2 zoom in, 3 zoom out, 4 separator, 5 previous view,
     /// 6 next view, 7 separator, 8 pan, 9 scale label, 10 scale box (type or pick 1:N).
-    /// Disabled until MapControl is set.
+    /// Disabled until MapControl is set. Texts are kept short, like icons, so the items a host adds stay in view.
     /// </summary>
     public class MapZoomToolStrip : ToolStrip
     {
         private static readonly int[] Scales = { 500, 1000, 2000, 5000, 10000, 25000, 50000, 100000, 250000, 500000, 1000000, 5000000 };
-        private readonly ToolStripButton _pan = new ToolStripButton("Μετακίνηση") { CheckOnClick = true };
-        private readonly ToolStripComboBox _scale = new ToolStripComboBox { AutoSize = false, Width = 90 };
+        private readonly ToolStripButton _pan = new ToolStripButton("✥") { CheckOnClick = true, ToolTipText = "Μετακίνηση" };
+        private readonly ToolStripComboBox _scale = new ToolStripComboBox { AutoSize = false, Width = 70 };
         private readonly List<Envelope> _history = new List<Envelope>();
         private int _current = -1;
         private bool _updating;
@@ -126,7 +126,7 @@ namespace SharpMap.Forms.ToolBar
             foreach (var scale in Scales) _scale.Items.Add(scale.ToString(CultureInfo.InvariantCulture));
             Items.AddRange(new ToolStripItem[]
             {
-                new ToolStripButton("Έκταση", null, (s, e) => _mapControl.Map.ZoomToExtents()),
+                new ToolStripButton("▣", null, (s, e) => _mapControl.Map.ZoomToExtents()) { ToolTipText = "Έκταση" },
                 new ToolStripSeparator(),
                 new ToolStripButton("+", null, (s, e) => _mapControl.Map.Zoom /= 2),
                 new ToolStripButton("-", null, (s, e) => _mapControl.Map.Zoom *= 2),
