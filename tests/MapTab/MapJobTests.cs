@@ -1,5 +1,6 @@
 #if KTIMA
 using System;
+using System.Collections.Generic;
 using System.Data.Entity.Spatial;
 using System.IO;
 using System.Linq;
@@ -193,7 +194,7 @@ namespace Tests.MapTab
         {
             using (var kit = new MapKit())
             {
-                var warnings = new System.Collections.Generic.List<string>();
+                var warnings = new List<string>();
                 using (new Dialogs(form =>
                 {
                     var c = form.Controls.OfType<UrlManagerControl>().Single().Components;
@@ -220,7 +221,7 @@ namespace Tests.MapTab
         {
             using (var kit = new MapKit())
             {
-                var messages = new System.Collections.Generic.List<string>();
+                var messages = new List<string>();
                 using (new Dialogs(form =>
                 {
                     var name = Dialogs.Field<TextBox>(form, "txbName");
