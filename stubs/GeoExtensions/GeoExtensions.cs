@@ -7,10 +7,12 @@ namespace NetTopologySuite.Geometries
 {
     public static class GeoExtensions
     {
-        /// <summary>Transforms the X and Y of one coordinate (Z is not carried).</summary>
+        /// <summary>Transforms the X and Y of one coordinate (Z is not carried). The by-ref overload is used because the
+        /// tuple-returning one fails under the test host, which brings its own System.ValueTuple.</summary>
         public static Coordinate Transform(this MathTransform transform, Coordinate coordinate)
         {
-            var (x, y) = transform.Transform(coordinate.X, coordinate.Y);
+            double x = coordinate.X, y = coordinate.Y;
+            transform.Transform(ref x, ref y);
             return new Coordinate(x, y);
         }
 

@@ -98,10 +98,17 @@ namespace OSGeo.OGR
         [DllImport(Ogr.Lib)] static extern IntPtr OGR_F_GetFieldAsString(IntPtr f, int i);
         [DllImport(Ogr.Lib)] static extern IntPtr OGR_F_GetStyleString(IntPtr f);
         [DllImport(Ogr.Lib)] static extern IntPtr OGR_F_GetGeometryRef(IntPtr f);
+        [DllImport(Ogr.Lib)] static extern int OGR_F_GetFieldIndex(IntPtr f, string name);
         IntPtr _h;
         internal Feature(IntPtr h) { _h = h; }
 
-        public string GetFieldAsString(int index) => Ogr.Str(OGR_F_GetFieldAsString(_h, index));
+        /// <summary>The callers read DXF fields in the order of the GDAL the bindings shipped (Layer, SubClasses, ...);
+        /// the system GDAL adds PaperSpace second, so indexes from it on are moved past it.</summary>
+        public string GetFieldAsString(int index)
+        {
+            int paperSpace = OGR_F_GetFieldIndex(_h, "PaperSpace");
+            return Ogr.Str(OGR_F_GetFieldAsString(_h, paperSpace >= 0 && index >= paperSpace ? index + 1 : index));
+        }
         public string GetStyleString() => Ogr.Str(OGR_F_GetStyleString(_h));
         /// <summary>The geometry stays owned by the feature and is valid until the feature is disposed.</summary>
         public Geometry GetGeometryRef()

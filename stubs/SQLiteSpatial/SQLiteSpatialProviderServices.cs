@@ -31,6 +31,10 @@ namespace SQLiteSpatial
 
         readonly Dictionary<string, SpatialManifest> _manifests = new Dictionary<string, SpatialManifest>();
 
+        // Named in App.config, this also answers for the default spatial services, so that DbGeometry works even when
+        // it is used before any context has loaded SQLiteSpatialConfiguration (EF then keeps its first answer).
+        SQLiteSpatialProviderServices() => AddDependencyResolver(new System.Data.Entity.Infrastructure.DependencyResolution.SingletonDependencyResolver<DbSpatialServices>(SQLiteSpatialServices.Instance));
+
         protected override string GetDbProviderManifestToken(DbConnection connection) => Inner.GetProviderManifestToken(connection);
 
         protected override DbProviderManifest GetDbProviderManifest(string manifestToken)

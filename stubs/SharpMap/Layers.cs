@@ -78,9 +78,9 @@ namespace SharpMap.Layers
             public bool GeometryChanged => true;
             public void Filter(CoordinateSequence seq, int i)
             {
-                var (x, y) = _transform.Transform(seq.GetX(i), seq.GetY(i));
-                seq.SetX(i, x);
-                seq.SetY(i, y);
+                var c = _transform.Transform(new Coordinate(seq.GetX(i), seq.GetY(i)));
+                seq.SetX(i, c.X);
+                seq.SetY(i, c.Y);
             }
         }
     }
