@@ -22,7 +22,7 @@ namespace Tests.Gis
     /// </summary>
     public class GisJobTests
     {
-        internal static string Data(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Gis", "data", name);
+        internal static string Sample(string name) => Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Gis", "data", name);
 
         internal static void Near(double x, double y, Coordinate c, double tolerance)
         {
@@ -33,7 +33,7 @@ namespace Tests.Gis
         [Fact]
         public void KmlPointAndPolygonBecomeALayerInTheGreekGrid()
         {
-            var layer = KmlManager.GetLayerFromKmlKmz(Data("parcel.kml"));
+            var layer = KmlManager.GetLayerFromKmlKmz(Sample("parcel.kml"));
 
             Assert.Equal(LayerNames.KML_KMZ_ELEMENT.ToString(), layer.LayerName);
             var geometries = ((KmlProvider)layer.DataSource).Geometries.Values.Select(v => v.Single()).ToList();
@@ -46,7 +46,7 @@ namespace Tests.Gis
         [Fact]
         public void DxfEntitiesBecomeALayerColouredByTheirPens()
         {
-            var layer = new DxfFile(Data("parcel.dxf"), new SharpMap.Map()).GetGeometryLayer();
+            var layer = new DxfFile(Sample("parcel.dxf"), new SharpMap.Map()).GetGeometryLayer();
 
             Assert.Equal(LayerNames.DXF.ToString(), layer.LayerName);
             var rows = ((GeometryFeatureProvider)layer.DataSource).Features.Rows.Cast<SharpMap.Data.FeatureDataRow>().ToList();
@@ -58,7 +58,7 @@ namespace Tests.Gis
         [Fact]
         public void SavedShapefileIsLoadedOnTheMapAsTheShapeLayer()
         {
-            var prop = new PROP { shapefile = Data("parcel.shp") };
+            var prop = new PROP { shapefile = Sample("parcel.shp") };
             using (var dialogs = new Dialogs(DialogResult.OK))
             using (var map = new MyMapBox(prop))
             {
@@ -68,13 +68,14 @@ namespace Tests.Gis
                 var layer = (VectorLayer)map.Map.Layers.Single(l => l.LayerName == LayerNames.SHAPE.ToString());
                 var polygon = layer.DataSource.GetGeometriesInView(new Envelope(0, 1e7, 0, 1e7)).Single();
                 Assert.Equal(8000, polygon.Area, 6);
-                // drawn in Web Mercator over the default tiles
+                // drawn in Web Mercator over the default tiles, and the view moved onto it (its corner 476000 4205000)
                 Assert.Same(Transformations.GetInstance.Egsa2GoogleMercator, layer.CoordinateTransformation);
+                Assert.True(map.Map.Envelope.Contains(2641429.72, 4578710.40));
             }
         }
 
         /// <summary>A saved property of a new statement, as frmMain and RightControl make it.</summary>
-        internal static PROP NewProp(KtimaStatementEntities context)
+        static PROP NewProp(KtimaStatementEntities context)
         {
             var ben = new BEN(context.PERSON.First(x => x.person_id == 12 && x.group_id == 10)) { surname = "Παπαδόπουλος" };
             context.BEN.Add(ben);
@@ -94,7 +95,7 @@ namespace Tests.Gis
             using (var context = TestDb.Open(file))
             {
                 var prop = NewProp(context);
-                prop.SaveLayerAsKmlShape(KmlManager.GetLayerFromKmlKmz(Data("parcel.kmz")), 2100);
+                prop.SaveLayerAsKmlShape(KmlManager.GetLayerFromKmlKmz(Sample("parcel.kmz")), 2100);
                 context.SaveChanges();
             }
             using (var context = TestDb.Open(file))
