@@ -98,10 +98,8 @@ namespace KtimaStatement
             foreach (DELEGATE d in DELEGATE)
                 statement.DELEGATE.Add(d.GetClone());
 
-            // Scanned documents are added as the same objects, not copies, unlike properties and
-            // delegates.
             foreach (SCANNED_DOC d in SCANNED_DOC)
-                statement.SCANNED_DOC.Add(d);
+                statement.SCANNED_DOC.Add(d.GetClone());
 
             statement.CONTACT_INFO = this.CONTACT_INFO == null ? null : this.CONTACT_INFO.GetClone();
             return statement;

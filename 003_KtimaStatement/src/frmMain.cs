@@ -297,6 +297,7 @@ namespace KtimaStatement
                 // the grid shows exactly the matches.
                 if (result != null)
                 {
+                    bsBen.Position = 0; // Mono's grid would place its cursor at the old position in the new, shorter list
                     bsBen.DataSource = result;
                     return;
                 }
@@ -358,7 +359,7 @@ namespace KtimaStatement
 
             // The new owner goes both into the grid list and into the context. MoveLast then
             // selects it so the edit panels show it.
-            bsBen.Add(newBen);
+            bsBen.List.Add(newBen);
             _context.BEN.Add(newBen);
             bsBen.ResetBindings(false);
             bsBen.MoveLast();
@@ -409,6 +410,7 @@ namespace KtimaStatement
             // Order matters. The list is reloaded first, so the search fields and suggestions that
             // follow are built from the new list.
             LoadUnLoadLegalEntityBen(ckbLegalEntity.Checked);
+            gridBen_DataBindingComplete(gridBen, null); // Mono's grid raises it only when its own DataSource is set
 
             AdjustPanelsVisibilityAndLocation(ckbLegalEntity.Checked);
 
@@ -418,6 +420,7 @@ namespace KtimaStatement
         private void LoadUnLoadLegalEntityBen(bool loadLegalEntity)
         {
             //The number of loaded Bens is not going to be large, so we load all data 
+            bsBen.Position = 0; // as in SearchMethod
             bsBen.DataSource = GetBenDataSource(loadLegalEntity);
         }
 
@@ -475,7 +478,7 @@ namespace KtimaStatement
                 bsBen.Remove(selectedBen);
                 // Only owners the context tracks are removed from it. The deletion reaches the
                 // database on the next save, not here.
-                if (_context.BEN.ToList().Contains(selectedBen))
+                if (_context.BEN.Local.Contains(selectedBen))
                     _context.BEN.Remove(selectedBen);
             }
         }
@@ -642,6 +645,7 @@ namespace KtimaStatement
             var selectedBen = bsBen.Current as BEN;
             if (selectedBen != null)
             {
+                bsStatement.Position = 0; // as in SearchMethod
                 bsStatement.DataSource = selectedBen.STATEMENT.ToList<STATEMENT>();
             }
             else
