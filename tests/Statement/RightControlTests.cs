@@ -1,0 +1,76 @@
+#if KTIMA
+using System;
+using System.Data.Entity.Spatial;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using KtimaStatement;
+using KtimaStatement.UIForms;
+using Tests.Data;
+using Tests.Helpers;
+using Xunit;
+using static Tests.Statement.StatementKit;
+
+namespace Tests.Statement
+{
+    public class RightControlTests
+    {
+        static void Type(Control box, string text)
+        {
+            box.Text = text;
+            box.DataBindings[0].WriteValue();
+        }
+
+        [Fact]
+        public void RightTypeShareAdversePossessionAndAreaFromLocation()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var statement = NewStatement(db);
+                statement.PROP.Single().shape = DbGeometry.PolygonFromText("POLYGON ((480000 4200000, 480100 4200000, 480100 4200050, 480000 4200050, 480000 4200000))", 2100);
+                var form = Open(db, statement);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                var rightType = F<ComboBox>(right, "cmbRightType");
+                var doulia = F<TextBox>(right, "txbDouliaDescription");
+                rightType.SelectedValue = "3";
+                rightType.DataBindings[0].WriteValue();
+                Dialogs.Invoke(right, "cmbRightType_SelectionChangeCommitted", rightType, EventArgs.Empty);
+                Assert.True(doulia.Enabled);
+                Type(doulia, "Διόδου");
+                Type(F<TextBox>(right, "txbRightFraction"), "1/3");
+                F<CheckBox>(right, "ckb2").Checked = true;
+                F<CheckBox>(right, "ckb1").Checked = true; // the pair: one at most
+                Assert.False(F<CheckBox>(right, "ckb2").Checked);
+
+                using (new Dialogs(f => { Dialogs.Invoke(f, "btnOK_Click", null, EventArgs.Empty); return DialogResult.OK; }))
+                    Dialogs.Invoke(right, "btnAreaAutocomplete_Click", null, EventArgs.Empty);
+                Assert.Equal(5000m, right.Prop.area);
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var prop = db.PROP.Single();
+                Assert.Equal(("3", "Διόδου", "1/3", false, 5000m), (prop.right_type_id, prop.text, prop.Fraction, prop.isAdversePossession, prop.area));
+                var form = Open(db, prop.STATEMENT);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                // Mistakes the code checks for: a zero denominator leaves no share; with no geometry the area can't be suggested.
+                Type(F<TextBox>(right, "txbRightFraction"), "1/0");
+                Assert.Equal((null, null), (prop.right_numer, prop.right_denom));
+                prop.shape = null;
+                var offered = true;
+                using (new Dialogs(f => { offered = Dialogs.Field<Button>(f, "btnOK").Enabled; return DialogResult.Cancel; }))
+                    Dialogs.Invoke(right, "btnAreaAutocomplete_Click", null, EventArgs.Empty);
+                Assert.False(offered);
+                Assert.Equal(5000m, prop.area);
+                F<CheckBox>(right, "ckb1").Checked = false;
+                Assert.Null(prop.isAdversePossession);
+                form.Close();
+            }
+        }
+    }
+}
+#endif
