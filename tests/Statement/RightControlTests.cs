@@ -71,6 +71,48 @@ namespace Tests.Statement
                 form.Close();
             }
         }
+        [Fact]
+        public void GridRowsAreAddedAndDeletedAndTitleScansPickedAndOpened()
+        {
+            var file = TestDb.Create();
+            var scan = TempFile("title.pdf");
+            var grids = new[] { "Bld", "Doc", "DocOther", "PropGps", "PropNeighbor", "PropCoowner" };
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, NewStatement(db));
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                using (new Dialogs(DialogResult.Yes))
+                    foreach (var grid in grids)
+                    {
+                        Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAdd" + grid), EventArgs.Empty);
+                        Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAdd" + grid), EventArgs.Empty);
+                        Dialogs.Invoke(right, "itemDelete_Click", F<object>(right, "itemDelete" + grid), EventArgs.Empty);
+                    }
+                var gridDoc = F<DataGridView>(right, "gridDoc");
+                using (new Dialogs(f => PickFile(f, scan)))
+                    Dialogs.Invoke(right, "gridDoc_CellContentClick", gridDoc, new DataGridViewCellEventArgs(gridDoc.Columns["colGridDocButton"].Index, 0));
+                var link = new DataGridViewCellEventArgs(gridDoc.Columns["colGridDocFilePath"].Index, 0);
+                using (var dialogs = new Dialogs(DialogResult.OK))
+                {
+                    Dialogs.Invoke(right, "gridDoc_CellContentClick", gridDoc, link);
+                    Assert.Equal(new[] { "Σφάλμα κατά το άνοιγμα της εικόνας\n" }, dialogs.Texts);
+                }
+                form.Close();
+            }
+            File.Delete(scan);
+            using (var db = TestDb.Open(file))
+            {
+                var prop = db.PROP.Single();
+                Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, new[] { prop.BLD.Count, prop.DOC.Count, prop.DOC_OTHER.Count, prop.GPS.Count, prop.NEIGHBOR.Count, prop.COOWNER.Count });
+                Assert.Equal(scan, prop.DOC.Single().scan_filepath);
+                var form = Open(db, prop.STATEMENT);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var gridDoc = F<DataGridView>(Right(form), "gridDoc");
+                Assert.Equal(Color.Yellow, gridDoc.Rows[0].Cells["colGridDocFilePath"].Style.BackColor);
+                form.Close();
+            }
+        }
     }
 }
 #endif
