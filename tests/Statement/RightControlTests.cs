@@ -113,6 +113,81 @@ namespace Tests.Statement
                 form.Close();
             }
         }
+        static string Editor(RightControl right) => F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single().GetType().Name;
+
+        [Fact]
+        public void DividedUnitsReplaceBuildingsAndTheD2EditorFollowsHorizontalVerticalOrMixed()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var statement = NewStatement(db);
+                db.BLD.Add(new BLD(statement.PROP.Single()) { year = "1990" });
+                db.SaveChanges();
+                var form = Open(db, statement);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                F<TabControl>(right, "tbcBldAndSub").SelectedIndex = 1;
+                Assert.Equal("D2SubPropHorizontal", Editor(right));
+                F<RadioButton>(right, "rdbVertical").Checked = true;
+                Assert.Equal("D2SubPropVertical", Editor(right));
+                F<RadioButton>(right, "rdbMix").Checked = true;
+                Assert.Equal("D2SubPropMixed", Editor(right));
+                var editor = F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single();
+                Type(F<TextBox>(editor, "txbD2SubPropMixAptNum"), "Α1");
+                using (new Dialogs(DialogResult.Yes))
+                {
+                    Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAddFollowup"), EventArgs.Empty);
+                    Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAddFollowup"), EventArgs.Empty);
+                    Dialogs.Invoke(right, "itemDelete_Click", F<object>(right, "itemDeleteFollowup"), EventArgs.Empty);
+                }
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var prop = db.PROP.Single();
+                var unit = prop.SUBPROP.Single();
+                Assert.Equal((0, true, true, "Α1", 1), (prop.BLD.Count, unit.is_hor, unit.IsVertical, unit.apt_num, unit.FOLLOWUP.Count));
+                var form = Open(db, prop.STATEMENT);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                Assert.Equal((1, "D2SubPropMixed"), (F<TabControl>(right, "tbcBldAndSub").SelectedIndex, Editor(right)));
+                // Back to buildings: the divided units go.
+                F<TabControl>(right, "tbcBldAndSub").SelectedIndex = 0;
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+                Assert.Equal(0, db.SUBPROP.Count() + db.FOLLOWUP.Count());
+        }
+
+        [Fact]
+        public void D1DividedUnitTakesItsUseAndKeepsOneOrientation()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, NewStatement(db, d1: true));
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                F<TabControl>(right, "tbcBldAndSub").SelectedIndex = 1;
+                Assert.Equal("D1PhysicalPersonSubProp", Editor(right));
+                var editor = F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single();
+                F<RadioButton>(editor, "rdb1").Checked = true;
+                Type(F<TextBox>(editor, "txbD1SubPropAptNum"), "Κ2");
+                var horizontal = F<CheckBox>(editor, "ckbHorizontal");
+                var vertical = F<CheckBox>(editor, "ckbVertical");
+                vertical.Checked = true;
+                horizontal.Checked = false;
+                vertical.Checked = false; // not both off: the last pair comes back
+                Assert.Equal((false, true), (horizontal.Checked, vertical.Checked));
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var unit = db.SUBPROP.Single();
+                Assert.Equal(("BB", "Κ2", false, true), (unit.subprop_use_code, unit.apt_num, unit.is_hor, unit.IsVertical));
+            }
+        }
     }
 }
 #endif

@@ -89,8 +89,9 @@ namespace KtimaStatement.UIForms.SubPropUserControls
             ckbHorizontal.CheckedChanged += this.CkbHorizontal_CheckedChanged;
             ckbVertical.CheckedChanged += this.CkbHorizontal_CheckedChanged;
 
-            ckbHorizontal.CheckStateChanged += ckbHorizontVertical_CheckedStateChanged;
-            ckbVertical.CheckStateChanged += ckbHorizontVertical_CheckedStateChanged;
+            // CheckedChanged, after the handler above: Mono raises no CheckStateChanged when Checked is set.
+            ckbHorizontal.CheckedChanged += ckbHorizontVertical_CheckedStateChanged;
+            ckbVertical.CheckedChanged += ckbHorizontVertical_CheckedStateChanged;
         }
 
         /// <summary>
@@ -100,7 +101,7 @@ namespace KtimaStatement.UIForms.SubPropUserControls
         /// <param name="e">The <see cref="EventArgs"/> instance containing the event data.</param>
         private void CkbHorizontal_CheckedChanged(object sender, EventArgs e)
         {
-            // Keeps at least one box checked. CheckedChanged fires before CheckStateChanged, so
+            // Keeps at least one box checked. This handler runs before ckbHorizontVertical_CheckedStateChanged, so
             // the entity still holds the last pair the user left. With no current row, both boxes
             // may stay cleared.
             if (!ckbHorizontal.Checked && !ckbVertical.Checked)
