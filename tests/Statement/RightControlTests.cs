@@ -188,6 +188,44 @@ namespace Tests.Statement
                 Assert.Equal(("BB", "Κ2", false, true), (unit.subprop_use_code, unit.apt_num, unit.is_hor, unit.IsVertical));
             }
         }
+        static void Click(CheckBox box) => Dialogs.Invoke(box, "OnClick", EventArgs.Empty);
+
+        [Fact]
+        public void LocationTabTopographicBoxesAndPrintPolygonCoordinates()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, NewStatement(db));
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                F<TabControl>(right, "tbcProp").SelectedIndex = 1;
+                Click(F<CheckBox>(right, "ckbPropTopo"));
+                Assert.True(F<TextBox>(right, "txbPropTopoYear").Enabled);
+                Type(F<TextBox>(right, "txbPropTopoYear"), "2005");
+                Type(F<TextBox>(right, "txbPropTopoArea"), "812");
+                var other = F<CheckBox>(right, "ckbPropTopoOther");
+                Click(other);
+                Type(F<TextBox>(right, "txbPropTopoOtherYear"), "2010");
+                Click(other); // unchecked again: that diagram goes
+                Assert.False(F<TextBox>(right, "txbPropTopoOtherYear").Enabled);
+                Click(F<CheckBox>(right, "ckbPrintPolCoord"));
+                Assert.True(right.Prop.PrintPoligonCoord);
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var prop = db.PROP.Single();
+                Assert.Equal(("2005", 812m, null), (prop.TOPOGRAFIKO.year, prop.TOPOGRAFIKO.area, prop.TOPO_OTHER));
+                var form = Open(db, prop.STATEMENT);
+                var right = Right(form);
+                Assert.Equal((true, "2005", true), (F<CheckBox>(right, "ckbPropTopo").Checked, F<TextBox>(right, "txbPropTopoYear").Text, F<CheckBox>(right, "ckbPrintPolCoord").Checked));
+                Assert.True(prop.PrintPoligonCoord);
+                Click(F<CheckBox>(right, "ckbPrintPolCoord"));
+                Assert.False(KtimaStatement.Properties.Settings.Default.CheckBoxPrintPoligoneCoordinates);
+                form.Close();
+            }
+        }
     }
 }
 #endif
