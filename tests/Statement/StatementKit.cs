@@ -2,6 +2,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using KtimaStatement;
 using KtimaStatement.PartialEntitiesClasses;
@@ -36,11 +37,16 @@ namespace Tests.Statement
 
         public static RightControl Right(frmSecondary form, int index = 0) => form.RightControlList[index];
 
-        /// <summary>Fills the file name of Mono's open-file dialog and presses its Open button.</summary>
+        /// <summary>
+        /// Answers Mono's open-file dialog with the file, as its Open button does (its own form is left alone: it may
+        /// be showing a message of its own about the last folder used).
+        /// </summary>
         public static DialogResult PickFile(Form dialog, string path)
         {
-            dialog.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            var owner = dialog.GetType().GetField("owner", Private).GetValue(dialog);
+            typeof(FileDialog).GetField("fileNames", Private).SetValue(owner, new[] { path });
+            typeof(FileDialog).GetField("disable_form_closed_event", Private).SetValue(owner, true); // closing is not Cancel
             return DialogResult.OK;
         }
 
