@@ -54,6 +54,7 @@ namespace KtimaStatement
             bsRightType.DataSource = PartialEntitiesClasses.EntityListLoader.LutRightTypeList;
             bsWayownType.DataSource = PartialEntitiesClasses.EntityListLoader.LutWayOwnList;
             bsProp.DataSource = _prop;
+            cmbLandUse.DataBindings[0].DataSourceNullValue = null; // as .NET for a string: Mono's DBNull fails validation and the form won't close
             Classes.Utils.SetTextBoxAutocomplete(txbPropStreet, PartialEntitiesClasses.EntityListLoader.StreetList.ToArray(), AutoCompleteMode.SuggestAppend);
             Classes.Utils.SetTextBoxAutocomplete(txbPropTk, PartialEntitiesClasses.EntityListLoader.TksList.ToArray(), AutoCompleteMode.SuggestAppend);
             Classes.Utils.SetTextBoxAutocomplete(txbPropLocation, PartialEntitiesClasses.EntityListLoader.LocationsList.ToArray(), AutoCompleteMode.SuggestAppend);

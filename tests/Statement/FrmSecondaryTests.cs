@@ -35,7 +35,7 @@ namespace Tests.Statement
                 foreach (ListViewItem item in dimoi.Items) item.Checked = false;
                 Assert.Empty(kinotites.Items);
                 Assert.Equal(("ΣΠΑΤΩΝ - ΑΡΤΕΜΙΔΟΣ", "ΣΠΑΤΩΝ", "ΣΠΑΤΩΝ"), (form.Statement.dimos, form.Statement.dim_en, form.Statement.kinotita));
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
             {
@@ -45,7 +45,7 @@ namespace Tests.Statement
                 var periferia = F<ComboBox>(form, "cmbPeriferia");
                 periferia.SelectedIndex = periferia.FindStringExact("ΚΕΝΤΡΙΚΗΣ ΜΑΚΕΔΟΝΙΑΣ");
                 Dialogs.Invoke(form, "SelectPeriferiaEvent", periferia, EventArgs.Empty);
-                form.Close();
+                Close(form);
                 Assert.Equal(("0201", "ΘΕΣΣΑΛΟΝΙΚΗΣ", "ΘΕΣΣΑΛΟΝΙΚΗΣ"), (statement.per_en_code, statement.dimos, statement.kinotita));
             }
         }
@@ -65,7 +65,7 @@ namespace Tests.Statement
                     F<BindingSource>(form, "bsScannedDocFilePath").Position = 1;
                     Dialogs.Invoke(form, "itemDeleteScannedDocFilePath_Click", null, EventArgs.Empty);
                 }
-                form.Close();
+                Close(form);
             }
             File.Delete(paths[2]);
             using (var db = TestDb.Open(file))
@@ -79,7 +79,7 @@ namespace Tests.Statement
                 Dialogs.Invoke(form, "gridScannedDoc_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
                 Dialogs.Invoke(form, "gridScannedDoc_CellContentClick", grid, new DataGridViewCellEventArgs(0, 1));
                 Assert.Equal(new[] { "Σφάλμα κατά το άνοιγμα της εικόνας\n" }, dialogs.Texts);
-                form.Close();
+                Close(form);
             }
         }
 
@@ -124,7 +124,7 @@ namespace Tests.Statement
                 Assert.Equal((true, false), (letter.Handled, digit.Handled));
                 docs.Text = "7";
                 docs.DataBindings[0].WriteValue();
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
             {
@@ -134,7 +134,7 @@ namespace Tests.Statement
                 var form = Open(db, statement);
                 Assert.True(F<RadioButton>(form, "rdbContactDown").Checked);
                 F<RadioButton>(form, "rdbContactUp").Checked = true;
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
                 Assert.Null(db.STATEMENT.Single().CONTACT_INFO);
@@ -164,7 +164,7 @@ namespace Tests.Statement
                 Dialogs.Invoke(form, "itemCopyProp_Click", null, EventArgs.Empty);
                 Assert.True(PROP.TextIsPropIdentity(Clipboard.GetText(), out long[] ids));
                 Assert.Equal(new long[] { ((PROP)tabs.SelectedTab.Tag).prop_id, statement.statement_id }, ids);
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
             {
@@ -181,7 +181,7 @@ namespace Tests.Statement
                     Dialogs.Invoke(form, "btnDeleteProp_Click", null, EventArgs.Empty);
                 }
                 Assert.Equal(3, tabs.TabPages.Count);
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
                 Assert.Single(db.PROP);
@@ -212,7 +212,7 @@ namespace Tests.Statement
                 Assert.Equal("ΕΡΜΟΥ", Right(form).Prop.street);
                 Assert.Equal(new Size(1000, 700), form.Size);
                 Assert.Equal((321, 77), (F<DataGridView>(form, "gridScannedDoc").Columns[0].Width, F<DataGridView>(Right(form), "gridBld").Columns[0].Width));
-                form.Close();
+                Close(form);
             }
         }
     }

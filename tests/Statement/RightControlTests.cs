@@ -48,7 +48,7 @@ namespace Tests.Statement
                 using (new Dialogs(f => { Dialogs.Invoke(f, "btnOK_Click", null, EventArgs.Empty); return DialogResult.OK; }))
                     Dialogs.Invoke(right, "btnAreaAutocomplete_Click", null, EventArgs.Empty);
                 Assert.Equal(5000m, right.Prop.area);
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
             {
@@ -68,7 +68,7 @@ namespace Tests.Statement
                 Assert.Equal(5000m, prop.area);
                 F<CheckBox>(right, "ckb1").Checked = false;
                 Assert.Null(prop.isAdversePossession);
-                form.Close();
+                Close(form);
             }
         }
         [Fact]
@@ -98,7 +98,7 @@ namespace Tests.Statement
                     Dialogs.Invoke(right, "gridDoc_CellContentClick", gridDoc, link);
                     Assert.Equal(new[] { "Σφάλμα κατά το άνοιγμα της εικόνας\n" }, dialogs.Texts);
                 }
-                form.Close();
+                Close(form);
             }
             File.Delete(scan);
             using (var db = TestDb.Open(file))
@@ -110,7 +110,7 @@ namespace Tests.Statement
                 F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
                 var gridDoc = F<DataGridView>(Right(form), "gridDoc");
                 Assert.Equal(Color.Yellow, gridDoc.Rows[0].Cells["colGridDocFilePath"].Style.BackColor);
-                form.Close();
+                Close(form);
             }
         }
         static string Editor(RightControl right) => F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single().GetType().Name;
@@ -141,7 +141,7 @@ namespace Tests.Statement
                     Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAddFollowup"), EventArgs.Empty);
                     Dialogs.Invoke(right, "itemDelete_Click", F<object>(right, "itemDeleteFollowup"), EventArgs.Empty);
                 }
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
             {
@@ -154,7 +154,7 @@ namespace Tests.Statement
                 Assert.Equal((1, "D2SubPropMixed"), (F<TabControl>(right, "tbcBldAndSub").SelectedIndex, Editor(right)));
                 // Back to buildings: the divided units go.
                 F<TabControl>(right, "tbcBldAndSub").SelectedIndex = 0;
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
                 Assert.Equal(0, db.SUBPROP.Count() + db.FOLLOWUP.Count());
@@ -180,7 +180,7 @@ namespace Tests.Statement
                 horizontal.Checked = false;
                 vertical.Checked = false; // not both off: the last pair comes back
                 Assert.Equal((false, true), (horizontal.Checked, vertical.Checked));
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
             {
@@ -211,7 +211,7 @@ namespace Tests.Statement
                 Assert.False(F<TextBox>(right, "txbPropTopoOtherYear").Enabled);
                 Click(F<CheckBox>(right, "ckbPrintPolCoord"));
                 Assert.True(right.Prop.PrintPoligonCoord);
-                form.Close();
+                Close(form);
             }
             using (var db = TestDb.Open(file))
             {
@@ -223,7 +223,22 @@ namespace Tests.Statement
                 Assert.True(prop.PrintPoligonCoord);
                 Click(F<CheckBox>(right, "ckbPrintPolCoord"));
                 Assert.False(KtimaStatement.Properties.Settings.Default.CheckBoxPrintPoligoneCoordinates);
-                form.Close();
+                Close(form);
+            }
+        }
+        [Theory]
+        [InlineData(false, "rdbVertical")] // no land use, no basement use
+        [InlineData(true, "rdbOtherUseCases")] // no land use, other use not picked
+        public void APropertyWithUsesLeftEmptyStillCloses(bool d1, string choice)
+        {
+            using (var db = TestDb.NewContext())
+            {
+                var form = Open(db, NewStatement(db, d1));
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                F<TabControl>(right, "tbcBldAndSub").SelectedIndex = 1;
+                F<RadioButton>(d1 ? F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single() : (Control)right, choice).Checked = true;
+                Close(form);
             }
         }
     }

@@ -33,6 +33,13 @@ namespace Tests.Statement
             return form;
         }
 
+        /// <summary>Closes the form as its close box does; a failing validation would keep it open.</summary>
+        public static void Close(Form form)
+        {
+            form.Close();
+            Xunit.Assert.True(form.IsDisposed, "the form did not close");
+        }
+
         public static T F<T>(object owner, string name) => Dialogs.Field<T>(owner, name);
 
         public static RightControl Right(frmSecondary form, int index = 0) => form.RightControlList[index];

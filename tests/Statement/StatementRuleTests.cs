@@ -147,7 +147,7 @@ namespace Tests.Statement
                 Assert.Equal(("ΑΡΤΕΜΙΔΟΣ (ΑΡΤΕΜΙΔΟΣ)", "ΣΠΑΤΩΝ - ΑΡΤΕΜΙΔΟΣ"), (kinotites.Text, statement.dimos));
                 dimoi.Items[1].Checked = false;
                 Assert.Equal(("ΒΡΑΝΑ (ΜΑΡΑΘΩΝΟΣ)", "ΜΑΡΑΘΩΝΟΣ", "ΒΡΑΝΑ"), (kinotites.Text, statement.dimos, statement.kinotita));
-                form.Close();
+                Close(form);
             }
         }
     }

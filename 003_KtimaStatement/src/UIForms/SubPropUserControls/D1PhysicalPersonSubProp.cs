@@ -58,6 +58,7 @@ namespace KtimaStatement.UIForms.SubPropUserControls
             // Bound after the data source and value member are set, so SelectedValue maps to
             // land_use_id.
             cmbD1SubPropOtherUses.DataBindings.Add(new System.Windows.Forms.Binding("SelectedValue", this.GetBsSubProp(), "subprop_use_code"));
+            cmbD1SubPropOtherUses.DataBindings[0].DataSourceNullValue = null; // .NET's default for a string; Mono's DBNull blocks closing
             // Needs the binding source above for its current row. The designer already wired
             // rdb_CheckedChanged, so checking a button here also assigns the land use of the first
             // sub-property.

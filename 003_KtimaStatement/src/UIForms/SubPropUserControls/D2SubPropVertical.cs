@@ -64,6 +64,7 @@ namespace KtimaStatement.UIForms.SubPropUserControls
             Utils.SetComboDataSource(cmbD2SubPropVertBasementUses, context.GetLandUseCases(), "land_use_descr",
                 "land_use_id");
             cmbD2SubPropVertBasementUses.DataBindings.Add("SelectedValue", GetBsSubProp(), "basement_use_code");
+            cmbD2SubPropVertBasementUses.DataBindings[0].DataSourceNullValue = null; // .NET's default for a string; Mono's DBNull blocks closing
         }
 
         /// <summary>
