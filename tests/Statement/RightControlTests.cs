@@ -16,7 +16,7 @@ namespace Tests.Statement
 {
     public class RightControlTests
     {
-        static void Type(Control box, string text)
+        static void Enter(Control box, string text)
         {
             box.Text = text;
             box.DataBindings[0].WriteValue();
@@ -39,8 +39,8 @@ namespace Tests.Statement
                 rightType.DataBindings[0].WriteValue();
                 Dialogs.Invoke(right, "cmbRightType_SelectionChangeCommitted", rightType, EventArgs.Empty);
                 Assert.True(doulia.Enabled);
-                Type(doulia, "Διόδου");
-                Type(F<TextBox>(right, "txbRightFraction"), "1/3");
+                Enter(doulia, "Διόδου");
+                Enter(F<TextBox>(right, "txbRightFraction"), "1/3");
                 F<CheckBox>(right, "ckb2").Checked = true;
                 F<CheckBox>(right, "ckb1").Checked = true; // the pair: one at most
                 Assert.False(F<CheckBox>(right, "ckb2").Checked);
@@ -58,7 +58,7 @@ namespace Tests.Statement
                 F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
                 var right = Right(form);
                 // Mistakes the code checks for: a zero denominator leaves no share; with no geometry the area can't be suggested.
-                Type(F<TextBox>(right, "txbRightFraction"), "1/0");
+                Enter(F<TextBox>(right, "txbRightFraction"), "1/0");
                 Assert.Equal((null, null), (prop.right_numer, prop.right_denom));
                 prop.shape = null;
                 var offered = true;
@@ -134,7 +134,7 @@ namespace Tests.Statement
                 F<RadioButton>(right, "rdbMix").Checked = true;
                 Assert.Equal("D2SubPropMixed", Editor(right));
                 var editor = F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single();
-                Type(F<TextBox>(editor, "txbD2SubPropMixAptNum"), "Α1");
+                Enter(F<TextBox>(editor, "txbD2SubPropMixAptNum"), "Α1");
                 using (new Dialogs(DialogResult.Yes))
                 {
                     Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAddFollowup"), EventArgs.Empty);
@@ -173,7 +173,7 @@ namespace Tests.Statement
                 Assert.Equal("D1PhysicalPersonSubProp", Editor(right));
                 var editor = F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single();
                 F<RadioButton>(editor, "rdb1").Checked = true;
-                Type(F<TextBox>(editor, "txbD1SubPropAptNum"), "Κ2");
+                Enter(F<TextBox>(editor, "txbD1SubPropAptNum"), "Κ2");
                 var horizontal = F<CheckBox>(editor, "ckbHorizontal");
                 var vertical = F<CheckBox>(editor, "ckbVertical");
                 vertical.Checked = true;
@@ -202,11 +202,11 @@ namespace Tests.Statement
                 F<TabControl>(right, "tbcProp").SelectedIndex = 1;
                 Click(F<CheckBox>(right, "ckbPropTopo"));
                 Assert.True(F<TextBox>(right, "txbPropTopoYear").Enabled);
-                Type(F<TextBox>(right, "txbPropTopoYear"), "2005");
-                Type(F<TextBox>(right, "txbPropTopoArea"), "812");
+                Enter(F<TextBox>(right, "txbPropTopoYear"), "2005");
+                Enter(F<TextBox>(right, "txbPropTopoArea"), "812");
                 var other = F<CheckBox>(right, "ckbPropTopoOther");
                 Click(other);
-                Type(F<TextBox>(right, "txbPropTopoOtherYear"), "2010");
+                Enter(F<TextBox>(right, "txbPropTopoOtherYear"), "2010");
                 Click(other); // unchecked again: that diagram goes
                 Assert.False(F<TextBox>(right, "txbPropTopoOtherYear").Enabled);
                 Click(F<CheckBox>(right, "ckbPrintPolCoord"));
