@@ -49,6 +49,7 @@ namespace Tests.Statement
                 Assert.Equal(("0201", "ΘΕΣΣΑΛΟΝΙΚΗΣ", "ΘΕΣΣΑΛΟΝΙΚΗΣ"), (statement.per_en_code, statement.dimos, statement.kinotita));
             }
         }
+
         [Fact]
         public void ScannedDocumentsAreAddedDeletedOpenedAndMissingFilesMarked()
         {
@@ -139,6 +140,7 @@ namespace Tests.Statement
             using (var db = TestDb.Open(file))
                 Assert.Null(db.STATEMENT.Single().CONTACT_INFO);
         }
+
         [Fact]
         public void PropertyTabsAreAddedCopiedDeletedAndCopiedToTheClipboard()
         {
@@ -186,6 +188,7 @@ namespace Tests.Statement
             using (var db = TestDb.Open(file))
                 Assert.Single(db.PROP);
         }
+
         [Fact]
         public void EscapeSavesAndClosesAndTheLayoutsComeBack()
         {

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using KtimaStatement;
-using KtimaStatement.UIForms;
 using Tests.Data;
 using Tests.Helpers;
 using Xunit;
@@ -71,6 +70,7 @@ namespace Tests.Statement
                 Close(form);
             }
         }
+
         [Fact]
         public void GridRowsAreAddedAndDeletedAndTitleScansPickedAndOpened()
         {
@@ -113,6 +113,7 @@ namespace Tests.Statement
                 Close(form);
             }
         }
+
         static string Editor(RightControl right) => F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single().GetType().Name;
 
         [Fact]
@@ -188,6 +189,7 @@ namespace Tests.Statement
                 Assert.Equal(("BB", "Κ2", false, true), (unit.subprop_use_code, unit.apt_num, unit.is_hor, unit.IsVertical));
             }
         }
+
         static void Click(CheckBox box) => Dialogs.Invoke(box, "OnClick", EventArgs.Empty);
 
         [Fact]
@@ -226,6 +228,7 @@ namespace Tests.Statement
                 Close(form);
             }
         }
+
         [Theory]
         [InlineData(false, "rdbVertical")] // no land use, no basement use
         [InlineData(true, "rdbOtherUseCases")] // no land use, other use not picked
