@@ -633,7 +633,7 @@ namespace KtimaStatement
             // 
             // ckbBenIsMinor
             // 
-            this.ckbBenIsMinor.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.bsBen, "is_minor", true));
+            this.ckbBenIsMinor.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.bsBen, "is_minor", true));
             this.ckbBenIsMinor.Location = new System.Drawing.Point(760, 140);
             this.ckbBenIsMinor.Name = "ckbBenIsMinor";
             this.ckbBenIsMinor.Size = new System.Drawing.Size(14, 24);

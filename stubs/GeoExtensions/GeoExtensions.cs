@@ -10,7 +10,9 @@ namespace NetTopologySuite.Geometries
         /// <summary>Transforms the X and Y of one coordinate (Z is not carried).</summary>
         public static Coordinate Transform(this MathTransform transform, Coordinate coordinate)
         {
-            var (x, y) = transform.Transform(coordinate.X, coordinate.Y);
+            // The ref overload: ProjNET's ValueTuple one fails where netstandard's ValueTuple is not mscorlib's (the test host).
+            double x = coordinate.X, y = coordinate.Y;
+            transform.Transform(ref x, ref y);
             return new Coordinate(x, y);
         }
 

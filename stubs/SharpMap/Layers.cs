@@ -78,7 +78,8 @@ namespace SharpMap.Layers
             public bool GeometryChanged => true;
             public void Filter(CoordinateSequence seq, int i)
             {
-                var (x, y) = _transform.Transform(seq.GetX(i), seq.GetY(i));
+                double x = seq.GetX(i), y = seq.GetY(i);
+                _transform.Transform(ref x, ref y); // not the ValueTuple overload: see GeoExtensions
                 seq.SetX(i, x);
                 seq.SetY(i, y);
             }
