@@ -59,7 +59,7 @@ namespace Tests.Documents
             return statement;
         }
 
-        private static string PdfText(string pdf)
+        internal static string PdfText(string pdf)
         {
             var info = new ProcessStartInfo("pdftotext", $"\"{pdf}\" -") { UseShellExecute = false, RedirectStandardOutput = true };
             using (var process = Process.Start(info))
@@ -154,7 +154,7 @@ namespace Tests.Documents
                 Assert.Contains(value, text);
         }
 
-        private static string WordText(string path)
+        internal static string WordText(string path)
         {
             using (var document = WordprocessingDocument.Open(path, false))
             {

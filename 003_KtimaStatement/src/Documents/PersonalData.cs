@@ -87,7 +87,7 @@ namespace KtimaStatement.Documents
         private void DefineStyle()
         {
             var paraStyle = _doc.Styles.AddStyle(PARAGRAPH_STYLE, "Normal");
-            paraStyle.ParagraphFormat.Font = _font;
+            paraStyle.ParagraphFormat.Font = _font.Clone(); // a second receipt in one run would find the shared font already used
 
             // Both styles are based on the built-in Normal style.
             var bulletStyle = _doc.Styles.AddStyle(BULLET_LIST, "normal");

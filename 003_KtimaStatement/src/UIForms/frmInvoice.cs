@@ -161,6 +161,8 @@ namespace KtimaStatement.UIForms {
 			if (cmbInvoiceRow.SelectedItem is INVOICE_ROW)
 			{
 				_invoice = INVOICE.GetNew(cmbInvoiceRow.SelectedItem as INVOICE_ROW);
+				// The VAT last typed (kept in Settings.Vat) carries over to every new invoice.
+				_invoice.VatPercentage = getParsedDecimalText(Settings.Default.Vat, _invoice.VatPercentage.ToString());
 			}
 		}
 
@@ -177,6 +179,8 @@ namespace KtimaStatement.UIForms {
 
 		private void gridStatement_SelectionChanged(object sender, EventArgs e)
 		{
+			// Mono's grid selects its first row while the constructor binds it, before _invoice exists.
+			if (_invoice == null) return;
 			SetStatementFees();
 		}
 
@@ -265,6 +269,7 @@ namespace KtimaStatement.UIForms {
 
 			// Preview fills the totals and writes a temp PDF only. It saves no invoice and marks
 			// no statement.
+			_invoice.PreDiscountNoVat = getPreDiscountTotal();
 			_invoice.PostDiscountNoVat = getPostDiscountTotal(_invoice.DiscountPercentage);
 			_invoice.VatAmount = getVatAmount(_invoice.VatPercentage, _invoice.PostDiscountNoVat);
 			
@@ -314,6 +319,8 @@ namespace KtimaStatement.UIForms {
 			Cursor.Current = Cursors.WaitCursor;
 			try
 			{
+				// The text boxes stay bound to the form's first invoice, so the amount is set on this one here.
+				_invoice.PreDiscountNoVat = getPreDiscountTotal();
 				_invoice.PostDiscountNoVat = getPostDiscountTotal(_invoice.DiscountPercentage);
 				_invoice.VatAmount = getVatAmount(_invoice.VatPercentage, _invoice.PostDiscountNoVat);
 				_group.RowNumber = _invoiceRow.row;
@@ -456,8 +463,7 @@ namespace KtimaStatement.UIForms {
 
 		private bool IsInvoiceDateOk()
 		{
-			// Parsed with the current culture.
-			var currInvoiceDate = DateTime.Parse(_invoice.ShortDate);
+			var currInvoiceDate = _invoice.date.Date;
 			
 			// Check if current invoice date is newer than today
 			if (currInvoiceDate.CompareTo(DateTime.Now.Date) > 0)
