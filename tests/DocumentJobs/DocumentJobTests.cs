@@ -6,6 +6,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using KtimaStatement;
 using KtimaStatement.Documents;
@@ -88,6 +89,7 @@ namespace Tests.DocumentJobs
             using (var db = TestDb.Open(_file))
             {
                 var statement = AddOwner(db, 1).STATEMENT.Single();
+                statement.IsD1Type = true;
                 statement.PROP.Single().shape = DbGeometry.PolygonFromText("POLYGON ((480000 4200000, 480100 4200000, 480100 4200100, 480000 4200000))", 2100);
                 db.SCANNED_DOC.Add(new SCANNED_DOC(scanned, statement) { scanned_doc_desc_id = 1 });
                 db.SaveChanges();
@@ -115,7 +117,7 @@ namespace Tests.DocumentJobs
         }
 
         [Fact]
-        public void PrintStatement_PreviewsFromTheTempFolderAndCancellingTheSaveWritesNothing()
+        public void PrintStatement_PreviewsD2FromTheTempFolder_AndCancellingTheSaveWritesNothing()
         {
             using (var db = TestDb.Open(_file))
             {
@@ -180,17 +182,30 @@ namespace Tests.DocumentJobs
         }
 
         [Fact]
-        public void PersonalData_FromTheDocumentsMenuForTheSelectedOwner_AndNotForOneWithoutAName()
+        public void PersonalData_FromTheDocumentsMenuForTheSelectedOwner_OpenedWithTheDesktopProgram_AndNotForOneWithoutAName()
         {
-            var pdf = Path.Combine(_dir, "personal.pdf");
+            string pdf = Path.Combine(_dir, "personal.pdf"), again = Path.Combine(_dir, "again.pdf");
+            // The desktop's default program: a stand-in xdg-open that notes what it was asked to open.
+            var bin = Directory.CreateDirectory(Path.Combine(_dir, "bin")).FullName;
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + bin + "/opened\"\n");
+            Run("chmod", "+x", Path.Combine(bin, "xdg-open"));
+            var path = Environment.GetEnvironmentVariable("PATH");
             using (var db = TestDb.Open(_file))
             {
                 AddOwner(db, 2);
                 var form = new frmMain(db, db.PERSON.Find(12, 10), TrialLicenseStatus.Inactive); // not shown, so not closed
                 var item = Dialogs.Field<ToolStripMenuItem>(form, "itemPersonalData");
-                foreach (var file in new[] { pdf, Path.Combine(_dir, "again.pdf") }) // a second receipt in the same run too
-                    using (new Dialogs(Answer(file)))
-                        Dialogs.Invoke(form, "dropDownItem_Click", item, EventArgs.Empty);
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                try
+                {
+                    foreach (var file in new[] { pdf, again }) // a second receipt in the same run too
+                        using (new Dialogs(Answer(file)))
+                            Dialogs.Invoke(form, "dropDownItem_Click", item, EventArgs.Empty);
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
                 ((BEN)Dialogs.Field<BindingSource>(form, "bsBen").Current).name = "";
                 using (var dialogs = new Dialogs(Answer(Path.Combine(_dir, "none.pdf"))))
                 {
@@ -203,6 +218,9 @@ namespace Tests.DocumentJobs
             Assert.Contains("ΠΑΠΑΔΟΠΟΥΛΟΣ ΓΙΩΡΓΟΣ", text);
             Assert.Contains("Ομάδα δοκιμών", text);
             Assert.Equal(2, Directory.GetFiles(_dir).Length);
+            var opened = Path.Combine(bin, "opened");
+            Assert.True(SpinWait.SpinUntil(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 2, 5000));
+            Assert.Equal(new[] { pdf, again }, File.ReadAllLines(opened));
         }
 
         [Fact]

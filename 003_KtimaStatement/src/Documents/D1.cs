@@ -64,7 +64,7 @@ namespace KtimaStatement.Documents
                 // The PDF is opened only after Save succeeds. An IOException from either call is
                 // rethrown, and any other exception is swallowed, so the caller gets no signal
                 // that the file was not opened.
-                System.Diagnostics.Process.Start(docFilename);
+                DesktopFile.Open(docFilename);
             }
             catch (Exception ex)
             {

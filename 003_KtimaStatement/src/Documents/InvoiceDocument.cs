@@ -294,7 +294,7 @@ namespace KtimaStatement.Documents
                 var pdfRenderer = new PdfDocumentRenderer(true, PdfFontEmbedding.Default) { Document = _doc };
                 pdfRenderer.RenderDocument();
                 pdfRenderer.PdfDocument.Save(docFilename);
-                Process.Start(docFilename);
+                Classes.DesktopFile.Open(docFilename);
             }
             catch (IOException ioExc)
             {

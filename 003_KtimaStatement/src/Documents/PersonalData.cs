@@ -48,7 +48,7 @@ namespace KtimaStatement.Documents
             try
             {
                 pdfRenderer.PdfDocument.Save(docFilename);
-                Process.Start(docFilename);
+                Classes.DesktopFile.Open(docFilename);
             }
             catch (IOException ioExc)
             {

@@ -94,7 +94,7 @@ namespace KtimaStatement.Documents.Authorization
             {
                 try
                 {
-                    Process.Start(_saveFilePath);
+                    Classes.DesktopFile.Open(_saveFilePath);
                 }
                 catch (IOException)
                 {

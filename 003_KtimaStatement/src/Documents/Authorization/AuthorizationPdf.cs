@@ -50,7 +50,7 @@ namespace KtimaStatement.Documents.Authorization
             try
             {
                 pdfRenderer.PdfDocument.Save(docFilename);
-                Process.Start(docFilename);
+                Classes.DesktopFile.Open(docFilename);
             }
             catch (Exception ex)
             {
