@@ -19,6 +19,9 @@ namespace Tests.Helpers
         private readonly Func<Form, DialogResult> _answer;
         public readonly List<string> Texts = new List<string>();
 
+        // Mono's file dialogs fall back to the desktop folder and stop on an error box when it is missing.
+        static Dialogs() => System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+
         public Dialogs(DialogResult answer) : this(f => answer) { }
 
         /// <param name="answer">Called with each modal form; may fill it in before it is closed with the result returned.</param>
