@@ -1,0 +1,231 @@
+#if KTIMA
+using System;
+using System.Data.Entity.Spatial;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using KtimaStatement;
+using KtimaStatement.UIForms;
+using Tests.Data;
+using Tests.Helpers;
+using Xunit;
+using static Tests.Statement.StatementKit;
+
+namespace Tests.Statement
+{
+    public class RightControlTests
+    {
+        static void Type(Control box, string text)
+        {
+            box.Text = text;
+            box.DataBindings[0].WriteValue();
+        }
+
+        [Fact]
+        public void RightTypeShareAdversePossessionAndAreaFromLocation()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var statement = NewStatement(db);
+                statement.PROP.Single().shape = DbGeometry.PolygonFromText("POLYGON ((480000 4200000, 480100 4200000, 480100 4200050, 480000 4200050, 480000 4200000))", 2100);
+                var form = Open(db, statement);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                var rightType = F<ComboBox>(right, "cmbRightType");
+                var doulia = F<TextBox>(right, "txbDouliaDescription");
+                rightType.SelectedValue = "3";
+                rightType.DataBindings[0].WriteValue();
+                Dialogs.Invoke(right, "cmbRightType_SelectionChangeCommitted", rightType, EventArgs.Empty);
+                Assert.True(doulia.Enabled);
+                Type(doulia, "Διόδου");
+                Type(F<TextBox>(right, "txbRightFraction"), "1/3");
+                F<CheckBox>(right, "ckb2").Checked = true;
+                F<CheckBox>(right, "ckb1").Checked = true; // the pair: one at most
+                Assert.False(F<CheckBox>(right, "ckb2").Checked);
+
+                using (new Dialogs(f => { Dialogs.Invoke(f, "btnOK_Click", null, EventArgs.Empty); return DialogResult.OK; }))
+                    Dialogs.Invoke(right, "btnAreaAutocomplete_Click", null, EventArgs.Empty);
+                Assert.Equal(5000m, right.Prop.area);
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var prop = db.PROP.Single();
+                Assert.Equal(("3", "Διόδου", "1/3", false, 5000m), (prop.right_type_id, prop.text, prop.Fraction, prop.isAdversePossession, prop.area));
+                var form = Open(db, prop.STATEMENT);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                // Mistakes the code checks for: a zero denominator leaves no share; with no geometry the area can't be suggested.
+                Type(F<TextBox>(right, "txbRightFraction"), "1/0");
+                Assert.Equal((null, null), (prop.right_numer, prop.right_denom));
+                prop.shape = null;
+                var offered = true;
+                using (new Dialogs(f => { offered = Dialogs.Field<Button>(f, "btnOK").Enabled; return DialogResult.Cancel; }))
+                    Dialogs.Invoke(right, "btnAreaAutocomplete_Click", null, EventArgs.Empty);
+                Assert.False(offered);
+                Assert.Equal(5000m, prop.area);
+                F<CheckBox>(right, "ckb1").Checked = false;
+                Assert.Null(prop.isAdversePossession);
+                form.Close();
+            }
+        }
+        [Fact]
+        public void GridRowsAreAddedAndDeletedAndTitleScansPickedAndOpened()
+        {
+            var file = TestDb.Create();
+            var scan = TempFile("title.pdf");
+            var grids = new[] { "Bld", "Doc", "DocOther", "PropGps", "PropNeighbor", "PropCoowner" };
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, NewStatement(db));
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                using (new Dialogs(DialogResult.Yes))
+                    foreach (var grid in grids)
+                    {
+                        Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAdd" + grid), EventArgs.Empty);
+                        Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAdd" + grid), EventArgs.Empty);
+                        Dialogs.Invoke(right, "itemDelete_Click", F<object>(right, "itemDelete" + grid), EventArgs.Empty);
+                    }
+                var gridDoc = F<DataGridView>(right, "gridDoc");
+                using (new Dialogs(f => PickFile(f, scan)))
+                    Dialogs.Invoke(right, "gridDoc_CellContentClick", gridDoc, new DataGridViewCellEventArgs(gridDoc.Columns["colGridDocButton"].Index, 0));
+                var link = new DataGridViewCellEventArgs(gridDoc.Columns["colGridDocFilePath"].Index, 0);
+                using (var dialogs = new Dialogs(DialogResult.OK))
+                {
+                    Dialogs.Invoke(right, "gridDoc_CellContentClick", gridDoc, link);
+                    Assert.Equal(new[] { "Σφάλμα κατά το άνοιγμα της εικόνας\n" }, dialogs.Texts);
+                }
+                form.Close();
+            }
+            File.Delete(scan);
+            using (var db = TestDb.Open(file))
+            {
+                var prop = db.PROP.Single();
+                Assert.Equal(new[] { 1, 1, 1, 1, 1, 1 }, new[] { prop.BLD.Count, prop.DOC.Count, prop.DOC_OTHER.Count, prop.GPS.Count, prop.NEIGHBOR.Count, prop.COOWNER.Count });
+                Assert.Equal(scan, prop.DOC.Single().scan_filepath);
+                var form = Open(db, prop.STATEMENT);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var gridDoc = F<DataGridView>(Right(form), "gridDoc");
+                Assert.Equal(Color.Yellow, gridDoc.Rows[0].Cells["colGridDocFilePath"].Style.BackColor);
+                form.Close();
+            }
+        }
+        static string Editor(RightControl right) => F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single().GetType().Name;
+
+        [Fact]
+        public void DividedUnitsReplaceBuildingsAndTheD2EditorFollowsHorizontalVerticalOrMixed()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var statement = NewStatement(db);
+                db.BLD.Add(new BLD(statement.PROP.Single()) { year = "1990" });
+                db.SaveChanges();
+                var form = Open(db, statement);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                F<TabControl>(right, "tbcBldAndSub").SelectedIndex = 1;
+                Assert.Equal("D2SubPropHorizontal", Editor(right));
+                F<RadioButton>(right, "rdbVertical").Checked = true;
+                Assert.Equal("D2SubPropVertical", Editor(right));
+                F<RadioButton>(right, "rdbMix").Checked = true;
+                Assert.Equal("D2SubPropMixed", Editor(right));
+                var editor = F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single();
+                Type(F<TextBox>(editor, "txbD2SubPropMixAptNum"), "Α1");
+                using (new Dialogs(DialogResult.Yes))
+                {
+                    Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAddFollowup"), EventArgs.Empty);
+                    Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAddFollowup"), EventArgs.Empty);
+                    Dialogs.Invoke(right, "itemDelete_Click", F<object>(right, "itemDeleteFollowup"), EventArgs.Empty);
+                }
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var prop = db.PROP.Single();
+                var unit = prop.SUBPROP.Single();
+                Assert.Equal((0, true, true, "Α1", 1), (prop.BLD.Count, unit.is_hor, unit.IsVertical, unit.apt_num, unit.FOLLOWUP.Count));
+                var form = Open(db, prop.STATEMENT);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                Assert.Equal((1, "D2SubPropMixed"), (F<TabControl>(right, "tbcBldAndSub").SelectedIndex, Editor(right)));
+                // Back to buildings: the divided units go.
+                F<TabControl>(right, "tbcBldAndSub").SelectedIndex = 0;
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+                Assert.Equal(0, db.SUBPROP.Count() + db.FOLLOWUP.Count());
+        }
+
+        [Fact]
+        public void D1DividedUnitTakesItsUseAndKeepsOneOrientation()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, NewStatement(db, d1: true));
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                F<TabControl>(right, "tbcBldAndSub").SelectedIndex = 1;
+                Assert.Equal("D1PhysicalPersonSubProp", Editor(right));
+                var editor = F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single();
+                F<RadioButton>(editor, "rdb1").Checked = true;
+                Type(F<TextBox>(editor, "txbD1SubPropAptNum"), "Κ2");
+                var horizontal = F<CheckBox>(editor, "ckbHorizontal");
+                var vertical = F<CheckBox>(editor, "ckbVertical");
+                vertical.Checked = true;
+                horizontal.Checked = false;
+                vertical.Checked = false; // not both off: the last pair comes back
+                Assert.Equal((false, true), (horizontal.Checked, vertical.Checked));
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var unit = db.SUBPROP.Single();
+                Assert.Equal(("BB", "Κ2", false, true), (unit.subprop_use_code, unit.apt_num, unit.is_hor, unit.IsVertical));
+            }
+        }
+        static void Click(CheckBox box) => Dialogs.Invoke(box, "OnClick", EventArgs.Empty);
+
+        [Fact]
+        public void LocationTabTopographicBoxesAndPrintPolygonCoordinates()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, NewStatement(db));
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                F<TabControl>(right, "tbcProp").SelectedIndex = 1;
+                Click(F<CheckBox>(right, "ckbPropTopo"));
+                Assert.True(F<TextBox>(right, "txbPropTopoYear").Enabled);
+                Type(F<TextBox>(right, "txbPropTopoYear"), "2005");
+                Type(F<TextBox>(right, "txbPropTopoArea"), "812");
+                var other = F<CheckBox>(right, "ckbPropTopoOther");
+                Click(other);
+                Type(F<TextBox>(right, "txbPropTopoOtherYear"), "2010");
+                Click(other); // unchecked again: that diagram goes
+                Assert.False(F<TextBox>(right, "txbPropTopoOtherYear").Enabled);
+                Click(F<CheckBox>(right, "ckbPrintPolCoord"));
+                Assert.True(right.Prop.PrintPoligonCoord);
+                form.Close();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var prop = db.PROP.Single();
+                Assert.Equal(("2005", 812m, null), (prop.TOPOGRAFIKO.year, prop.TOPOGRAFIKO.area, prop.TOPO_OTHER));
+                var form = Open(db, prop.STATEMENT);
+                var right = Right(form);
+                Assert.Equal((true, "2005", true), (F<CheckBox>(right, "ckbPropTopo").Checked, F<TextBox>(right, "txbPropTopoYear").Text, F<CheckBox>(right, "ckbPrintPolCoord").Checked));
+                Assert.True(prop.PrintPoligonCoord);
+                Click(F<CheckBox>(right, "ckbPrintPolCoord"));
+                Assert.False(KtimaStatement.Properties.Settings.Default.CheckBoxPrintPoligoneCoordinates);
+                form.Close();
+            }
+        }
+    }
+}
+#endif
