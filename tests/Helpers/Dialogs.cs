@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Tests.Helpers.Dialogs.DisposeOpenForms]
 
 namespace Tests.Helpers
 {
@@ -42,6 +43,16 @@ namespace Tests.Helpers
         }
 
         public void Dispose() => _timer.Dispose();
+
+        /// <summary>Each test starts with no window left open by an earlier one (its context may be gone).</summary>
+        public sealed class DisposeOpenFormsAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+        {
+            public override void Before(MethodInfo methodUnderTest)
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                    form.Dispose();
+            }
+        }
 
         /// <summary>Runs a private or public method of the object, e.g. an event handler.</summary>
         public static object Invoke(object target, string method, params object[] args)

@@ -194,6 +194,7 @@ namespace Tests.Statement
         public void LocationTabTopographicBoxesAndPrintPolygonCoordinates()
         {
             var file = TestDb.Create();
+            KtimaStatement.Properties.Settings.Default.CheckBoxPrintPoligoneCoordinates = false; // a user setting: earlier runs may have left it on
             using (var db = TestDb.Open(file))
             {
                 var form = Open(db, NewStatement(db));
