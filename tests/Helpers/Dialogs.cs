@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
+[assembly: Tests.Helpers.Dialogs.DisposeOpenForms]
 
 namespace Tests.Helpers
 {
@@ -18,6 +19,9 @@ namespace Tests.Helpers
         private readonly Timer _timer = new Timer { Interval = 30 };
         private readonly Func<Form, DialogResult> _answer;
         public readonly List<string> Texts = new List<string>();
+
+        // Mono's file dialogs fall back to the desktop folder and stop on an error box when it is missing.
+        static Dialogs() => System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
 
         public Dialogs(DialogResult answer) : this(f => answer) { }
 
@@ -39,6 +43,16 @@ namespace Tests.Helpers
         }
 
         public void Dispose() => _timer.Dispose();
+
+        /// <summary>Each test starts with no window left open by an earlier one (its context may be gone).</summary>
+        public sealed class DisposeOpenFormsAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+        {
+            public override void Before(MethodInfo methodUnderTest)
+            {
+                foreach (var form in Application.OpenForms.Cast<Form>().ToList())
+                    form.Dispose();
+            }
+        }
 
         /// <summary>Runs a private or public method of the object, e.g. an event handler.</summary>
         public static object Invoke(object target, string method, params object[] args)
