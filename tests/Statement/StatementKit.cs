@@ -26,11 +26,6 @@ namespace Tests.Statement
 
         public static frmSecondary Open(KtimaStatementEntities db, STATEMENT statement)
         {
-            // Under the test host Mono keeps user settings by the host's own .exe.config, which does not list this one,
-            // so a save by an earlier test empties it; the program reads it from KtimaStatement.exe.config.
-            var settings = KtimaStatement.Properties.Settings.Default;
-            if (settings.DefaultPerif_Enotita == "")
-                settings.DefaultPerif_Enotita = (string)settings.Properties["DefaultPerif_Enotita"].DefaultValue;
             EntityListLoader.GetInstance(db);
             var form = new frmSecondary(statement, db);
             form.Show();
