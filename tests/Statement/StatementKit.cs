@@ -1,5 +1,6 @@
 #if KTIMA
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,6 +14,10 @@ namespace Tests.Statement
     /// <summary>A statement made as frmMain makes it, and frmSecondary opened on it as frmMain opens it.</summary>
     static class StatementKit
     {
+        static readonly List<string> Files = new List<string>();
+
+        static StatementKit() => AppDomain.CurrentDomain.DomainUnload += (s, e) => Files.ForEach(File.Delete);
+
         public static STATEMENT NewStatement(KtimaStatementEntities db, bool d1 = false)
         {
             var ben = db.BEN.Add(new BEN(db.PERSON.First()) { surname = "ΠΑΠΑΔΟΠΟΥΛΟΣ", name = "ΓΙΩΡΓΟΣ" });
@@ -61,6 +66,7 @@ namespace Tests.Statement
         {
             var path = Path.Combine(Path.GetTempPath(), "ktima-sec-" + Guid.NewGuid().ToString("N").Substring(0, 8) + name);
             File.WriteAllText(path, "scan");
+            Files.Add(path);
             return path;
         }
     }
