@@ -9,7 +9,7 @@ namespace KtimaStatement.Properties {
         public Settings() {
             SettingsSaving += (s, e) => {
                 foreach (SettingsPropertyValue value in PropertyValues)
-                    if (!value.IsDirty && "".Equals(value.SerializedValue)) value.SerializedValue = value.Property.DefaultValue;
+                    if (!value.IsDirty && string.IsNullOrEmpty(value.SerializedValue as string)) value.SerializedValue = value.Property.DefaultValue;
             };
         }
     }
