@@ -362,7 +362,7 @@ namespace KtimaStatement
                         {
                             // Opens the file with the shell's associated program; any launch
                             // failure shows a message instead of escaping the grid event.
-                            System.Diagnostics.Process.Start(filePath);
+                            Classes.DesktopFile.Open(filePath);
                         }
                         catch
                         {

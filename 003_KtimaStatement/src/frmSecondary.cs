@@ -332,7 +332,7 @@ namespace KtimaStatement
                         cell.Mark(CellFilePathType.FileFound);
                         try
                         {
-                            Process.Start(path);
+                            DesktopFile.Open(path);
                         }
                         catch
                         {

@@ -649,7 +649,7 @@ namespace KtimaStatement.Classes
                 {
                     try
                     {
-                        Process.Start(fInfo.FullName);
+                        DesktopFile.Open(fInfo.FullName);
                     }
                     catch (Exception ex)
                     {
