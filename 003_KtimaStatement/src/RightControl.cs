@@ -644,7 +644,7 @@ namespace KtimaStatement
             grid.EndEdit();
             // The new entity is already tracked by the context; adding it to the binding list only
             // shows it, and MoveLast selects the new row.
-            bindingSource.Add(newItem);
+            bindingSource.List.Add(newItem);
             bindingSource.ResetBindings(false);
             bindingSource.MoveLast();
         }

@@ -405,7 +405,7 @@ namespace KtimaStatement
             if (sender != itemAddDelegate) return;
 
             var newDel = new DELEGATE(_statement);
-            bsDelegate.Add(newDel);
+            bsDelegate.List.Add(newDel);
             _context.DELEGATE.Add(newDel);
             bsDelegate.ResetBindings(false);
 
@@ -449,6 +449,7 @@ namespace KtimaStatement
         // --------------------
         private void itemAddScannedFilePath_Click(object sender, EventArgs e)
         {
+            gridScannedDoc.EndEdit();
             using (var dial = MyDialog.GetOpenFileDialog("Αρχεία (*.pdf;*.tif;*.jpg)|*.pdf;*.jpg;*.tif",
                 "Εισαγωγή διαδρομής σκαναρισμένου τίτλου", string.Empty))
             {
@@ -456,7 +457,7 @@ namespace KtimaStatement
                 {
                     // New rows start with type id 1 until the user picks a type in the grid.
                     var sD = new SCANNED_DOC(dial.FileName, _statement) { scanned_doc_desc_id = 1 };
-                    bsScannedDocFilePath.Add(sD);
+                    bsScannedDocFilePath.List.Add(sD);
                     _context.SCANNED_DOC.Add(sD);
                     bsScannedDocFilePath.ResetBindings(false);
                     bsScannedDocFilePath.MoveLast();

@@ -32,6 +32,7 @@ namespace Tests.DocumentJobs
                 policy.NumberOfRights = rights;
                 policy.FeePerRight = fee;
                 Dialogs.Invoke(form, "gridInvoice_CellEndEdit", null, null);
+                Application.DoEvents();
             }
             Dialogs.Field<TextBox>(form, "txbBenOccupation").Text = "Γεωπόνος";
             Dialogs.Field<TextBox>(form, "txbBenDoy").Text = "Β' Αθηνών";
@@ -60,6 +61,23 @@ namespace Tests.DocumentJobs
                 Assert.Equal(77m, Amount(form, "txbPreDiscountNoVat"));
                 Dialogs.Field<TextBox>(form, "txbGroupFee").Text = "0";
                 Assert.Equal(37m, Amount(form, "txbPreDiscountNoVat"));
+            }
+        }
+
+        [Fact]
+        public void PriceRule_EditedInItsCellAndEnterPressed_RelabelsTheRangesAndRepricesTheStatements()
+        {
+            using (var db = TestDb.NewContext())
+            using (var form = OpenInvoice(db, DocumentJobTests.AddOwner(db, 3)))
+            {
+                var grid = Dialogs.Field<DataGridView>(form, "gridInvoice");
+                grid.CurrentCell = grid.Rows[0].Cells["colNumberOfRights"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "1";
+                Dialogs.Invoke(grid, "ProcessDialogKey", Keys.Enter);
+                Application.DoEvents();
+                Assert.Equal(new[] { "1 έως 1", "2 έως ... " }, Dialogs.Field<BindingSource>(form, "_bsInvoicePolicy").Cast<INVOICE_POLICY>().Select(p => p.Range));
+                Assert.Equal(40m, Dialogs.Field<BindingSource>(form, "bsStatement").Cast<STATEMENT>().Single().CalculatedByPolicyFee);
             }
         }
 

@@ -142,6 +142,46 @@ namespace Tests.Statement
         }
 
         [Fact]
+        public void RowsAreAddedBesideRowsLoadedFromTheDatabase()
+        {
+            var file = TestDb.Create();
+            var grids = new[] { "Bld", "Doc", "DocOther", "PropGps", "PropNeighbor", "PropCoowner" };
+            using (var db = TestDb.Open(file))
+            {
+                var statement = NewStatement(db);
+                var prop = statement.PROP.Single();
+                db.DELEGATE.Add(new DELEGATE(statement) { surname = "ΝΙΚΟΛΑΟΥ" });
+                db.SCANNED_DOC.Add(new SCANNED_DOC(TempFile("a.pdf"), statement) { scanned_doc_desc_id = 1 });
+                db.BLD.Add(new BLD(prop));
+                db.DOC.Add(new DOC(prop));
+                db.DOC_OTHER.Add(new DOC_OTHER(prop));
+                db.GPS.Add(new GPS(prop));
+                db.NEIGHBOR.Add(new NEIGHBOR(prop));
+                db.COOWNER.Add(new COOWNER(prop));
+                db.SaveChanges();
+            }
+            using (var db = TestDb.Open(file)) // the saved rows come back as EF proxies
+            {
+                var form = Open(db, db.STATEMENT.Single());
+                Dialogs.Invoke(form, "ItemAddDelegate_Click", F<ToolStripButton>(form, "itemAddDelegate"), EventArgs.Empty);
+                using (new Dialogs(f => PickFile(f, TempFile("b.pdf"))))
+                    Dialogs.Invoke(form, "itemAddScannedFilePath_Click", null, EventArgs.Empty);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                foreach (var grid in grids)
+                    Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAdd" + grid), EventArgs.Empty);
+                Close(form);
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var statement = db.STATEMENT.Single();
+                var prop = statement.PROP.Single();
+                Assert.Equal(new[] { 2, 2, 2, 2, 2, 2, 2, 2 }, new[] { statement.DELEGATE.Count, db.SCANNED_DOC.Count(),
+                    prop.BLD.Count, prop.DOC.Count, prop.DOC_OTHER.Count, prop.GPS.Count, prop.NEIGHBOR.Count, prop.COOWNER.Count });
+            }
+        }
+
+        [Fact]
         public void PropertyTabsAreAddedCopiedDeletedAndCopiedToTheClipboard()
         {
             var file = TestDb.Create();

@@ -114,6 +114,43 @@ namespace Tests.Statement
             }
         }
 
+        /// <summary>Picks the item shown as <paramref name="text"/> in the cell's drop-down, as a user does.</summary>
+        static void Choose(DataGridView grid, string column, string text)
+        {
+            grid.CurrentCell = grid.Rows[0].Cells[column];
+            grid.BeginEdit(true);
+            var combo = (ComboBox)grid.EditingControl;
+            combo.SelectedIndex = combo.FindStringExact(text);
+            grid.EndEdit();
+        }
+
+        [Fact]
+        public void ComboColumnsShowTheNameAndStoreTheIdOfTheChosenItem()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var statement = NewStatement(db);
+                db.SCANNED_DOC.Add(new SCANNED_DOC(TempFile("id.pdf"), statement) { scanned_doc_desc_id = 1 });
+                db.DOC.Add(new DOC(statement.PROP.Single()));
+                db.SaveChanges();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, db.STATEMENT.Single());
+                var scans = F<DataGridView>(form, "gridScannedDoc");
+                Assert.Equal("Αστυνομική ταυτότητα", scans.Rows[0].Cells["colScannedDocType"].FormattedValue);
+                Choose(scans, "colScannedDocType", "Εξουσιοδότηση");
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var docs = F<DataGridView>(Right(form), "gridDoc");
+                Assert.Equal("Συμβόλαιο", docs.Rows[0].Cells["comboDocType"].FormattedValue);
+                Choose(docs, "comboDocType", "Δικαστική απόφαση");
+                Close(form);
+            }
+            using (var db = TestDb.Open(file))
+                Assert.Equal((2, "02"), (db.SCANNED_DOC.Single().scanned_doc_desc_id, db.DOC.Single().doc_type_id));
+        }
+
         static string Editor(RightControl right) => F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single().GetType().Name;
 
         [Fact]

@@ -106,10 +106,39 @@ namespace KtimaStatement.Classes
 
         public static void SetComboDataSource<T>(DataGridViewComboBoxColumn cmb, List<T> source, string displayMember, string valueMember, string dataPropertyName)
         {
+            cmb.CellTemplate = new ValueMemberComboBoxCell();
             cmb.DataSource = source;
             cmb.DisplayMember = displayMember;
             cmb.ValueMember = valueMember;
             cmb.DataPropertyName = dataPropertyName;
+        }
+
+        /// <summary>
+        /// A combo cell that shows the DisplayMember of its value and stores the ValueMember of the chosen item, as
+        /// .NET's own cell does; Mono's shows the raw value and stores the chosen text.
+        /// </summary>
+        private class ValueMemberComboBoxCell : DataGridViewComboBoxCell
+        {
+            private object Map(object value, string from, string to)
+            {
+                foreach (var item in (System.Collections.IList)DataSource)
+                {
+                    var properties = System.ComponentModel.TypeDescriptor.GetProperties(item);
+                    if (Convert.ToString(properties[from].GetValue(item)) == Convert.ToString(value))
+                        return properties[to].GetValue(item);
+                }
+                return null;
+            }
+
+            protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter,
+                DataGridViewDataErrorContexts context) => Map(value, ValueMember, DisplayMember) ??
+                base.GetFormattedValue(value, rowIndex, ref cellStyle, valueTypeConverter, formattedValueTypeConverter, context);
+
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
+                System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter) =>
+                Map(formattedValue, DisplayMember, ValueMember) ??
+                base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
         }
         #endregion
 

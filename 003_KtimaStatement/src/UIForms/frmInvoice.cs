@@ -80,10 +80,10 @@ namespace KtimaStatement.UIForms {
 
 			gridInvoice.AutoGenerateColumns = false;
 			_bsInvoicePolicy.DataSource = _group.INVOICE_POLICY.OrderBy(x => x.invoice_policy_id).ToList();
-			gridInvoice.DataSource = _bsInvoicePolicy;
 			colNumberOfRights.DataPropertyName = "NumberOfRights";
 			colFeePerRight.DataPropertyName = "FeePerRight";
 			colRangeOfRights.DataPropertyName = "Range";
+			gridInvoice.DataSource = _bsInvoicePolicy; // after the columns' names: Mono binds a column only then
 			SetRangeOfRights();
 
 			gridStatement.AutoGenerateColumns = false;
@@ -186,8 +186,12 @@ namespace KtimaStatement.UIForms {
 
 		private void gridInvoice_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
-			SetRangeOfRights();
-			SetStatementFees();
+			// After the grid has moved its current cell: the recalculation rebuilds the rows.
+			BeginInvoke((Action)(() =>
+			{
+				SetRangeOfRights();
+				SetStatementFees();
+			}));
 		}
 
 		private void addPolicy_Click(object sender, EventArgs e)
