@@ -291,7 +291,7 @@ namespace KtimaStatement
                 // legal-entity filter of the current view.
                 var result = _context.BEN
                     .ToList().FindAll(
-                        b => b.getPropertyValueByName(dataPropertyName).Contains(searchText, StringComparison.OrdinalIgnoreCase)
+                        b => b.getPropertyValueByName(dataPropertyName).ToUpper().ReplacePunctuatedCapital().Contains(searchText, StringComparison.OrdinalIgnoreCase)
                         && GetBenFilter(ckbLegalEntity.Checked).Invoke(b));
                 // FindAll always returns a list, possibly empty, so whenever there is search text
                 // the grid shows exactly the matches.

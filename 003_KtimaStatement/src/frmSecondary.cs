@@ -169,6 +169,7 @@ namespace KtimaStatement
                 cmbPeriferia.FindStringExact(_statement.LUT_PERIF_EN.LUT_PERIFERIA.name);
             cmbPerEnot.SelectedIndex =
                 cmbPerEnot.FindStringExact(_statement.LUT_PERIF_EN.name);
+            cmbKinotites.SelectedIndex = kinotites.FindIndex(k => k.name == _statement.kinotita);
             // Matches the stored dimos case-insensitively and falls back to the first listed
             // dimos, so exactly one item starts checked.
             var dim = lsvDimoi.Items.OfType<ListViewItem>()
@@ -701,7 +702,7 @@ namespace KtimaStatement
                        "title", MessageBoxButtons.YesNo) ==
                              DialogResult.Yes;
 
-            var sf = MyDialog.GetOpenFileDialog("PDF|.pdf|Shortcut |.ink",
+            var sf = MyDialog.GetOpenFileDialog("PDF|*.pdf|Shortcut |*.ink",
                 "Επιλέξτε φάκελο για τα έγγραφα της δήλωσης",
                 Settings.Default.DocumentFolder);
 

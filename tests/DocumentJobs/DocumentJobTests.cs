@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using KtimaStatement;
 using KtimaStatement.Documents;
@@ -185,26 +184,18 @@ namespace Tests.DocumentJobs
         public void PersonalData_FromTheDocumentsMenuForTheSelectedOwner_OpenedWithTheDesktopProgram_AndNotForOneWithoutAName()
         {
             string pdf = Path.Combine(_dir, "personal.pdf"), again = Path.Combine(_dir, "again.pdf");
-            // The desktop's default program: a stand-in xdg-open that notes what it was asked to open.
-            var bin = Directory.CreateDirectory(Path.Combine(_dir, "bin")).FullName;
-            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + bin + "/opened\"\n");
-            Run("chmod", "+x", Path.Combine(bin, "xdg-open"));
-            var path = Environment.GetEnvironmentVariable("PATH");
+            string[] opened;
             using (var db = TestDb.Open(_file))
             {
                 AddOwner(db, 2);
                 var form = new frmMain(db, db.PERSON.Find(12, 10), TrialLicenseStatus.Inactive); // not shown, so not closed
                 var item = Dialogs.Field<ToolStripMenuItem>(form, "itemPersonalData");
-                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
-                try
+                using (var desktop = new DesktopOpener())
                 {
                     foreach (var file in new[] { pdf, again }) // a second receipt in the same run too
                         using (new Dialogs(Answer(file)))
                             Dialogs.Invoke(form, "dropDownItem_Click", item, EventArgs.Empty);
-                }
-                finally
-                {
-                    Environment.SetEnvironmentVariable("PATH", path);
+                    opened = desktop.Opened(2);
                 }
                 ((BEN)Dialogs.Field<BindingSource>(form, "bsBen").Current).name = "";
                 using (var dialogs = new Dialogs(Answer(Path.Combine(_dir, "none.pdf"))))
@@ -218,9 +209,7 @@ namespace Tests.DocumentJobs
             Assert.Contains("ΠΑΠΑΔΟΠΟΥΛΟΣ ΓΙΩΡΓΟΣ", text);
             Assert.Contains("Ομάδα δοκιμών", text);
             Assert.Equal(2, Directory.GetFiles(_dir).Length);
-            var opened = Path.Combine(bin, "opened");
-            Assert.True(SpinWait.SpinUntil(() => File.Exists(opened) && File.ReadAllLines(opened).Length == 2, 5000));
-            Assert.Equal(new[] { pdf, again }, File.ReadAllLines(opened));
+            Assert.Equal(new[] { pdf, again }, opened);
         }
 
         [Fact]
@@ -246,7 +235,7 @@ namespace Tests.DocumentJobs
                     Dialogs.Invoke(form, "btnPrintAsPdf_Click", null, EventArgs.Empty);
                 using (new Dialogs(Answer(template)))
                     Dialogs.Invoke(form, "btnTemplateFilePath_Click", null, EventArgs.Empty);
-                // Opening the saved file needs a desktop program; without one the form reports Process.Start's error.
+                using (new DesktopOpener())
                 using (new Dialogs(Answer(docx)))
                 {
                     Dialogs.Invoke(form, "btnPrintAsDocX_Click", null, EventArgs.Empty);

@@ -109,6 +109,21 @@ namespace Tests.DocumentJobs
         }
 
         [Fact]
+        public void Vat_ChangedAfterTheDiscount_RepricesTheFinalFee()
+        {
+            using (var db = TestDb.NewContext())
+            using (var form = OpenInvoice(db, DocumentJobTests.AddOwner(db, 0)))
+            {
+                Dialogs.Field<TextBox>(form, "txbGroupFee").Text = "100";
+                Select(Dialogs.Field<DataGridView>(form, "gridStatement"), 0);
+                Dialogs.Field<TextBox>(form, "txbVatPercentage").Text = "24";
+                Dialogs.Field<TextBox>(form, "txbDiscount").Text = "10";
+                Dialogs.Field<TextBox>(form, "txbVatPercentage").Text = "0";
+                Assert.Equal(90m, Dialogs.Field<INVOICE>(form, "_invoice").FinalFee);
+            }
+        }
+
+        [Fact]
         public void Serials_RunPerSeries_AndATypedNewSeriesIsSavedAndStartsAtOne()
         {
             var file = TestDb.Create();

@@ -43,6 +43,35 @@ namespace Tests.MainWindow
         }
 
         [Fact]
+        public void AnOwnerStoredWithAccentsIsFoundByTheirOwnName()
+        {
+            using (var db = TestDb.Open(MainKit.Seed()))
+            using (MainKit.User())
+            {
+                db.BEN.Add(new BEN(db.PERSON.Single(p => p.login_name == "admin")) { surname = "Ιωάννου" });
+                db.SaveChanges();
+                using (var form = MainKit.Open(db))
+                {
+                    MainKit.F<ComboBox>(form, "cmbSearchField").SelectedValue = "surname";
+                    MainKit.Search(form, "Ιωάννου");
+                    Assert.Equal(new[] { "Ιωάννου" }, MainKit.Owners(form));
+                }
+            }
+        }
+
+        [Fact]
+        public void TheStatementsGridShowsTheRegionalUnitOfTheStatement()
+        {
+            using (var db = TestDb.Open(MainKit.Seed()))
+            using (MainKit.User())
+            {
+                db.STATEMENT.ToList().ForEach(s => s.periferia_en = "ΑΝΑΤΟΛΙΚΗΣ ΑΤΤΙΚΗΣ");
+                using (var form = MainKit.Open(db))
+                    Assert.Equal("ΑΝΑΤΟΛΙΚΗΣ ΑΤΤΙΚΗΣ", MainKit.F<DataGridView>(form, "gridStatement").Rows[0].Cells["periferia"].FormattedValue);
+            }
+        }
+
+        [Fact]
         public void SwappingTheGridListsWhileALaterRowIsSelectedKeepsWorking()
         {
             var file = MainKit.Seed();

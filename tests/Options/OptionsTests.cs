@@ -156,12 +156,16 @@ namespace Tests.Options
             }
         }
 
-        /// <summary>The manual's path is a fixed Windows path; where there is no file there, nothing is shown.</summary>
+        /// <summary>The manual ships in the program's folder and opens with the desktop's program.</summary>
         [Fact]
-        public void ManualThatIsNotThereShowsNothing()
+        public void TheManualOpensFromTheProgramsFolder()
         {
             using (var db = TestDb.NewContext())
+            using (var desktop = new DesktopOpener())
+            {
                 Assert.Empty(Click(new frmMain(db, db.PERSON.Single(), TrialLicenseStatus.Inactive), "itemManual", f => DialogResult.OK));
+                Assert.Equal(new[] { System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Manual.pdf") }, desktop.Opened(1));
+            }
         }
     }
 }

@@ -51,6 +51,20 @@ namespace Tests.Statement
         }
 
         [Fact]
+        public void AReopenedStatementShowsItsStoredCommunity()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+                Close(Open(db, NewStatement(db))); // the default unit's first community, ΜΑΡΑΘΩΝΟΣ; the list starts at ΒΡΑΝΑ
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, db.STATEMENT.Single());
+                Assert.Equal("ΜΑΡΑΘΩΝΟΣ", ((LUT_KINOTITA)F<ComboBox>(form, "cmbKinotites").SelectedItem).name);
+                Close(form);
+            }
+        }
+
+        [Fact]
         public void ScannedDocumentsAreAddedDeletedOpenedAndMissingFilesMarked()
         {
             var file = TestDb.Create();
@@ -70,16 +84,16 @@ namespace Tests.Statement
             }
             File.Delete(paths[2]);
             using (var db = TestDb.Open(file))
-            using (var dialogs = new Dialogs(DialogResult.OK))
+            using (var desktop = new DesktopOpener())
             {
                 var form = Open(db, db.STATEMENT.Single());
                 var grid = F<DataGridView>(form, "gridScannedDoc");
                 Assert.Equal(new[] { paths[0], paths[2] }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
                 Assert.Equal(new[] { Color.White, Color.Yellow }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Style.BackColor));
-                // Opening: no desktop program here, so the code's own message; a missing file is only marked.
-                Dialogs.Invoke(form, "gridScannedDoc_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
+                // Opening with the desktop's program; a missing file is only marked.
                 Dialogs.Invoke(form, "gridScannedDoc_CellContentClick", grid, new DataGridViewCellEventArgs(0, 1));
-                Assert.Equal(new[] { "Σφάλμα κατά το άνοιγμα της εικόνας\n" }, dialogs.Texts);
+                Dialogs.Invoke(form, "gridScannedDoc_CellContentClick", grid, new DataGridViewCellEventArgs(0, 0));
+                Assert.Equal(new[] { paths[0] }, desktop.Opened(1));
                 Close(form);
             }
         }

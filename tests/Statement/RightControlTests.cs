@@ -93,10 +93,10 @@ namespace Tests.Statement
                 using (new Dialogs(f => PickFile(f, scan)))
                     Dialogs.Invoke(right, "gridDoc_CellContentClick", gridDoc, new DataGridViewCellEventArgs(gridDoc.Columns["colGridDocButton"].Index, 0));
                 var link = new DataGridViewCellEventArgs(gridDoc.Columns["colGridDocFilePath"].Index, 0);
-                using (var dialogs = new Dialogs(DialogResult.OK))
+                using (var desktop = new DesktopOpener())
                 {
                     Dialogs.Invoke(right, "gridDoc_CellContentClick", gridDoc, link);
-                    Assert.Equal(new[] { "Σφάλμα κατά το άνοιγμα της εικόνας\n" }, dialogs.Texts);
+                    Assert.Equal(new[] { scan }, desktop.Opened(1));
                 }
                 Close(form);
             }

@@ -666,8 +666,8 @@ namespace KtimaStatement.Classes
 
         internal static void ShowManual()
         {
-            var root = @"C:\Users\user\source\repos\VS2017\ktimastatement\help_documentation";
-            var manualPath = root + @"\Manual.pdf";
+            var root = AppDomain.CurrentDomain.BaseDirectory; // the program's own folder, where the manual ships
+            var manualPath = Path.Combine(root, "Manual.pdf");
 
             try
             {

@@ -164,7 +164,7 @@ namespace KtimaStatement.UIForms
 			// 
 			// periferia
 			// 
-			this.periferia.DataPropertyName = "periferia";
+			this.periferia.DataPropertyName = "periferia_en";
 			this.periferia.HeaderText = "Περιφέρεια";
 			this.periferia.MaxInputLength = 100;
 			this.periferia.Name = "periferia";

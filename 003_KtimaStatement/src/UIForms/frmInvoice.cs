@@ -254,6 +254,7 @@ namespace KtimaStatement.UIForms {
 		{
 			_invoice.VatPercentage = getParsedDecimalText(txbVatPercentage.Text, "0");
 			_invoice.PreDiscountWithVat = getPreDiscountTotal(withVat: true);
+			_invoice.FinalFee = getFinalFee(_invoice.PreDiscountWithVat, _invoice.DiscountPercentage);
 			// Persisted on every keystroke, including partial or unparseable text.
 			SaveVatToSettings(txbVatPercentage.Text);
 		}
