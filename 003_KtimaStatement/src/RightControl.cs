@@ -52,12 +52,14 @@ namespace KtimaStatement
         {
             bsLandUse.DataSource = PartialEntitiesClasses.EntityListLoader.LutLandUseList;
             bsRightType.DataSource = PartialEntitiesClasses.EntityListLoader.LutRightTypeList;
-            bsWayownType.DataSource = PartialEntitiesClasses.EntityListLoader.LutWayOwnList;
+            Classes.Utils.SetComboDataSource(cmbLegalWayown, PartialEntitiesClasses.EntityListLoader.LutWayOwnList, "wayown_descr", "wayown_id", "wayown_id");
             bsProp.DataSource = _prop;
             cmbLandUse.DataBindings[0].DataSourceNullValue = null; // as .NET for a string: Mono's DBNull fails validation and the form won't close
             Classes.Utils.SetTextBoxAutocomplete(txbPropStreet, PartialEntitiesClasses.EntityListLoader.StreetList.ToArray(), AutoCompleteMode.SuggestAppend);
             Classes.Utils.SetTextBoxAutocomplete(txbPropTk, PartialEntitiesClasses.EntityListLoader.TksList.ToArray(), AutoCompleteMode.SuggestAppend);
             Classes.Utils.SetTextBoxAutocomplete(txbPropLocation, PartialEntitiesClasses.EntityListLoader.LocationsList.ToArray(), AutoCompleteMode.SuggestAppend);
+            Classes.Utils.SetComboDataSource(dataGridViewTextBoxColumn6, PartialEntitiesClasses.EntityListLoader.AstikaLutLandUseList, "land_use_descr", "land_use_id", "floors_use_code");
+            Classes.Utils.SetComboDataSource(dataGridViewTextBoxColumn9, PartialEntitiesClasses.EntityListLoader.AstikaLutLandUseList, "land_use_descr", "land_use_id", "floors_under_use_code");
             bsBld.DataSource = _prop.BLD.ToList();
             bsBld.AllowNew = true;
             navigatorBld.BindingSource = bsBld;
@@ -66,20 +68,19 @@ namespace KtimaStatement
             rdbMix.CheckedChanged += rdbSubProp_CheckedChanged;
             SetHorizontalAndVerticalCheckBoxes();
             ManageSubPropControl();
-            bsLandUseAst.DataSource = PartialEntitiesClasses.EntityListLoader.AstikaLutLandUseList;
             Classes.Utils.SetComboDataSource<LUT_DOC_TYPE>(comboDocType, PartialEntitiesClasses.EntityListLoader.LegalDocTypeList, "doc_type_descr", "doc_type_id", "doc_type_id");
             Classes.Utils.SetComboDataSource<LUT_DOC_TYPE>(cmbOther, PartialEntitiesClasses.EntityListLoader.NonLegalDocTypeList, "doc_type_descr", "doc_type_id", "doc_type_id");
             bsDoc.DataSource = _prop.DOC.ToList();
             bsDocOther.DataSource = _prop.DOC_OTHER.ToList();
             colDescription.DataPropertyName = "description";
             colGridDocOtherFilePath.DataPropertyName = "FilePath";
+            Classes.Utils.SetComboDataSource(cmbFollowupLandUse, PartialEntitiesClasses.EntityListLoader.OtherLutLandUseList, "land_use_descr", "land_use_id", "followup_use_code");
             // Followups belong to the first subprop only; a prop without subprops shows an empty
             // list.
             bsFollowup.DataSource = _prop.SUBPROP.Count != 0 ? _prop.SUBPROP.First().FOLLOWUP.ToList() : new List<FOLLOWUP>();
             navigatorDocOther.BindingSource = bsDocOther;
             bsFollowup.AllowNew = true;
             navigatorFollowup.BindingSource = bsFollowup;
-            cmbFollowupLandUse.DataSource = PartialEntitiesClasses.EntityListLoader.OtherLutLandUseList;
             // Right type "3" is the only value that enables the free-text description box; the
             // same literal is checked in cmbRightType_SelectionChangeCommitted and both must stay
             // in step.

@@ -133,6 +133,7 @@ namespace Tests.Statement
                 var statement = NewStatement(db);
                 db.SCANNED_DOC.Add(new SCANNED_DOC(TempFile("id.pdf"), statement) { scanned_doc_desc_id = 1 });
                 db.DOC.Add(new DOC(statement.PROP.Single()));
+                db.BLD.Add(new BLD(statement.PROP.Single()));
                 db.SaveChanges();
             }
             using (var db = TestDb.Open(file))
@@ -145,10 +146,73 @@ namespace Tests.Statement
                 var docs = F<DataGridView>(Right(form), "gridDoc");
                 Assert.Equal("Συμβόλαιο", docs.Rows[0].Cells["comboDocType"].FormattedValue);
                 Choose(docs, "comboDocType", "Δικαστική απόφαση");
+                using (new Dialogs(DialogResult.OK)) // a refused value or save says so
+                {
+                    Choose(docs, "cmbLegalWayown", "Δωρεά");
+                    Choose(F<DataGridView>(Right(form), "gridBld"), "dataGridViewTextBoxColumn6", "Γραφείο");
+                    Close(form);
+                }
+            }
+            using (var db = TestDb.Open(file))
+            {
+                Assert.Equal((2, "02", 3, "CC"), (db.SCANNED_DOC.Single().scanned_doc_desc_id, db.DOC.Single().doc_type_id, db.DOC.Single().wayown_id, db.BLD.Single().floors_use_code));
+                var form = Open(db, db.STATEMENT.Single());
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                Assert.Equal(("Δωρεά", "Γραφείο"), (F<DataGridView>(right, "gridDoc").Rows[0].Cells["cmbLegalWayown"].FormattedValue, F<DataGridView>(right, "gridBld").Rows[0].Cells["dataGridViewTextBoxColumn6"].FormattedValue));
+                Close(form);
+            }
+        }
+
+        [Fact]
+        public void AComboOpensOnItsCellsValueAndEscapeKeepsIt()
+        {
+            var file = TestDb.Create();
+            using (var db = TestDb.Open(file))
+            {
+                var statement = NewStatement(db);
+                db.SCANNED_DOC.Add(new SCANNED_DOC(TempFile("a.pdf"), statement) { scanned_doc_desc_id = 2 });
+                db.SCANNED_DOC.Add(new SCANNED_DOC(TempFile("id.pdf"), statement) { scanned_doc_desc_id = 1 });
+                db.SaveChanges();
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var form = Open(db, db.STATEMENT.Single());
+                var scans = F<DataGridView>(form, "gridScannedDoc");
+                foreach (var row in new[] { 0, 1, 0 })
+                {
+                    scans.CurrentCell = scans.Rows[row].Cells["colScannedDocType"];
+                    scans.BeginEdit(true);
+                    Assert.Equal(scans.CurrentCell.FormattedValue, scans.EditingControl.Text);
+                    Dialogs.Invoke(scans, "ProcessDialogKey", Keys.Escape);
+                }
                 Close(form);
             }
             using (var db = TestDb.Open(file))
-                Assert.Equal((2, "02"), (db.SCANNED_DOC.Single().scanned_doc_desc_id, db.DOC.Single().doc_type_id));
+                Assert.Equal(new[] { 2, 1 }, db.SCANNED_DOC.OrderBy(d => d.scanned_id).Select(d => d.scanned_doc_desc_id).ToArray());
+        }
+
+        [Fact]
+        public void ANonNumberTypedInANumberCellIsRefusedWithAMessage()
+        {
+            using (var db = TestDb.NewContext())
+            {
+                var form = Open(db, NewStatement(db));
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                var right = Right(form);
+                Dialogs.Invoke(right, "itemAdd_Click", F<object>(right, "itemAddBld"), EventArgs.Empty);
+                var grid = F<DataGridView>(right, "gridBld");
+                grid.CurrentCell = grid.Rows[0].Cells["dataGridViewTextBoxColumn5"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "abc";
+                using (var dialogs = new Dialogs(DialogResult.OK))
+                {
+                    grid.EndEdit();
+                    Application.DoEvents();
+                    Assert.Contains("H τιμή abc δεν είναι έγκυρη.", dialogs.Texts);
+                }
+                Assert.Null(right.Prop.BLD.Single().area_floors);
+            }
         }
 
         static string Editor(RightControl right) => F<TabPage>(right, "tbpSubProp").Controls.OfType<UserControl>().Single().GetType().Name;

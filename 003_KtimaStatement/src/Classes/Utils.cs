@@ -139,6 +139,14 @@ namespace KtimaStatement.Classes
                 System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter) =>
                 Map(formattedValue, DisplayMember, ValueMember) ??
                 base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+
+            // Mono's editor opens on the item its shared list was last left at; .NET's opens on the cell's value.
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                var editor = (ComboBox)DataGridView.EditingControl;
+                editor.SelectedIndex = editor.FindStringExact(Convert.ToString(initialFormattedValue));
+            }
         }
         #endregion
 
@@ -302,7 +310,7 @@ namespace KtimaStatement.Classes
                     errTitle = "Περιορισμός τιμής";
                 }
 
-                if (e.Exception is FormatException)
+                if (e.Exception is FormatException || e.Exception?.InnerException is FormatException) // Mono's converters wrap it in an ArgumentException
                 {
                     errMsg = "H τιμή " + text + " δεν είναι έγκυρη.";
                     errTitle = "Μη έγκυρη τιμή";
