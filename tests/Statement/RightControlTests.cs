@@ -149,17 +149,23 @@ namespace Tests.Statement
                 using (new Dialogs(DialogResult.OK)) // a refused value or save says so
                 {
                     Choose(docs, "cmbLegalWayown", "Δωρεά");
-                    Choose(F<DataGridView>(Right(form), "gridBld"), "dataGridViewTextBoxColumn6", "Γραφείο");
+                    var bld = F<DataGridView>(Right(form), "gridBld");
+                    Choose(bld, "dataGridViewTextBoxColumn9", "Γραφείο");
+                    bld.CurrentCell = bld.Rows[0].Cells["dataGridViewTextBoxColumn6"]; // empty: opens on no item, Tab stores none
+                    bld.BeginEdit(true);
+                    Assert.Equal((-1, ""), (((ComboBox)bld.EditingControl).SelectedIndex, bld.EditingControl.Text));
+                    Dialogs.Invoke(bld, "ProcessDialogKey", Keys.Tab);
                     Close(form);
                 }
             }
             using (var db = TestDb.Open(file))
             {
-                Assert.Equal((2, "02", 3, "CC"), (db.SCANNED_DOC.Single().scanned_doc_desc_id, db.DOC.Single().doc_type_id, db.DOC.Single().wayown_id, db.BLD.Single().floors_use_code));
+                Assert.Equal((2, "02", 3, "CC"), (db.SCANNED_DOC.Single().scanned_doc_desc_id, db.DOC.Single().doc_type_id, db.DOC.Single().wayown_id, db.BLD.Single().floors_under_use_code));
+                Assert.Null(db.BLD.Single().floors_use_code);
                 var form = Open(db, db.STATEMENT.Single());
                 F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
                 var right = Right(form);
-                Assert.Equal(("Δωρεά", "Γραφείο"), (F<DataGridView>(right, "gridDoc").Rows[0].Cells["cmbLegalWayown"].FormattedValue, F<DataGridView>(right, "gridBld").Rows[0].Cells["dataGridViewTextBoxColumn6"].FormattedValue));
+                Assert.Equal(("Δωρεά", "Γραφείο"), (F<DataGridView>(right, "gridDoc").Rows[0].Cells["cmbLegalWayown"].FormattedValue, F<DataGridView>(right, "gridBld").Rows[0].Cells["dataGridViewTextBoxColumn9"].FormattedValue));
                 Close(form);
             }
         }

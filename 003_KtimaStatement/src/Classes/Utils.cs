@@ -137,14 +137,17 @@ namespace KtimaStatement.Classes
 
             public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle,
                 System.ComponentModel.TypeConverter formattedValueTypeConverter, System.ComponentModel.TypeConverter valueTypeConverter) =>
-                Map(formattedValue, DisplayMember, ValueMember) ??
-                base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+                Map(formattedValue, DisplayMember, ValueMember) ?? (Equals(formattedValue, "") ? null : // no item chosen stores none
+                base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter));
 
             // Mono's editor opens on the item its shared list was last left at; .NET's opens on the cell's value.
+            // Going from an item to none moves Mono's list to its first item, which the editor then selects;
+            // the second call, from there, leaves an empty cell's editor with no item and no text.
             public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
             {
                 base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
                 var editor = (ComboBox)DataGridView.EditingControl;
+                editor.SelectedIndex = editor.FindStringExact(Convert.ToString(initialFormattedValue));
                 editor.SelectedIndex = editor.FindStringExact(Convert.ToString(initialFormattedValue));
             }
         }
