@@ -147,8 +147,9 @@ namespace KtimaStatement.Classes
             {
                 base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
                 var editor = (ComboBox)DataGridView.EditingControl;
-                editor.SelectedIndex = editor.FindStringExact(Convert.ToString(initialFormattedValue));
-                editor.SelectedIndex = editor.FindStringExact(Convert.ToString(initialFormattedValue));
+                var index = editor.FindStringExact(Convert.ToString(initialFormattedValue));
+                editor.SelectedIndex = index;
+                editor.SelectedIndex = index;
             }
         }
         #endregion
