@@ -10,8 +10,8 @@ namespace KtimaStatement
     internal class KtimaLogUpdater
     {
         private static KtimaStatementEntities _context;
-        private const string _appCastUrl = "http://203.0.113.10/update/KtimaLog/update.xml";
-        private const string _changeLog = "http://203.0.113.10/update/KtimaLog/updatelog.txt";
+        private const string _appCastUrl = "https://203.0.113.10/update/KtimaLog/update.xml";
+        private const string _changeLog = "https://203.0.113.10/update/KtimaLog/updatelog.txt";
         private static Func<DialogResult> _showNotFoundMessageDel;
 
         private static string UpdatesDownLoadFolder

@@ -1,8 +1,8 @@
 # Stand-in servers and the environment that points the programs at them (source this file, then start_servers).
 # moto_server stands in for AWS EC2 (AWS_ENDPOINT_URL); stubserver.py for checkip, the update server and tile
-# servers (http_proxy). start_servers also makes a temp folder for the update files ($UPDATE_DIR) and the AWS
-# credentials/config files the program writes, so the user's ~/.aws stays untouched.
-MOTO_PORT=${MOTO_PORT:-5055} STUB_PORT=${STUB_PORT:-8089}
+# servers (http_proxy). start_servers also makes a temp folder for the update files ($UPDATE_DIR), the update
+# server's TLS certificate and the AWS credentials/config files the program writes, so the user's ~/.aws stays untouched.
+MOTO_PORT=${MOTO_PORT:-5055} STUB_PORT=${STUB_PORT:-8089} UPDATE_HOST=203.0.113.10
 export AWS_ENDPOINT_URL=http://127.0.0.1:$MOTO_PORT
 export AWS_ACCESS_KEY_ID=testing AWS_SECRET_ACCESS_KEY=testing
 export http_proxy=http://127.0.0.1:$STUB_PORT no_proxy=127.0.0.1,localhost
@@ -15,6 +15,10 @@ start_servers() {
     export UPDATE_DIR=$STUBS_TMP/update AWS_SHARED_CREDENTIALS_FILE=$STUBS_TMP/aws/credentials AWS_CONFIG_FILE=$STUBS_TMP/aws/config
     cp -r "$STUBS_DIR/update" "$UPDATE_DIR"
     mkdir "$STUBS_TMP/aws" && touch "$AWS_SHARED_CREDENTIALS_FILE" "$AWS_CONFIG_FILE"  # the SDK takes them only if they exist
+    # the update server answers over TLS: a certificate made for this run, trusted by Mono in a config folder of its own
+    export STUB_CERT=$STUBS_TMP/update.pem STUB_KEY=$STUBS_TMP/update.key XDG_CONFIG_HOME=$STUBS_TMP/config
+    openssl req -x509 -newkey rsa:2048 -nodes -days 2 -subj "/CN=$UPDATE_HOST" -addext "subjectAltName=IP:$UPDATE_HOST" \
+        -keyout "$STUB_KEY" -out "$STUB_CERT" 2>/dev/null && cert-sync --quiet --user "$STUB_CERT" >/dev/null
     moto_server -H 127.0.0.1 -p $MOTO_PORT >"$STUBS_TMP/moto_server.log" 2>&1 &
     MOTO_PID=$!
     python3 "$STUBS_DIR/stubserver.py" $STUB_PORT >"$STUBS_TMP/stubserver.log" 2>&1 &

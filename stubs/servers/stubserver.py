@@ -1,9 +1,10 @@
 #!/usr/bin/env python3
 # Stand-in for the outside web servers the programs call, reached as an HTTP proxy (http_proxy=http://127.0.0.1:8089):
 # http://checkip.dyndns.org/ (answers the caller's own address), the KtimaLog update server
-# http://203.0.113.10/update/KtimaLog/ (files from the folder $UPDATE_DIR) and map tile servers (a generated
-# 256x256 PNG for any z/x/y or Bing quadkey request). Anything else: 404.
-import os, re, struct, sys, zlib
+# https://203.0.113.10/update/KtimaLog/ (files from the folder $UPDATE_DIR, over TLS only: a CONNECT tunnel answered
+# here with the certificate $STUB_CERT/$STUB_KEY) and map tile servers (a generated 256x256 PNG for any z/x/y or Bing
+# quadkey request). Anything else: 404.
+import os, re, ssl, struct, sys, zlib
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, parse_qs
 
@@ -43,6 +44,19 @@ def tile_index(path, query):
 
 
 class Handler(BaseHTTPRequestHandler):
+    tls = None  # set once this connection is a CONNECT tunnel to the update server, answered over TLS here
+
+    def do_CONNECT(self):
+        if self.path != UPDATE_HOST + ":443" or not os.environ.get("STUB_CERT"):
+            return self.send_error(404)
+        self.send_response(200)
+        self.end_headers()
+        context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+        context.load_cert_chain(os.environ["STUB_CERT"], os.environ["STUB_KEY"])
+        self.connection = context.wrap_socket(self.connection, server_side=True)
+        self.rfile, self.wfile, self.tls = self.connection.makefile("rb"), self.connection.makefile("wb"), True
+        self.close_connection = False  # the requests inside the tunnel follow on this connection
+
     def do_GET(self):
         url = urlsplit(self.path)
         host = (url.hostname or self.headers.get("Host", "").split(":")[0]).lower()
@@ -50,7 +64,7 @@ class Handler(BaseHTTPRequestHandler):
             body = ("<html><head><title>Current IP Check</title></head><body>Current IP Address: %s</body></html>"
                     % self.client_address[0]).encode()
             return self.answer(body, "text/html")
-        if host == UPDATE_HOST and url.path.startswith(UPDATE_PREFIX):
+        if host == UPDATE_HOST and self.tls and url.path.startswith(UPDATE_PREFIX):
             name = url.path[len(UPDATE_PREFIX):]
             file = os.path.join(os.environ.get("UPDATE_DIR", "."), name)
             if name and "/" not in name and ".." not in name and os.path.isfile(file):
