@@ -79,7 +79,7 @@ namespace evsazaCreator
             {
                 exceptionText = "BitMapCreator Methods: padding cannot be negative or zero";
             }
-            else if (this.gridsize < 0)
+            else if (this.gridsize <= 0)
             {
                 exceptionText = "BitMapCreator Methods: gridsize cannot be negative or zero";
             }
@@ -98,12 +98,12 @@ namespace evsazaCreator
         public MyPoint toPixel(MyPoint p)
         {
 
-            // A zero coordinate is mapped to the frame edge: x goes to Offset and y goes to
-            // pixelHeight. Axis points carry zero in their unused coordinate, so they land on the
-            // left or bottom edge.
+            // A coordinate equal to the extent's minimum is mapped to the frame edge: x goes to
+            // Offset and y goes to pixelHeight. Axis points carry that minimum in their unused
+            // coordinate, so they land on the left or bottom edge.
             int x=0;
             int y = 0;
-            if (!(p.X==0.0f))
+            if (!(p.X==this.xmin))
             {
                 x = Offset+(int)((p.X - this.xmin) * cx);
             }
@@ -112,7 +112,7 @@ namespace evsazaCreator
                 x = Offset;
             }
 
-            if (!(p.Y==0.0f))
+            if (!(p.Y==this.ymin))
             {
                 // Pixel y grows downward, so coordinate values are flipped against pixelHeight.
                 y = this.pixelHeight - (int)((p.Y - this.ymin) * cy);
@@ -128,9 +128,9 @@ namespace evsazaCreator
         public void setOffset()
         {
             // Only the larger of the two maximum values is measured as text, and its string sets
-            // the margin.
-            var maxX = this.getXpoints().Max(p => p.X);
-            var maxY = this.getYpoints().Max(p => p.Y);
+            // the margin. An axis without grid values counts as 0.
+            var maxX = this.getXpoints().Select(p => p.X).DefaultIfEmpty().Max();
+            var maxY = this.getYpoints().Select(p => p.Y).DefaultIfEmpty().Max();
             var maxString = maxX > maxY ? maxX.ToString() : maxY.ToString();
             var size = (SizeF)TextRenderer.MeasureText(maxString, font);
             if (this.direction == TextDirection.Vertical)
@@ -146,7 +146,7 @@ namespace evsazaCreator
         }
 
         /// <summary>
-        /// Returns list of datapoints with x axis values, all y values are 0
+        /// Returns list of datapoints with x axis values, all y values are ymin
         /// </summary>
         /// <returns></returns>
         public List<MyPoint> getXpoints()
@@ -158,7 +158,7 @@ namespace evsazaCreator
             do
             {
                 // A value equal to xmin lies on the frame, so it gets no tick.
-                if(currentPoint!=xmin) temp.Add(new MyPoint(currentPoint, 0));
+                if(currentPoint!=xmin) temp.Add(new MyPoint(currentPoint, ymin));
                 currentPoint = currentPoint + gridsize;
             }
             while (currentPoint<xmax);
@@ -173,7 +173,7 @@ namespace evsazaCreator
             float currentPoint = zwischen * gridsize;
             do
             {
-                if(currentPoint!=ymin)temp.Add(new MyPoint(0, currentPoint));
+                if(currentPoint!=ymin)temp.Add(new MyPoint(xmin, currentPoint));
                 currentPoint = currentPoint + gridsize;
             }
             while (currentPoint < ymax);

@@ -35,6 +35,11 @@ namespace Tests
             Assert.True(Dark(result, offset + 400, 200));                                     // cross at (500, 250)
             Assert.False(Dark(result, offset + 300, 300));
             Assert.Equal(0, result.GetPixel(1, 1).A);                                         // left margin stays empty above the labels
+
+            // x from -500 to 500, grid 500: one x tick, at 0 in the middle; no y value lies inside 0..500
+            result = new EvsazaCreator().createEvsaza(-500, 0, 500, 500, 500, Map(800, 400), 10, Font, 4, TextDirection.Parallel);
+            offset = result.Width - 800;
+            Assert.True(Dark(result, offset + 400, 395));
         }
 
         [Fact]
