@@ -52,13 +52,14 @@ namespace evsazaCreator
             Bitmap myBitmap = new Bitmap(bcm.Offset+width, bcm.Offset+height);
             //add borders
             Graphics gfx = Graphics.FromImage(myBitmap);
+            Pen pen = new Pen(Brushes.Black, 2.0f);
             // The map goes to the right of the left margin and leaves the bottom margin empty for
-            // x labels.
-            gfx.DrawImage(mapForDrawing, bcm.Offset, 0);
+            // x labels. Its own size is given so that its resolution does not scale it.
+            gfx.DrawImage(mapForDrawing, bcm.Offset, 0, mapForDrawing.Width, mapForDrawing.Height);
             gfx.SmoothingMode = SmoothingMode.HighQuality;
             gfx.InterpolationMode = InterpolationMode.HighQualityBicubic;
             Rectangle rect = new Rectangle(bcm.Offset, 0, width, height);
-            gfx.DrawRectangle(new Pen(Brushes.Black, 2.0f), rect);
+            gfx.DrawRectangle(pen, rect);
             
 
             
@@ -66,20 +67,20 @@ namespace evsazaCreator
             foreach (MyPoint temp in xpointsPixels)
             {
                 MyPoint p = temp;
-                // X ticks start on the bottom frame edge, because toPixel maps these zero Y values
+                // X ticks start on the bottom frame edge, because toPixel maps their ymin Y values
                 // to pixelHeight, and they rise crs pixels into the map.
                 Point a = new Point((int)p.X, (int)p.Y);
                 Point b = new Point((int)p.X, ((int)p.Y) - crs);
-                gfx.DrawLine(new Pen(Brushes.Black, 2.0f), a, b);
+                gfx.DrawLine(pen, a, b);
             }
             foreach (MyPoint temp in ypointsPixels)
             {
                 MyPoint p = temp;
-                // Y ticks start on the left frame edge, because zero X maps to Offset, and they
+                // Y ticks start on the left frame edge, because an xmin X maps to Offset, and they
                 // extend crs pixels right into the map.
                 Point a = new Point((int)p.X, (int)p.Y);
                 Point b = new Point((int)p.X + crs, (int)p.Y);
-                gfx.DrawLine(new Pen(Brushes.Black, 2.0f), a, b);
+                gfx.DrawLine(pen, a, b);
             }
             //inner points
             foreach (Cross temp in crosses)
@@ -88,8 +89,8 @@ namespace evsazaCreator
                 Point b = new Point((int)temp.right.X, (int)temp.right.Y);
                 Point c = new Point((int)temp.up.X, (int)temp.up.Y);
                 Point d = new Point((int)temp.down.X, (int)temp.down.Y);
-                gfx.DrawLine(new Pen(Brushes.Black, 2.0f), c, d);
-                gfx.DrawLine(new Pen(Brushes.Black, 2.0f), a, b);
+                gfx.DrawLine(pen, c, d);
+                gfx.DrawLine(pen, a, b);
             }
 
             //text
@@ -174,6 +175,8 @@ namespace evsazaCreator
 
             }
 
+            pen.Dispose();
+            gfx.Dispose();
             return myBitmap;
         }
 

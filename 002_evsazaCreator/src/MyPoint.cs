@@ -44,9 +44,7 @@ namespace evsazaCreator
         public MyPoint toPixel(int pixelWidth, float widthRatio, float heightRatio,MyPoint lowerLeft)
         {
 
-            // Each difference is truncated to an integer before it is scaled, so fractional
-            // coordinate offsets are dropped.
-            var retP = new MyPoint((int)(x - lowerLeft.X) * widthRatio, (int)(y - lowerLeft.Y) * heightRatio);
+            var retP = new MyPoint((x - lowerLeft.X) * widthRatio, (y - lowerLeft.Y) * heightRatio);
             return retP;
         }
 
