@@ -46,9 +46,8 @@ namespace Sydevex.UrlTemplateTiles
 
         private static string ReplaceTemplateTags(string template)
         {
-            // The replacement feeds string.Format, so any other literal brace in the template
-            // makes GetUri throw a FormatException.
-            return template.Replace(QUAD_KEY_TAG, "{0}");
+            // The replacement feeds string.Format, so every other brace is doubled to stay a literal.
+            return template.Replace("{", "{{").Replace("}", "}}").Replace("{" + QUAD_KEY_TAG + "}", "{0}");
         }
 
         public override Uri GetUri(TileInfo tileInfo)

@@ -82,7 +82,8 @@ namespace Sydevex.UrlTemplateTiles
 
         private string ReplaceTemplateTags(string template)
         {
-            return template.Replace(TILE_ROW, "{0}").Replace(TILE_COL, "{1}").Replace(TILE_LEVEL, "{2}");
+            // Every other brace is doubled so that string.Format keeps it as a literal.
+            return template.Replace("{", "{{").Replace("}", "}}").Replace("{" + TILE_ROW + "}", "{0}").Replace("{" + TILE_COL + "}", "{1}").Replace("{" + TILE_LEVEL + "}", "{2}");
         }
     }
 }

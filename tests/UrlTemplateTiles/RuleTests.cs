@@ -21,6 +21,8 @@ namespace Tests.UrlTemplateTiles
         [InlineData("google/{z}/{x}/{y}", "/google/2/1/1", true)]   // Google is checked before the generic x/y/z
         [InlineData("virtualearth/a{quadkey}.jpeg", "/virtualearth/a03.jpeg", false)]
         [InlineData("tiles/{z}/{x}/{y}.png", "/tiles/2/1/1.png", false)]
+        [InlineData("tiles/{z}/{x}/{y}.png?style={s}", "/tiles/2/1/1.png", false)]     // other braces stay as they are
+        [InlineData("virtualearth/a{quadkey}.jpeg?style={s}", "/virtualearth/a03.jpeg", false)]
         public void FactoryPicksTheRequestFromTheTemplate(string template, string path, bool googleHeaders)
         {
             using (var server = new TileServer())
