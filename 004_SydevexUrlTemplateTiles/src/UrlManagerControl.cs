@@ -34,7 +34,7 @@ namespace Sydevex.UrlTemplateTiles
         public ExposedControls Components;
         /// <summary>
         /// When true the constructor starts with an empty list instead of reading the file, and the
-        /// load button does not write the file; the host fills and saves the list through
+        /// load and delete buttons do not write the file; the host fills and saves the list through
         /// PopulateBindingSource and GetUrlEntriesAsStringList. The add button writes the file
         /// either way.
         /// </summary>
@@ -276,14 +276,15 @@ namespace Sydevex.UrlTemplateTiles
             DialogResult confResult = GetConfirmationMessageBox(question, _rm.GetString("ConfDelete"));
             if (confResult != DialogResult.OK)
                 return;
-            // With MultiSelect off this removes one row. Removal goes through the bound list, but
-            // the file is not rewritten here, so the entry returns on the next start unless
-            // something else saves.
+            // With MultiSelect off this removes one row. Removal goes through the bound list, and
+            // in file mode the file is rewritten, as the load button does.
             foreach (DataGridViewRow selectedRow in gridUrlTemplate.SelectedRows)
             {
                 // Through the binding source: Mono's Rows.Remove leaves a bound list unchanged.
                 _bs.Remove(selectedRow.DataBoundItem);
             }
+            if (!_parentResponsibleForSaving)
+                SaveToFile();
         }
 
         private void btnLoadMapTile_Click(object sender, EventArgs e)

@@ -175,6 +175,7 @@ namespace Tests.UrlTemplateTiles
                     Assert.Equal("Θέλετε σίγουρα να διαγράψετε το πρότυπο B;", Assert.Single(boxes.Texts));
                 }
                 Assert.Equal("OSM", Assert.Single(control.UrlEntries).Name);
+                Assert.Equal(new[] { Osm }, File.ReadAllLines(SaveFile));
                 Click(control, "btnCancel");
                 Assert.True(cancelled);
             }
