@@ -104,6 +104,7 @@ namespace Sydevex.UrlTemplateTiles
                 AddBackgroundLayer(frmManage.SelectedLayer);
                 Zoom();
             }
+            frmManage.Dispose();
         }
     }
 }
