@@ -2,8 +2,10 @@
 using System;
 using System.Data.Entity;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using KtimaStatement;
 using KtimaStatement.LayerClasses;
@@ -53,6 +55,27 @@ namespace Tests.Gis
             Assert.Equal(new[] { "LineString", "LineString" }, rows.Select(r => r.Geometry.GeometryType));
             Assert.Equal(new[] { Color.Red.ToArgb(), Color.Lime.ToArgb() }, rows.Select(r => ((Color)r["Color"]).ToArgb()));
             Assert.Equal(new Envelope(475990, 476110, 4204990, 4205080), layer.DataSource.GetExtents());
+        }
+
+        [Fact]
+        public void DxfTextsBecomeALabelLayerWithTheirTextSizeAngleAndColour()
+        {
+            var path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".dxf");
+            File.WriteAllText(path, File.ReadAllText(Sample("parcel.dxf")).Replace("\nA1\n", "\nA1, A2\n").Replace("\n30\n", "\n22.5\n"));
+            var culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                // The program's culture, whose decimal separator is a comma.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("el-GR");
+                var layer = new DxfFile(path, new SharpMap.Map()).GetLabelLayer("NAMES");
+
+                var row = ((GeometryFeatureProvider)layer.DataSource).Features.Rows.Cast<SharpMap.Data.FeatureDataRow>().Single();
+                Assert.Equal(("A1, A2", 2.5, 22.5, Color.Blue.ToArgb()), ((string)row["TextString"], (double)row["Height"], (double)row["Rotation"], ((Color)row["Color"]).ToArgb()));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -9,6 +9,8 @@ using SharpMap.Data.Providers;
 using SharpMap.Layers;
 using System.Linq;
 using System.Data;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using SharpMap.Rendering.Thematics;
 using SharpMap.Styles;
 using KtimaStatement.Classes;
@@ -350,20 +352,22 @@ namespace KtimaStatement.LayerClasses
 
                 GeometryFactory gf = new GeometryFactory();
 
-                // The label style is split on commas, so a text value that contains a comma is
-                // split apart, and the s:, c: and t: parts must all be present or Find returns
-                // null and Substring throws.
+                // The label style is split on the commas outside quoted values, so a text value
+                // that contains a comma stays whole, and the s:, c: and t: parts must all be
+                // present or Find returns null and Substring throws.
                 if (fea.GetFieldAsString(1) == "AcDbEntity:AcDbText:AcDbText" && StyleString.StartsWith("LABEL("))
                 {
-                    List<string> s = new List<string>(StyleString.Split(','));
+                    List<string> s = Regex.Matches(StyleString, "(?:\"(?:\\\\.|[^\"\\\\])*\"|[^,\"])+").Cast<Match>().Select(m => m.Value).ToList();
 
                     if (s.Exists(x => x.StartsWith("a:")))
 
                     {
-                        Rotation = Convert.ToDouble(s.Find(x => x.StartsWith("a:")).Substring(2));
+                        Rotation = Convert.ToDouble(s.Find(x => x.StartsWith("a:")).Substring(2), CultureInfo.InvariantCulture);
                     }
-                    Height = Convert.ToDouble(s.Find(x => x.StartsWith("s:")).Substring(2));
-                    Color = ColorTranslator.FromHtml(s.Find(x => x.StartsWith("c:")).Substring(2));
+                    // OGR writes numbers with a decimal point and the size with its ground unit
+                    // "g", and the colour last, before the closing parenthesis.
+                    Height = Convert.ToDouble(s.Find(x => x.StartsWith("s:")).Substring(2).TrimEnd('g'), CultureInfo.InvariantCulture);
+                    Color = ColorTranslator.FromHtml(s.Find(x => x.StartsWith("c:")).Substring(2).TrimEnd(')'));
                     TextString = s.Find(x => x.StartsWith("t:")).Substring(2);
                     // Removes the quotes around the text value.
                     TextString = TextString.Substring(1, TextString.Length - 2);
@@ -416,9 +420,7 @@ namespace KtimaStatement.LayerClasses
                         }
                     }
 
-                    // The decoded characters are not assigned back, so TextString keeps the value
-                    // taken from the style string.
-                    System.Text.Encoding.Unicode.GetChars(bytes.ToArray());
+                    TextString = new string(System.Text.Encoding.Unicode.GetChars(bytes.ToArray()));
                 }
             }
             #endregion
