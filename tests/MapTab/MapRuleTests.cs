@@ -55,6 +55,8 @@ namespace Tests.MapTab
             Assert.Equal(("CUSTOM_my_ortho", BackgroundLayers.CUSTOM, ""), read());
             prop.background = null;
             Assert.Equal(((string)null, BackgroundLayers.NONE, ""), read());
+            // NONE is no background: it has no layer type.
+            Assert.Null(prop.GetBackGroundType().GetLayerType());
         }
 
         [Fact]

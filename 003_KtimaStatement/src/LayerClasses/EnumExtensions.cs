@@ -11,11 +11,11 @@ namespace KtimaStatement.LayerClasses
         public Type LayerType { get; }
         /// <summary>
         /// LayerType stays null unless the type is a class implementing SharpMap's ILayer, so
-        /// callers of GetLayerType must handle null.
+        /// callers of GetLayerType must handle null; NONE gives a null type for no background.
         /// </summary>
         public LayerTypeMetadata(Type type)
         {
-            if (type.IsClass)
+            if (type != null && type.IsClass)
             {
                 if (type.GetInterfaces().Any(t => t == typeof(SharpMap.Layers.ILayer)))
                 {
