@@ -247,6 +247,20 @@ namespace Tests.MapTab
         }
 
         [Fact]
+        public void BackgroundRemovedFromTheMapLeavesLayersAndViewInEgsa()
+        {
+            using (var kit = new MapKit(p => p.shape = DbGeometry.PolygonFromText(Square, 2100)))
+            {
+                Assert.True(kit.Map.Map.Envelope.Contains(Transformations.GetInstance.Egsa2GoogleMercator.MathTransform.Transform(new Coordinate(476050, 4205040))));
+
+                kit.Map.Map.BackgroundLayer.RemoveAt(0);
+
+                Assert.Null(((SharpMap.Layers.Layer)kit.Map.Map.Layers.Single(l => l.LayerName == "POLYGON")).CoordinateTransformation);
+                Assert.True(kit.Map.Map.Envelope.Contains(new Coordinate(476050, 4205040)));
+            }
+        }
+
+        [Fact]
         public void SavedCustomBackgroundIsRestoredSwitchedOffAndReplaced()
         {
             using (var kit = new MapKit(p =>

@@ -165,16 +165,10 @@ namespace KtimaStatement.LayerClasses
             if (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted)
             {
                 var layers = sender as LayerCollection;
-                if (!layers.Any())
-                {
-                    _globalTranformation = null;
-                    _globalReverseTranformation = null;
-                    return;
-                }
-                var layer = layers.ElementAt(0) as Layer;
+                var layer = layers.FirstOrDefault() as Layer;
                 // Background layers must be named after a BackgroundLayers member, matched without
-                // regard to case; any other name throws here.
-                var layerName = (BackgroundLayers)Enum.Parse(typeof(BackgroundLayers), layer.LayerName, true);
+                // regard to case; any other name throws here. An empty list is the NONE background.
+                var layerName = layer == null ? BackgroundLayers.NONE : (BackgroundLayers)Enum.Parse(typeof(BackgroundLayers), layer.LayerName, true);
 
                 var oldTransform = _globalTranformation;
                 // This transform is picked from the state before the switch, so it converts the
@@ -191,6 +185,7 @@ namespace KtimaStatement.LayerClasses
                         break;
 
                     case BackgroundLayers.CUSTOM:
+                    case BackgroundLayers.NONE:
                         _globalTranformation = null;
                         _globalReverseTranformation = null;
                         break;
