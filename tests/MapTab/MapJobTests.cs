@@ -85,7 +85,7 @@ namespace Tests.MapTab
         public void PointAndPolygonOfAKmzLoadIntoTheProperty()
         {
             using (var kit = new MapKit())
-            using (MapKit.Answer(MapKit.Data("parcel.kmz")))
+            using (MapKit.Answer(MapKit.Data("parcel.kmz"), MapKit.Data("parcel.kmz")))
             {
                 kit.Click("itemLoadKmlKmzShape");
                 var wgs = Transformations.GetInstance.Wgs2Egsa.MathTransform;
@@ -95,6 +95,10 @@ namespace Tests.MapTab
                 Assert.Equal(5, shape.Length);
                 Near(wgs.Transform(new Coordinate(23.7280, 37.9842)), shape[2].X, shape[2].Y);
                 Assert.Equal(new[] { "PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON" }, kit.Layers);
+
+                // Loaded again, its polygon replaces the one shown; its point is one more pin.
+                kit.Click("itemLoadKmlKmzShape");
+                Assert.Equal(new[] { "PIN", "PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON" }, kit.Layers);
             }
         }
 

@@ -335,6 +335,10 @@ namespace KtimaStatement.LayerClasses
         {
             if (_prop.shape != null)
             {
+                // The polygon and vertex pins already drawn are replaced, as AddPinFromProp
+                // replaces the pins.
+                RemoveLayersFromMap(LayerNames.POLYGON_PIN);
+                RemoveLayersFromMap(LayerNames.POLYGON);
                 var polygon = GeometryFromWKT.Parse(_prop.shape.AsText()) as Polygon;
                 _polygonCoordinates= new List<Coordinate>(polygon.Coordinates);
                 if (_polygonCoordinates.Count != 0)
