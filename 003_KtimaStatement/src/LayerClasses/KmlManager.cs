@@ -70,7 +70,11 @@ namespace KtimaStatement.LayerClasses
                 throw new Exception("Σφάλμα στην ανάγνωση του αρχείου kml: " + e.Message);
             }
 
-            var k = KmlFile.Load(sr);
+            KmlFile k;
+            using (sr)
+            {
+                k = KmlFile.Load(sr);
+            }
 
             KmlProvider provider = new KmlProvider(
                 k,

@@ -239,7 +239,7 @@ namespace KtimaStatement.LayerClasses
                 var polygon = new GeometryFactory().CreatePolygon(points);
                 // Any failure while building or converting the zoom polygon is ignored, so panning
                 // and zooming never raise an error; the previous zoomEnvelope is kept.
-                _prop.zoomEnvelope = DbGeometry.PolygonFromText(polygon.AsText(), BACKGROUND_SRID);
+                _prop.zoomEnvelope = DbGeometry.PolygonFromText(polygon.AsText(), EGSA_SRID);
             }
             catch
             {
