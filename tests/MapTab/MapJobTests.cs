@@ -85,7 +85,7 @@ namespace Tests.MapTab
         public void PointAndPolygonOfAKmzLoadIntoTheProperty()
         {
             using (var kit = new MapKit())
-            using (MapKit.Answer(MapKit.Data("parcel.kmz")))
+            using (MapKit.Answer(MapKit.Data("parcel.kmz"), MapKit.Data("parcel.kmz")))
             {
                 kit.Click("itemLoadKmlKmzShape");
                 var wgs = Transformations.GetInstance.Wgs2Egsa.MathTransform;
@@ -95,6 +95,10 @@ namespace Tests.MapTab
                 Assert.Equal(5, shape.Length);
                 Near(wgs.Transform(new Coordinate(23.7280, 37.9842)), shape[2].X, shape[2].Y);
                 Assert.Equal(new[] { "PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON" }, kit.Layers);
+
+                // Loaded again, its polygon replaces the one shown; its point is one more pin.
+                kit.Click("itemLoadKmlKmzShape");
+                Assert.Equal(new[] { "PIN", "PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON_PIN", "POLYGON" }, kit.Layers);
             }
         }
 
@@ -243,6 +247,20 @@ namespace Tests.MapTab
                 Assert.NotNull(kit.Item("Ortho"));
                 // The view moved from web mercator to the Greek grid of the raster.
                 Assert.InRange(kit.Map.Map.Center.X, 0, 1000000);
+            }
+        }
+
+        [Fact]
+        public void BackgroundRemovedFromTheMapLeavesLayersAndViewInEgsa()
+        {
+            using (var kit = new MapKit(p => p.shape = DbGeometry.PolygonFromText(Square, 2100)))
+            {
+                Assert.True(kit.Map.Map.Envelope.Contains(Transformations.GetInstance.Egsa2GoogleMercator.MathTransform.Transform(new Coordinate(476050, 4205040))));
+
+                kit.Map.Map.BackgroundLayer.RemoveAt(0);
+
+                Assert.Null(((SharpMap.Layers.Layer)kit.Map.Map.Layers.Single(l => l.LayerName == "POLYGON")).CoordinateTransformation);
+                Assert.True(kit.Map.Map.Envelope.Contains(new Coordinate(476050, 4205040)));
             }
         }
 

@@ -165,16 +165,10 @@ namespace KtimaStatement.LayerClasses
             if (e.ListChangedType == ListChangedType.ItemAdded || e.ListChangedType == ListChangedType.ItemDeleted)
             {
                 var layers = sender as LayerCollection;
-                if (!layers.Any())
-                {
-                    _globalTranformation = null;
-                    _globalReverseTranformation = null;
-                    return;
-                }
-                var layer = layers.ElementAt(0) as Layer;
+                var layer = layers.FirstOrDefault() as Layer;
                 // Background layers must be named after a BackgroundLayers member, matched without
-                // regard to case; any other name throws here.
-                var layerName = (BackgroundLayers)Enum.Parse(typeof(BackgroundLayers), layer.LayerName, true);
+                // regard to case; any other name throws here. An empty list is the NONE background.
+                var layerName = layer == null ? BackgroundLayers.NONE : (BackgroundLayers)Enum.Parse(typeof(BackgroundLayers), layer.LayerName, true);
 
                 var oldTransform = _globalTranformation;
                 // This transform is picked from the state before the switch, so it converts the
@@ -191,6 +185,7 @@ namespace KtimaStatement.LayerClasses
                         break;
 
                     case BackgroundLayers.CUSTOM:
+                    case BackgroundLayers.NONE:
                         _globalTranformation = null;
                         _globalReverseTranformation = null;
                         break;
@@ -244,7 +239,7 @@ namespace KtimaStatement.LayerClasses
                 var polygon = new GeometryFactory().CreatePolygon(points);
                 // Any failure while building or converting the zoom polygon is ignored, so panning
                 // and zooming never raise an error; the previous zoomEnvelope is kept.
-                _prop.zoomEnvelope = DbGeometry.PolygonFromText(polygon.AsText(), BACKGROUND_SRID);
+                _prop.zoomEnvelope = DbGeometry.PolygonFromText(polygon.AsText(), EGSA_SRID);
             }
             catch
             {
@@ -340,6 +335,10 @@ namespace KtimaStatement.LayerClasses
         {
             if (_prop.shape != null)
             {
+                // The polygon and vertex pins already drawn are replaced, as AddPinFromProp
+                // replaces the pins.
+                RemoveLayersFromMap(LayerNames.POLYGON_PIN);
+                RemoveLayersFromMap(LayerNames.POLYGON);
                 var polygon = GeometryFromWKT.Parse(_prop.shape.AsText()) as Polygon;
                 _polygonCoordinates= new List<Coordinate>(polygon.Coordinates);
                 if (_polygonCoordinates.Count != 0)
