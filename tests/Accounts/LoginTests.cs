@@ -93,6 +93,7 @@ namespace Tests.Accounts
             }))
             {
                 AddUser(db, "maria", "s3cret", true);
+                AddUser(db, "nikos", "n3w-pass", true);   // another account's password is no bar, and is not told
                 Dialogs.Invoke(new frmUserLogin(db), "lnkChangePassword_LinkClicked", null, null);
                 Assert.Contains("H αλλαγή του κωδικού έγινε με επιτυχία", texts);
             }
@@ -104,13 +105,13 @@ namespace Tests.Accounts
             }
         }
 
-        /// <summary>The name must be an active user's, the old password right, the new one confirmed and no user's password.</summary>
+        /// <summary>The name must be an active user's, the old password right, the new one confirmed and not the user's own.</summary>
         [Theory]
         [InlineData("nobody", "s3cret", "n3w-pass", "n3w-pass", "δεν βρέθηκε")]
         [InlineData("olduser", "0ld-pass", "n3w-pass", "n3w-pass", "δεν έχει ενεργοποιηθεί")]
         [InlineData("maria", "wrong", "n3w-pass", "n3w-pass", "λανθασμένος")]
         [InlineData("maria", "s3cret", "n3w-pass", "n3w-pas", "διάφέρουν")]
-        [InlineData("maria", "s3cret", "0ld-pass", "0ld-pass", "χρησιμοποιείται ήδη")]
+        [InlineData("maria", "s3cret", "s3cret", "s3cret", "χρησιμοποιείται ήδη")]
         [InlineData("maria", "s3cret", " ", "n3w-pass", "Το πεδίο νέος κωδικός είναι κενό")]
         public void PasswordChangeIsRefusedWithAMessage(string name, string oldPassword, string newPassword, string confirmation, string message)
         {

@@ -29,7 +29,7 @@ namespace KtimaStatement.UIForms
             if (IsPersonInDataBase(out person) &&
                 DoLoginNameAndOldPasswordMatch(person) &&
                 AreNewPasswordAndConfirmationEqual() &&
-                IsNewPasswordUniqueInDb() &&
+                IsNewPasswordUniqueInDb(person) &&
                 SendPasswordToDataBase(person))
             {
                 MessageBox.Show(@"H αλλαγή του κωδικού έγινε με επιτυχία", @"Επιτυχής αλλαγή κωδικού");
@@ -122,19 +122,17 @@ namespace KtimaStatement.UIForms
         }
 
         /// <summary>
-        /// Ελέγχει αν ο νέος κωδικός είναι μοναδικός στη βάση δεδομένων.
+        /// Ελέγχει αν ο νέος κωδικός διαφέρει από τον τρέχοντα κωδικό του χρήστη (όχι από τους κωδικούς
+        /// των άλλων χρηστών, που δεν αποκαλύπτονται).
         /// </summary>
+        /// <param name="person">Ο χρήστης της εφαρμογής.</param>
         /// <returns>
-        /// True: Αν ο κωδικός δεν εχει ξαναχρησιμοποιηθεί.
-        /// False: Αν ο κωδικός χρησιμοποιείται ήδη.
+        /// True: Αν ο κωδικός δεν είναι ο τρέχων κωδικός του χρήστη.
+        /// False: Αν ο κωδικός χρησιμοποιείται ήδη από τον χρήστη.
         /// </returns>
-        private bool IsNewPasswordUniqueInDb()
+        private bool IsNewPasswordUniqueInDb(PERSON person)
         {
-            var credentials = new Dictionary<string, byte[]>();
-            _context.PERSON.ToList().ForEach(p =>
-            {
-                credentials.Add(p.salt, p.pwd);
-            });
+            var credentials = new Dictionary<string, byte[]> { { person.salt, person.pwd } };
 
             var isNewPassword = GeoEncryption.IsPasswordUnique(credentials, txbNewPassword.Text);
             if(!isNewPassword)
