@@ -35,9 +35,10 @@ namespace GallaLia
                 plainTextWithSaltBytes[plainText.Length + j] = salt[j];
             }
 
-            var hashedPwd = SHA512.Create();
-
-            return hashedPwd.ComputeHash(plainTextWithSaltBytes);
+            using (var hashedPwd = SHA512.Create())
+            {
+                return hashedPwd.ComputeHash(plainTextWithSaltBytes);
+            }
         }
 
         //compare bytes are equal
