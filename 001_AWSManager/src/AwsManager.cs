@@ -109,9 +109,13 @@ namespace AWSManager
 
             var oldRules = rdpSecGroup.IpPermissions.Where(x => x.FromPort == fromPort && x.ToPort == toPort
                     && x.Ipv4Ranges.Any(y => y.CidrIp.Equals(oldIpRange.CidrIp))).ToList();
-            if (oldRules.Count > 0)
+            // Each matching rule is revoked with the old address only, so other addresses keep their access
+            foreach (var rule in oldRules)
             {
-                oldRules[0].Ipv4Ranges.RemoveAll(x => !x.CidrIp.Equals(oldIp));
+                rule.Ipv4Ranges.RemoveAll(x => !x.CidrIp.Equals(oldIp));
+                rule.Ipv6Ranges.Clear();
+                rule.PrefixListIds.Clear();
+                rule.UserIdGroupPairs.Clear();
             }
 
             foreach (var rule in oldRules)

@@ -69,12 +69,18 @@ namespace Tests
         public void UpdateRuleReplacesThePreviousAddressOnlyAndSavesTheForm()
         {
             var group = NewGroup("10.9.8.7/32", "10.1.1.1/32");
+            // a second rule on the same ports holds the old address beside another one and an IPv6 range
+            Ec2.AuthorizeSecurityGroupIngress(new AuthorizeSecurityGroupIngressRequest { GroupId = group, IpPermissions = new List<IpPermission> {
+                new IpPermission { IpProtocol = "udp", FromPort = 3389, ToPort = 3389, Ipv6Ranges = new List<Ipv6Range> { new Ipv6Range { CidrIpv6 = "2001:db8::/64" } },
+                    Ipv4Ranges = new List<IpRange> { new IpRange { CidrIp = "10.9.8.7/32" }, new IpRange { CidrIp = "10.2.2.2/32" } } } } });
             Settings["PreviousRuleIP"] = "10.9.8.7/32";
 
             var reply = Click("btnUpdateRule_Click", group, "3389", "3389");
 
             Assert.Contains("Successfully removed old ingress rule with ip: 10.9.8.7/32", reply);
-            Assert.Equal(new[] { "10.1.1.1/32", ThisIp }, Cidrs(group, 3389, 3389));
+            Assert.Equal(new[] { "10.1.1.1/32", "10.2.2.2/32", ThisIp }, Cidrs(group, 3389, 3389));
+            Assert.Equal("2001:db8::/64", Ec2.DescribeSecurityGroups(new DescribeSecurityGroupsRequest { GroupIds = new List<string> { group } })
+                .SecurityGroups[0].IpPermissions.SelectMany(p => p.Ipv6Ranges).Single().CidrIpv6);
             using (var next = NewForm())
             {
                 Assert.Equal(new[] { group, "3389", "3389", ThisIp }, new[] { "txbGroupId", "txbFromPort", "txbToPort", "txbIP" }.Select(n => Field(next, n).Text));
