@@ -20,8 +20,6 @@ namespace AWSManager
         private const string PROTOCOL = "tcp";
         private const string IP_RANGE = "/32";
 
-        private const string ACCESS_KEY = "YOUR_ACCESS_KEY";
-        private const string SECRET_KEY = "YOUR_SECRET_KEY";
         private static readonly RegionEndpoint _region = RegionEndpoint.EUWest1;
 
         // Tls 1.3 is not defined in SecurityProtocolType on older frameworks
@@ -79,13 +77,17 @@ namespace AWSManager
         {
             CredentialProfileOptions options = new CredentialProfileOptions()
             {
-                AccessKey = ACCESS_KEY,
-                SecretKey = SECRET_KEY
+                AccessKey = Properties.Settings.Default.AccessKey,
+                SecretKey = Properties.Settings.Default.SecretKey
             };
             CredentialProfile profile = new CredentialProfile("default", options);
             profile.Region = _region;
             var netSDKFile = new SharedCredentialsFile();
-            netSDKFile.RegisterProfile(profile);
+            // The user's own default profile is kept; this one is registered only where there is none
+            if (!netSDKFile.TryGetProfile(profile.Name, out _))
+            {
+                netSDKFile.RegisterProfile(profile);
+            }
         }
 
         public AwsReply UpdateIngressRule(int fromPort, int toPort, string newIp, string oldIp)

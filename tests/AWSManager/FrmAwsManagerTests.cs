@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -63,6 +64,25 @@ namespace Tests
             Assert.Contains($"New RDP rule for sec group {group} from port 3389 to port 3390 with new ip: {ThisIp}", Click("btnAddIP_Click", group, "3389", "3390"));
             Assert.Equal(new[] { ThisIp }, Cidrs(group, 3389, 3390));
             Assert.Contains("already exists", Click("btnAddIP_Click", group, "3389", "3390"));
+        }
+
+        [Fact]
+        public void AddRuleKeepsTheUsersOwnDefaultProfile()
+        {
+            var file = Environment.GetEnvironmentVariable("AWS_SHARED_CREDENTIALS_FILE");
+            var before = File.ReadAllText(file);
+            var mine = "[default]\naws_access_key_id=MYKEY\naws_secret_access_key=MYSECRET\nregion=eu-west-1\n";
+            File.WriteAllText(file, mine);
+            try
+            {
+                var group = NewGroup();
+                Assert.Contains("New RDP rule", Click("btnAddIP_Click", group, "3389", "3389"));
+                Assert.Equal(mine, File.ReadAllText(file));
+            }
+            finally
+            {
+                File.WriteAllText(file, before);
+            }
         }
 
         [Fact]

@@ -60,5 +60,23 @@ namespace AWSManager.Properties {
                 this["ToIP"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("YOUR_ACCESS_KEY")]
+        public string AccessKey {
+            get {
+                return ((string)(this["AccessKey"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("YOUR_SECRET_KEY")]
+        public string SecretKey {
+            get {
+                return ((string)(this["SecretKey"]));
+            }
+        }
     }
 }
