@@ -50,11 +50,12 @@ namespace AWSManager
             }
 
             // Check if old IP exists, if it does, replace it
+            var isRuleUpdated = false;
             try
             {
                 var oldIp = Properties.Settings.Default.PreviousRuleIP;
 
-                lblMessage.Text = UpdateIP(fromPort, toPort, newIP, oldIp, txbGroupId.Text.Trim());
+                lblMessage.Text = UpdateIP(fromPort, toPort, newIP, oldIp, txbGroupId.Text.Trim(), out isRuleUpdated);
                 
             }
             catch (Exception ex)
@@ -62,7 +63,7 @@ namespace AWSManager
                 lblMessage.Text = ex.Message;
             }
 
-            SaveUserSettings();
+            SaveUserSettings(isRuleUpdated);
         }
 
         private void btnAddIP_Click(object sender, EventArgs e)
@@ -134,14 +135,18 @@ namespace AWSManager
             return response;
         }
 
-        private string UpdateIP(int fromPort, int toPort, string newIP, string oldIP, string groupID)
+        private string UpdateIP(int fromPort, int toPort, string newIP, string oldIP, string groupID, out bool isRuleUpdated)
         {
             var response = string.Empty;
+            isRuleUpdated = false;
 
             try
             {
                 var awsManager = new AwsManager(groupID);
-                response = awsManager.UpdateIngressRule(fromPort, toPort, newIP, oldIP).Message;
+                var reply = awsManager.UpdateIngressRule(fromPort, toPort, newIP, oldIP);
+                response = reply.Message;
+                // The new IP holds the rule only when AWS accepted it or already had it
+                isRuleUpdated = reply.Success || reply.newIpAlreadyExists;
             }
             catch (Exception ex)
             {
@@ -170,7 +175,7 @@ namespace AWSManager
 
             if (!newIP.Equals(oldIp))
             {
-                response = UpdateIP(fromPort, toPort, newIP, oldIp, groupID);
+                response = UpdateIP(fromPort, toPort, newIP, oldIp, groupID, out _);
             }
             else
             {
@@ -182,12 +187,16 @@ namespace AWSManager
 
         #region Save User Settings
 
-        private void SaveUserSettings()
+        private void SaveUserSettings(bool isRuleUpdated)
         {
             Properties.Settings.Default.DefaultGroupID = txbGroupId.Text.Trim();
             Properties.Settings.Default.FromIP = txbFromPort.Text;
             Properties.Settings.Default.ToIP = txbToPort.Text;
-            Properties.Settings.Default.PreviousRuleIP = txbIP.Text.Trim();
+            // A failed update keeps the previous rule IP, so that rule is still revoked on the next update
+            if (isRuleUpdated)
+            {
+                Properties.Settings.Default.PreviousRuleIP = txbIP.Text.Trim();
+            }
             // Save Settings
             Properties.Settings.Default.Save();
 

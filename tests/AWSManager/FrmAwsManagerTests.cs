@@ -109,6 +109,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AFailedUpdateKeepsThePreviousAddressForTheNextUpdate()
+        {
+            var group = NewGroup("10.9.8.7/32");
+            Settings["PreviousRuleIP"] = "10.9.8.7/32";
+
+            Assert.Equal("Sequence contains no matching element", Click("btnUpdateRule_Click", "sg-0123456789abcdef0", "3389", "3389"));
+            Click("btnUpdateRule_Click", group, "3389", "3389");
+
+            Assert.Equal(new[] { ThisIp }, Cidrs(group, 3389, 3389));
+        }
+
+        [Fact]
         public void AddRuleOnAnUnknownGroupRepliesTheError()
         {
             Assert.Equal("Sequence contains no matching element", Click("btnAddIP_Click", "sg-0123456789abcdef0", "1", "2"));
