@@ -93,7 +93,7 @@ namespace AWSManager
         public AwsReply UpdateIngressRule(int fromPort, int toPort, string newIp, string oldIp)
         {
             //Update security group ingress rules
-            AmazonEC2Client ec2Client = new AmazonEC2Client();
+            using AmazonEC2Client ec2Client = new AmazonEC2Client();
 
             var rdpSecGroup = LocateSecurityGroup(ec2Client);
 
@@ -160,7 +160,7 @@ namespace AWSManager
         {
             var rdpReply = new AwsReply();
 
-            AmazonEC2Client ec2Client = new AmazonEC2Client();
+            using AmazonEC2Client ec2Client = new AmazonEC2Client();
 
             var rdpSecGroup = LocateSecurityGroup(ec2Client);
 
@@ -239,13 +239,13 @@ namespace AWSManager
 
                 reply.Success = true;
 
-                reply.Message = $"\nAll Rules from security group {secGroup} revoked successfuly";
+                reply.Message = $"\nAll Rules from security group {secGroup.GroupId} revoked successfuly";
             }
             catch (AmazonEC2Exception ex)
             {
                 reply.Success = false;
                 reply.exceptions.Add(ex);
-                reply.Message += $"\nRevoking all RDP rules from sec group {secGroup} threw AmazonEC2Exception: " + ex.Message;
+                reply.Message += $"\nRevoking all RDP rules from sec group {secGroup.GroupId} threw AmazonEC2Exception: " + ex.Message;
             }
             return reply;
         }
