@@ -37,6 +37,12 @@ namespace KtimaStatement
                 KtimaStatement.Properties.Settings.Default.Save();
             }
 
+            try
+            {
+                Utils.SetAwsRule("YOUR_SECURITY_GROUP_ID", 1433, 1433);
+            }
+            catch { }
+
             //Check Server Connection and Open Conn
             try
             {
@@ -54,12 +60,6 @@ namespace KtimaStatement
             TrialLicenseStatus trialStatus;
 
             LoadSpatialTypes();
-
-            try
-            {
-                Utils.SetAwsRule("YOUR_SECURITY_GROUP_ID", 1433, 1433);
-            }
-            catch { }
 
             //CheckLicense
             if (!Utils.HasValidLicense(out lockStat, out trialStatus))

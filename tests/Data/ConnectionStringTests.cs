@@ -2,8 +2,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using KtimaStatement;
 using Newtonsoft.Json;
+using Tests.Helpers;
 using Xunit;
 
 namespace Tests.Data
@@ -60,6 +63,27 @@ namespace Tests.Data
         {
             var error = Assert.Throws<ArgumentException>(() => WithDbJson("server=/tmp;catalog=ktima.db", c => 0));
             Assert.Contains("not in accepted format", error.Message);
+        }
+
+        [Fact]
+        public void AStartWhoseConnectionFailsHasFirstTriedTheAwsRuleThatOpensTheDatabasePort()
+        {
+            KtimaStatement.Properties.Settings.Default.AwsManagerReply = "";
+            File.WriteAllText(DbJson, "server=/tmp;catalog=ktima.db");
+            try
+            {
+                using (var dialogs = new Dialogs(DialogResult.OK))
+                {
+                    typeof(KtimaStatementEntities).Assembly.GetType("KtimaStatement.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+                    Assert.Contains(dialogs.Texts, t => t.StartsWith("Servier Connection failure"));
+                }
+            }
+            finally
+            {
+                File.Delete(DbJson);
+            }
+            // moto has no group of the program's placeholder id: the rule was tried and its failure kept for the window
+            Assert.Contains("Problem in updating ip", KtimaStatement.Properties.Settings.Default.AwsManagerReply);
         }
     }
 }
