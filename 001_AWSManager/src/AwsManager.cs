@@ -20,8 +20,6 @@ namespace AWSManager
         private const string PROTOCOL = "tcp";
         private const string IP_RANGE = "/32";
 
-        private const string ACCESS_KEY = "YOUR_ACCESS_KEY";
-        private const string SECRET_KEY = "YOUR_SECRET_KEY";
         private static readonly RegionEndpoint _region = RegionEndpoint.EUWest1;
 
         // Tls 1.3 is not defined in SecurityProtocolType on older frameworks
@@ -79,19 +77,23 @@ namespace AWSManager
         {
             CredentialProfileOptions options = new CredentialProfileOptions()
             {
-                AccessKey = ACCESS_KEY,
-                SecretKey = SECRET_KEY
+                AccessKey = Properties.Settings.Default.AccessKey,
+                SecretKey = Properties.Settings.Default.SecretKey
             };
             CredentialProfile profile = new CredentialProfile("default", options);
             profile.Region = _region;
             var netSDKFile = new SharedCredentialsFile();
-            netSDKFile.RegisterProfile(profile);
+            // The user's own default profile is kept; this one is registered only where there is none
+            if (!netSDKFile.TryGetProfile(profile.Name, out _))
+            {
+                netSDKFile.RegisterProfile(profile);
+            }
         }
 
         public AwsReply UpdateIngressRule(int fromPort, int toPort, string newIp, string oldIp)
         {
             //Update security group ingress rules
-            AmazonEC2Client ec2Client = new AmazonEC2Client();
+            using AmazonEC2Client ec2Client = new AmazonEC2Client();
 
             var rdpSecGroup = LocateSecurityGroup(ec2Client);
 
@@ -109,9 +111,13 @@ namespace AWSManager
 
             var oldRules = rdpSecGroup.IpPermissions.Where(x => x.FromPort == fromPort && x.ToPort == toPort
                     && x.Ipv4Ranges.Any(y => y.CidrIp.Equals(oldIpRange.CidrIp))).ToList();
-            if (oldRules.Count > 0)
+            // Each matching rule is revoked with the old address only, so other addresses keep their access
+            foreach (var rule in oldRules)
             {
-                oldRules[0].Ipv4Ranges.RemoveAll(x => !x.CidrIp.Equals(oldIp));
+                rule.Ipv4Ranges.RemoveAll(x => !x.CidrIp.Equals(oldIp));
+                rule.Ipv6Ranges.Clear();
+                rule.PrefixListIds.Clear();
+                rule.UserIdGroupPairs.Clear();
             }
 
             foreach (var rule in oldRules)
@@ -154,7 +160,7 @@ namespace AWSManager
         {
             var rdpReply = new AwsReply();
 
-            AmazonEC2Client ec2Client = new AmazonEC2Client();
+            using AmazonEC2Client ec2Client = new AmazonEC2Client();
 
             var rdpSecGroup = LocateSecurityGroup(ec2Client);
 
@@ -233,13 +239,13 @@ namespace AWSManager
 
                 reply.Success = true;
 
-                reply.Message = $"\nAll Rules from security group {secGroup} revoked successfuly";
+                reply.Message = $"\nAll Rules from security group {secGroup.GroupId} revoked successfuly";
             }
             catch (AmazonEC2Exception ex)
             {
                 reply.Success = false;
                 reply.exceptions.Add(ex);
-                reply.Message += $"\nRevoking all RDP rules from sec group {secGroup} threw AmazonEC2Exception: " + ex.Message;
+                reply.Message += $"\nRevoking all RDP rules from sec group {secGroup.GroupId} threw AmazonEC2Exception: " + ex.Message;
             }
             return reply;
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -66,20 +67,57 @@ namespace Tests
         }
 
         [Fact]
+        public void AddRuleKeepsTheUsersOwnDefaultProfile()
+        {
+            var file = Environment.GetEnvironmentVariable("AWS_SHARED_CREDENTIALS_FILE");
+            var before = File.ReadAllText(file);
+            var mine = "[default]\naws_access_key_id=MYKEY\naws_secret_access_key=MYSECRET\nregion=eu-west-1\n";
+            File.WriteAllText(file, mine);
+            try
+            {
+                var group = NewGroup();
+                Assert.Contains("New RDP rule", Click("btnAddIP_Click", group, "3389", "3389"));
+                Assert.Equal(mine, File.ReadAllText(file));
+            }
+            finally
+            {
+                File.WriteAllText(file, before);
+            }
+        }
+
+        [Fact]
         public void UpdateRuleReplacesThePreviousAddressOnlyAndSavesTheForm()
         {
             var group = NewGroup("10.9.8.7/32", "10.1.1.1/32");
+            // a second rule on the same ports holds the old address beside another one and an IPv6 range
+            Ec2.AuthorizeSecurityGroupIngress(new AuthorizeSecurityGroupIngressRequest { GroupId = group, IpPermissions = new List<IpPermission> {
+                new IpPermission { IpProtocol = "udp", FromPort = 3389, ToPort = 3389, Ipv6Ranges = new List<Ipv6Range> { new Ipv6Range { CidrIpv6 = "2001:db8::/64" } },
+                    Ipv4Ranges = new List<IpRange> { new IpRange { CidrIp = "10.9.8.7/32" }, new IpRange { CidrIp = "10.2.2.2/32" } } } } });
             Settings["PreviousRuleIP"] = "10.9.8.7/32";
 
             var reply = Click("btnUpdateRule_Click", group, "3389", "3389");
 
             Assert.Contains("Successfully removed old ingress rule with ip: 10.9.8.7/32", reply);
-            Assert.Equal(new[] { "10.1.1.1/32", ThisIp }, Cidrs(group, 3389, 3389));
+            Assert.Equal(new[] { "10.1.1.1/32", "10.2.2.2/32", ThisIp }, Cidrs(group, 3389, 3389));
+            Assert.Equal("2001:db8::/64", Ec2.DescribeSecurityGroups(new DescribeSecurityGroupsRequest { GroupIds = new List<string> { group } })
+                .SecurityGroups[0].IpPermissions.SelectMany(p => p.Ipv6Ranges).Single().CidrIpv6);
             using (var next = NewForm())
             {
                 Assert.Equal(new[] { group, "3389", "3389", ThisIp }, new[] { "txbGroupId", "txbFromPort", "txbToPort", "txbIP" }.Select(n => Field(next, n).Text));
             }
             Assert.Equal("IP already in use", Click("btnAddIP_Click", group, "3389", "3389"));
+        }
+
+        [Fact]
+        public void AFailedUpdateKeepsThePreviousAddressForTheNextUpdate()
+        {
+            var group = NewGroup("10.9.8.7/32");
+            Settings["PreviousRuleIP"] = "10.9.8.7/32";
+
+            Assert.Equal("Sequence contains no matching element", Click("btnUpdateRule_Click", "sg-0123456789abcdef0", "3389", "3389"));
+            Click("btnUpdateRule_Click", group, "3389", "3389");
+
+            Assert.Equal(new[] { ThisIp }, Cidrs(group, 3389, 3389));
         }
 
         [Fact]
