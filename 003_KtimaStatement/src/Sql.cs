@@ -21,7 +21,7 @@ namespace KtimaStatement {
 		static Sql() {
 			Updatescripts = new[] {
 				new Sql(Resources.Update_1_0_0_0,DEFAULT_SCHEMA_VERSION),
-				new Sql(Resources.Update_1_0_1_0,"1.0.0.1")
+				new Sql(Resources.Update_1_0_1_0,"1.0.1.0")
 			};
 		}
 		Sql(string script,string version) {

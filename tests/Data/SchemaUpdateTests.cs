@@ -44,13 +44,14 @@ namespace Tests.Data
         [Fact]
         public void OlderDatabaseRunsOnlyTheScriptsAboveItsVersionAndRecordsTheNewOne()
         {
-            var file = TestDb.Create();
+            var file = TestDb.NewFile();
             using (var context = TestDb.Open(file))
             {
-                // At 1.0.0.1 both scripts are already in: running either again would fail on existing tables.
-                var row = Current(context);
-                row.Build = 0;
-                row.Revision = 1;
+                // A database of the 1.0.0.0 start: its one script in, at 1.0.0.0; running that script again would fail
+                // on existing tables.
+                context.Database.ExecuteSqlCommand(KtimaStatement.Properties.Resources.DBINFO_CREATE_TABLE);
+                context.Database.ExecuteSqlCommand(KtimaStatement.Properties.Resources.Update_1_0_0_0);
+                Current(context).Major = 1;
                 context.SaveChanges();
                 var rows = context.DBINFO.Count();
 
@@ -58,7 +59,8 @@ namespace Tests.Data
 
                 Assert.Equal("1.0.1.0", Current(context).SchemaVersion);
                 Assert.Equal(rows + 1, context.DBINFO.Count());
-                Assert.Single(context.DBINFO, x => x.ValidTo != null && x.Revision == 1);
+                Assert.Single(context.DBINFO, x => x.ValidTo != null && x.Major == 1);
+                Assert.Empty(context.PROP.Where(x => x.transferable_area != null));   // a 1.0.1.0 column
             }
         }
 
