@@ -33,9 +33,9 @@ namespace KtimaStatement
         /// <param name="value"></param>
         public void setPropertyValueByName(string name, object value) {
             // Null is assigned as is, which throws for non-nullable value types such as int or
-            // long.
-            if (value == null) {
-                GetType().GetProperty(name).SetValue(this, value, null);
+            // long. A database null becomes null for a nullable type.
+            if (value == null || value == DBNull.Value && Nullable.GetUnderlyingType(GetType().GetProperty(name).PropertyType) != null) {
+                GetType().GetProperty(name).SetValue(this, null, null);
                 return;
             }
             if (GetType().GetProperty(name).PropertyType == typeof(bool?)) {

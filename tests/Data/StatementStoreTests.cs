@@ -108,6 +108,28 @@ namespace Tests.Data
                     + context.DOC.Count() + context.DOC_OTHER.Count() + context.TOPOGRAFIKO.Count() + context.SUBPROP.Count() + context.FOLLOWUP.Count());
             }
         }
+
+        [Fact]
+        public void AStatementSetFromItsDatabaseRowKeepsItsEmptyColumnsEmpty()
+        {
+            var file = TestDb.Create();
+            SaveOwnerWithStatement(file);
+
+            using (var context = TestDb.Open(file))
+            {
+                context.Database.Connection.Open();
+                var command = context.Database.Connection.CreateCommand();
+                command.CommandText = "SELECT invoice_id, is_D1_type, place FROM STATEMENT";
+                using (var row = command.ExecuteReader())
+                {
+                    row.Read();
+                    var statement = new STATEMENT { invoice_id = 1, is_D1_type = true, place = "Αθήνα" };
+                    for (var i = 0; i < row.FieldCount; i++)
+                        statement.setPropertyValueByName(row.GetName(i), row.GetValue(i));
+                    Assert.Equal(((int?)null, (bool?)null, (string)null), (statement.invoice_id, statement.is_D1_type, statement.place));
+                }
+            }
+        }
     }
 }
 #endif
