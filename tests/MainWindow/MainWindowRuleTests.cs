@@ -20,6 +20,7 @@ namespace Tests.MainWindow
         [InlineData("123456789", false)]
         [InlineData("09401924", false)]    // eight digits
         [InlineData("09401924A", false)]
+        [InlineData("+94019245", false)]   // a sign, which a number parse takes
         public void TheAfmCheckDigitIsTheWeightedSumOfTheFirstEightDigitsModulo11(string afm, bool valid)
         {
             Assert.Equal(valid, Utils.AfmIsValid(afm));

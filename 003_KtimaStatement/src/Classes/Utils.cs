@@ -162,10 +162,8 @@ namespace KtimaStatement.Classes
         /// <returns></returns>
         public static bool AfmIsValid(string afm)
         {
-            // Anything other than exactly nine characters that int.TryParse accepts is rejected
-            // before the digits are weighted. A leading sign still parses, so for example
-            // "+12345678" passes this test.
-            if (afm.Length != 9 || !int.TryParse(afm, out _))
+            // Anything other than exactly nine digits is rejected before the digits are weighted.
+            if (afm.Length != 9 || !afm.All(c => c >= '0' && c <= '9'))
             {
                 return false;
             }
@@ -180,9 +178,9 @@ namespace KtimaStatement.Classes
             });
             
             // The number is valid when the weighted sum modulo 11 equals the ninth digit. For
-            // "123456789", 2156 % 11 = 0, which is not 9, so it fails. A ninth digit of 0 is
-            // always accepted, which also covers a remainder of 10.
-            return sum % 11 == double.Parse(afm.Substring(8)) || double.Parse(afm.Substring(8)) == 0;
+            // "123456789", 2156 % 11 = 0, which is not 9, so it fails. A remainder of 10 takes a
+            // ninth digit of 0.
+            return sum % 11 % 10 == double.Parse(afm.Substring(8));
         }
         #endregion
 
@@ -462,7 +460,7 @@ namespace KtimaStatement.Classes
             if (bom[0] == 0xef && bom[1] == 0xbb && bom[2] == 0xbf) return Encoding.UTF8;
             if (bom[0] == 0xff && bom[1] == 0xfe) return Encoding.Unicode; //UTF-16LE
             if (bom[0] == 0xfe && bom[1] == 0xff) return Encoding.BigEndianUnicode; //UTF-16BE
-            if (bom[0] == 0 && bom[1] == 0 && bom[2] == 0xfe && bom[3] == 0xff) return Encoding.UTF32;
+            if (bom[0] == 0 && bom[1] == 0 && bom[2] == 0xfe && bom[3] == 0xff) return new UTF32Encoding(true, true); //UTF-32BE
             // A file with no recognised marker is treated as ASCII, so non-ASCII bytes will not be
             // decoded.
             return Encoding.ASCII;
