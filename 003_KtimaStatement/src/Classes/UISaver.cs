@@ -220,9 +220,12 @@ namespace KtimaStatement.Classes
             n.AppendChild(n1);
             foreach (DataGridViewColumn dc in c.Columns)
             {
-                XmlNode n2 = l.OwnerDocument.CreateElement(dc.Name);
-                // Widths are keyed by column Name. On restore, columns that are no longer present
-                // are skipped.
+                // Widths are keyed by column Name, encoded as an element name; a column with no
+                // Name can't be found on restore and is left out. On restore, columns that are no
+                // longer present are skipped.
+                if (string.IsNullOrEmpty(dc.Name))
+                    continue;
+                XmlNode n2 = l.OwnerDocument.CreateElement(XmlConvert.EncodeLocalName(dc.Name));
                 n2.InnerText = Convert.ToString(dc.Width);
                 n1.AppendChild(n2);
             }
@@ -489,7 +492,7 @@ namespace KtimaStatement.Classes
             {
                 foreach (XmlNode p in n.ChildNodes)
                 {
-                    DataGridViewColumn dc = c.Columns[p.Name];
+                    DataGridViewColumn dc = c.Columns[XmlConvert.DecodeName(p.Name)];
                     if (dc != null)
                         dc.Width = Convert.ToInt32(p.InnerText);
                 }
