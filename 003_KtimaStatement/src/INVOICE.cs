@@ -52,7 +52,7 @@ namespace KtimaStatement
         /// Day/month/year format, for example 07/03/2024, independent of the current culture's date
         /// pattern.
         /// </summary>
-        public string ShortDate { get => date.ToString("dd/MM/yyyy"); }
+        public string ShortDate { get => date.ToString("dd'/'MM'/'yyyy"); }
 
         public string GetFileName()
         {

@@ -39,11 +39,11 @@ namespace KtimaStatement.Classes
 
         public IPoint Transform(Coordinate c, string fromEPSG, string toEPSG)
         {
-            // An unknown code throws KeyNotFoundException. The result point is always tagged SRID
-            // 2100 whatever toEPSG is.
+            // An unknown code throws KeyNotFoundException. The result point is tagged with the
+            // toEPSG code.
             var math = ctFactory.CreateFromCoordinateSystems(ReferenceSystems[fromEPSG], ReferenceSystems[toEPSG]).MathTransform.Transform(c);
 
-            var gf_to = new GeometryFactory(new PrecisionModel(), 2100);
+            var gf_to = new GeometryFactory(new PrecisionModel(), int.Parse(toEPSG));
 
             return gf_to.CreatePoint(math);
         }

@@ -55,9 +55,8 @@ namespace KtimaStatement.Classes
             };
 
 
-            // Empty slots leave repeated spaces; one Replace pass halves them only once, so longer
-            // gaps can still leave double spaces.
-            var outstrFilter = string.Join(" ", outstring).Replace("  ", " ").Trim();
+            // Empty slots are left out, so the words are joined by single spaces.
+            var outstrFilter = string.Join(" ", Array.FindAll(outstring, s => s != string.Empty)).Trim();
             return outstrFilter;
         }
     }
