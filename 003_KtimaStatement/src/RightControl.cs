@@ -3,6 +3,7 @@ namespace KtimaStatement
     using KtimaStatement.ControllerExtensions;
     using System;
     using System.Collections.Generic;
+    using System.Data.Entity;
     using System.Drawing;
     using System.IO;
     using System.Linq;
@@ -15,6 +16,8 @@ namespace KtimaStatement
         private readonly PROP _prop;
         private LayerClasses.MyMapBox _mapBox;
         private UIForms.SubPropUserControls.ISubPropControl _subPropControl;
+        private TOPO_OTHER _removedTopoOther;
+        private TOPOGRAFIKO _removedTopo;
 
         public RightControl()
         {
@@ -444,9 +447,11 @@ namespace KtimaStatement
                 {
                     if (topoOther == null)
                     {
-                        topoOther = new TOPO_OTHER(_prop);
+                        // One unchecked before comes back with its data: a stored one is kept, a
+                        // new one is added again.
+                        topoOther = _removedTopoOther ?? new TOPO_OTHER(_prop);
+                        _context.Entry(topoOther).State = _context.Entry(topoOther).State == EntityState.Deleted ? EntityState.Modified : EntityState.Added;
                         _prop.TOPO_OTHER = topoOther;
-                        _context.TOPO_OTHER.Add(topoOther);
                     }
                     bsPropTopoOther.DataSource = topoOther;
                     // Bindings are added only when missing, so checking the box again after
@@ -459,10 +464,11 @@ namespace KtimaStatement
                 }
                 else if (checkBox.CheckState == CheckState.Unchecked)
                 {
-                    // Unchecking removes the entity from the context but leaves _prop.TOPO_OTHER
-                    // pointing to it; the fields bind to a fresh placeholder so edits no longer
-                    // reach the removed entity.
+                    // Unchecking removes the entity from the context and keeps it for a later
+                    // check; the fields bind to a fresh placeholder so edits no longer reach the
+                    // removed entity.
                     _context.TOPO_OTHER.Remove(topoOther);
+                    _removedTopoOther = topoOther;
                     bsPropTopoOther.DataSource = new TOPO_OTHER(_prop);
                     txbPropTopoOtherYear.Text = string.Empty;
                     txbPropTopoOtherArea.Text = string.Empty;
@@ -476,9 +482,9 @@ namespace KtimaStatement
                 {
                     if (topo == null)
                     {
-                        topo = new TOPOGRAFIKO(_prop);
+                        topo = _removedTopo ?? new TOPOGRAFIKO(_prop);
+                        _context.Entry(topo).State = _context.Entry(topo).State == EntityState.Deleted ? EntityState.Modified : EntityState.Added;
                         _prop.TOPOGRAFIKO = topo;
-                        _context.TOPOGRAFIKO.Add(topo);
                     }
                     bsPropTopo.DataSource = topo;
                     if (txbPropTopoYear.DataBindings.Count == 0 || txbPropTopoArea.DataBindings.Count == 0)
@@ -490,6 +496,7 @@ namespace KtimaStatement
                 else if (checkBox.CheckState == CheckState.Unchecked)
                 {
                     _context.TOPOGRAFIKO.Remove(topo);
+                    _removedTopo = topo;
                     bsPropTopo.DataSource = new TOPOGRAFIKO(_prop);
                     txbPropTopoYear.Text = string.Empty;
                     txbPropTopoArea.Text = string.Empty;

@@ -314,6 +314,8 @@ namespace Tests.Statement
                 Assert.True(F<TextBox>(right, "txbPropTopoYear").Enabled);
                 Enter(F<TextBox>(right, "txbPropTopoYear"), "2005");
                 Enter(F<TextBox>(right, "txbPropTopoArea"), "812");
+                Click(F<CheckBox>(right, "ckbPropTopo"));
+                Click(F<CheckBox>(right, "ckbPropTopo")); // unchecked and checked again: the diagram stays
                 var other = F<CheckBox>(right, "ckbPropTopoOther");
                 Click(other);
                 Enter(F<TextBox>(right, "txbPropTopoOtherYear"), "2010");
@@ -333,7 +335,21 @@ namespace Tests.Statement
                 Assert.True(prop.PrintPoligonCoord);
                 Click(F<CheckBox>(right, "ckbPrintPolCoord"));
                 Assert.False(KtimaStatement.Properties.Settings.Default.CheckBoxPrintPoligoneCoordinates);
+                F<TabControl>(form, "tabHeadControl").SelectedIndex = 2;
+                F<TabControl>(right, "tbcProp").SelectedIndex = 1;
+                Click(F<CheckBox>(right, "ckbPropTopo"));
+                Click(F<CheckBox>(right, "ckbPropTopo")); // the stored diagram, unchecked and checked again
+                var other = F<CheckBox>(right, "ckbPropTopoOther");
+                Click(other);
+                Enter(F<TextBox>(right, "txbPropTopoOtherYear"), "2010");
+                Click(other);
+                Click(other);
                 Close(form);
+            }
+            using (var db = TestDb.Open(file))
+            {
+                var prop = db.PROP.Single();
+                Assert.Equal(("2005", 812m, "2010"), (prop.TOPOGRAFIKO?.year, prop.TOPOGRAFIKO?.area, prop.TOPO_OTHER?.year));
             }
         }
 
