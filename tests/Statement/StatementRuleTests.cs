@@ -104,7 +104,7 @@ namespace Tests.Statement
             var alpha = new AlphaBox { Text = "ΟΔΟΣ 1Η-Α.Β & Γ/Δ" };
             Assert.Equal(("12 34", "ΟΔΟΣ Η-Α.Β & Γ/Δ"), (digits.Text, alpha.Text));
             Assert.Equal(new[] { true, false, false }, new[] { Refused(digits, 'x'), Refused(digits, '5'), Refused(digits, '\b') });
-            Assert.Equal(new[] { true, true, false, false }, new[] { Refused(alpha, '7'), Refused(alpha, '-'), Refused(alpha, 'λ'), Refused(alpha, ' ') });
+            Assert.Equal(new[] { true, false, false, false }, new[] { Refused(alpha, '7'), Refused(alpha, '-'), Refused(alpha, 'λ'), Refused(alpha, ' ') });
         }
 
         [Fact]

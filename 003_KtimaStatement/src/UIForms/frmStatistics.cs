@@ -138,10 +138,10 @@ namespace KtimaStatement.UIForms
                 XValueType = ChartValueType.DateTime
             };
 
-            // Both bounds are cut to midnight before querying. The grids use the picker values
-            // with their time of day.
+            // The start is cut to midnight before querying. The end keeps its time of day, as the
+            // grids use it, so the end day's statements are counted up to that time.
             var startDate = dtpFrom.Value.Date;
-            var endDate = dtpTo.Value.Date;
+            var endDate = dtpTo.Value;
 
             // Month and half-year are fixed 30- and 180-day buckets, not calendar months. Bucket
             // starts therefore drift away from month boundaries.
@@ -241,7 +241,7 @@ namespace KtimaStatement.UIForms
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            btnOK.DialogResult = DialogResult.OK;
+            DialogResult = DialogResult.OK;
             Close();
         }
         #endregion

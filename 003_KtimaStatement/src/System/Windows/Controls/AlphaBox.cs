@@ -63,9 +63,8 @@ namespace System.Windows.Controls
 		}
 		protected void InKeyPress(object sender, KeyPressEventArgs e)
 		{
-			// Typed '-', '.', '&' and '/' are rejected here; they reach the text only by paste or
-			// assignment, where LeaveOnlyAlpha keeps them.
-			e.Handled = !char.IsLetter(e.KeyChar) && !char.IsControl(e.KeyChar) & !char.IsWhiteSpace(e.KeyChar);
+			// Typed '-', '.', '&' and '/' pass as well, as LeaveOnlyAlpha keeps them.
+			e.Handled = !char.IsLetter(e.KeyChar) && !char.IsControl(e.KeyChar) & !char.IsWhiteSpace(e.KeyChar) && !isAllowedCharacter(e.KeyChar);
 		}
 		protected void OnTextChanged(object sender, EventArgs e)
 		{
