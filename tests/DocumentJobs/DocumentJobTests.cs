@@ -261,7 +261,7 @@ namespace Tests.DocumentJobs
             textBox.DataBindings[0].WriteValue(); // what leaving the box does
         }
 
-        private static string Run(string program, params string[] args)
+        internal static string Run(string program, params string[] args)
         {
             var info = new ProcessStartInfo(program, string.Join(" ", args.Select(a => "\"" + a + "\""))) { UseShellExecute = false, RedirectStandardOutput = true };
             using (var process = Process.Start(info))

@@ -81,6 +81,24 @@ namespace Tests.Documents
             foreach (var value in new[] { "Π.Ε. Λάρισας", "Γιάννουλη", "ΑΒ123456", "Τ.Α. Λάρισας", "Ερμού", "ΙΩΑΝΝΟΥ", "Κύπρου", "Αγ. Αθανάσιος",
                          512.25m.ToString("F2"), "Κατοικία", "50%", "επικαρπία", "Συμβόλαιο", "4567", "ΣΥΝΙΔΙΟΚΤΗΤΗΣ", "Σχόλιο ακινήτου" })
                 Assert.Contains(value, text);
+            // A file that can't be written (a folder's name: access denied) is an error, not a document.
+            Assert.Throws<UnauthorizedAccessException>(() => new D1(DataDir, Statement(false)).GetDocument(_dir));
+        }
+
+        [Fact]
+        public void D1_TakesItsImagesFromTheFolderItIsGiven_AfterAnEarlierD1()
+        {
+            var folder = Directory.CreateDirectory(Path.Combine(_dir, "data")).FullName;
+            foreach (var file in Directory.GetFiles(DataDir, "*.png"))
+                File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
+            using (var mark = new System.Drawing.Bitmap(3, 3)) // a check mark other than the shipped 10x8 one
+                mark.Save(Path.Combine(folder, "x_shape.png"), System.Drawing.Imaging.ImageFormat.Png);
+            new D1(DataDir, Statement(false));
+
+            Render(new D1(folder, Statement(false)));
+
+            Assert.Contains(DocumentJobs.DocumentJobTests.Run("pdfimages", "-list", Path.Combine(_dir, "doc.pdf")).Split('\n'),
+                l => l.Split((char[])null, StringSplitOptions.RemoveEmptyEntries).Skip(3).Take(2).SequenceEqual(new[] { "3", "3" }));
         }
 
         [Fact]
@@ -119,6 +137,7 @@ namespace Tests.Documents
             foreach (var value in new[] { "ΤΟΠΟΓΡΑΦΟΙ ΟΕ", "ΓΙΩΡΓΟΣ ΠΑΠΑΔΟΠΟΥΛΟΣ", "Γεωπόνος", "Β' Λάρισας", "42", "15/03/2024",
                          200m.ToString("F2"), 180m.ToString("F2"), 43.2m.ToString("F2"), 223.2m.ToString("F2") })
                 Assert.Contains(value, text);
+            Assert.Throws<UnauthorizedAccessException>(() => new InvoiceDocument(Group, customer, invoice, new INVOICE_ROW { row = "Α" }).GetDocument(_dir));
         }
 
         [Fact]
@@ -130,6 +149,7 @@ namespace Tests.Documents
 
             foreach (var value in new[] { "ΠΑΠΑΔΟΠΟΥΛΟΣ", "ΑΒ123456/04-02-2001", "03/05/1970", "Β' Λάρισας", "στη Μαρία Ιωάννου", "ΑΚ112233/01", "Λάρισα, ...." })
                 Assert.Contains(value, text);
+            Assert.Throws<UnauthorizedAccessException>(() => new AuthorizationPdf(issuer, new Authorizer(Statement(false).BEN, "Β' Λάρισας")).GetDocument(_dir));
         }
 
         [Fact]

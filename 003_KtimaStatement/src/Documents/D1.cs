@@ -38,16 +38,14 @@ namespace KtimaStatement.Documents
         /// Pages use the images by index: [0] page 1, [1] page 2, [2] page 3, [3] the check mark
         /// drawn into form boxes. Reordering this array moves every mark and background.
         /// </summary>
-        protected static string[] images = { "D1_page1.png", "D1_page2.png", "D1_page3.png", "x_shape.png", "D2.png", "D2_2.png", "D2_3.png" };
+        protected string[] images = { "D1_page1.png", "D1_page2.png", "D1_page3.png", "x_shape.png", "D2.png", "D2_2.png", "D2_3.png" };
 
         public D1(string imageOriginDir, STATEMENT st)
         {
             _statement = st;
             if (!string.IsNullOrEmpty(imageOriginDir) && Directory.Exists(imageOriginDir))
             {
-                // The paths are rewritten in a static array, so every later D1 instance sees the
-                // combined paths. Constructing twice with a directory combines the prefix onto
-                // names that already carry it.
+                // Each instance has its own array, so the directory is put before the bare names once.
                 images = images.Select(f => Path.Combine(imageOriginDir, f)).ToArray();
             }
         }
@@ -61,15 +59,13 @@ namespace KtimaStatement.Documents
             try
             {
                 renderer.PdfDocument.Save(docFilename);
-                // The PDF is opened only after Save succeeds. An IOException from either call is
-                // rethrown, and any other exception is swallowed, so the caller gets no signal
-                // that the file was not opened.
+                // The PDF is opened only after Save succeeds. An exception from either call is
+                // rethrown, so the caller reports that the file was not saved or opened.
                 DesktopFile.Open(docFilename);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (ex is IOException)
-                    throw;
+                throw;
             }
         }
 

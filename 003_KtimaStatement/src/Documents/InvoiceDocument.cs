@@ -298,12 +298,12 @@ namespace KtimaStatement.Documents
             }
             catch (IOException ioExc)
             {
-                // Only IO failures reach the caller; any other failure is swallowed and no file
-                // may appear.
+                // IO failures and any other failure reach the caller.
                 throw ioExc;
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
     }

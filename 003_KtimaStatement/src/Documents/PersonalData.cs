@@ -41,8 +41,8 @@ namespace KtimaStatement.Documents
         /// </summary>
         private void SaveDocument(string docFilename)
         {
-            // Rendering sits outside the try, so a render failure reaches the caller, while non-IO
-            // failures when saving or opening are swallowed.
+            // Rendering sits outside the try; a render failure and any failure when saving or
+            // opening reach the caller.
             var pdfRenderer = new PdfDocumentRenderer(true, PdfFontEmbedding.Default) { Document = _doc };
             pdfRenderer.RenderDocument();
             try
@@ -56,6 +56,7 @@ namespace KtimaStatement.Documents
             }
             catch (System.Exception)
             {
+                throw;
             }
         }
         #endregion

@@ -45,19 +45,15 @@ namespace KtimaStatement.Documents.Authorization
 
             pdfRenderer.RenderDocument();
 
-            // Only IO errors propagate; any other failure to save or open the file is swallowed,
-            // so the caller cannot tell it happened.
+            // Any failure to save or open the file propagates, so the caller can tell it happened.
             try
             {
                 pdfRenderer.PdfDocument.Save(docFilename);
                 Classes.DesktopFile.Open(docFilename);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (ex is IOException)
-                {
-                    throw;
-                }
+                throw;
             }
         }
 
