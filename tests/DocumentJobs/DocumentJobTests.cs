@@ -143,6 +143,11 @@ namespace Tests.DocumentJobs
             string first = Path.Combine(_dir, "first.pdf"), second = Path.Combine(_dir, "second.pdf");
             Settings.Default.InvoiceSaveDirectory = Path.GetTempPath();
             using (var db = TestDb.Open(_file))
+            {
+                db.GROUPS.Find(10).phone = null; // the group's phone never filled in
+                db.SaveChanges();
+            }
+            using (var db = TestDb.Open(_file))
             using (var form = DocumentRuleTests.OpenInvoice(db, AddOwner(db, 1, 3)))
             {
                 var grid = Dialogs.Field<DataGridView>(form, "gridStatement");
@@ -152,8 +157,12 @@ namespace Tests.DocumentJobs
                 Dialogs.Field<TextBox>(form, "txbBenDoy").Text = "";
                 using (var dialogs = new Dialogs(Answer(first)))
                 {
-                    Dialogs.Invoke(form, "btnPrint_Click", null, EventArgs.Empty); // a harmless mistake: the customer's tax office left empty
-                    Assert.Equal("Το πεδίο πελάτη, " + Dialogs.Field<Label>(form, "lblBenDoy").Text + " είναι κενό", dialogs.Texts.Single());
+                    Dialogs.Invoke(form, "btnPrint_Click", null, EventArgs.Empty); // harmless mistakes: the group's phone missing,
+                    Dialogs.Field<TabControl>(form, "tabControl").SelectedIndex = 1; // the group's details are on the second tab
+                    Dialogs.Field<TextBox>(form, "txbGroupPhone").Text = "2100000000";
+                    Dialogs.Invoke(form, "btnPrint_Click", null, EventArgs.Empty); // then the customer's tax office left empty
+                    Assert.Equal(new[] { "Το πεδίο " + Dialogs.Field<Label>(form, "lblGroupPhone").Text + " είναι κενό",
+                        "Το πεδίο πελάτη, " + Dialogs.Field<Label>(form, "lblBenDoy").Text + " είναι κενό" }, dialogs.Texts);
                     Dialogs.Field<TextBox>(form, "txbBenDoy").Text = "Β' Αθηνών";
                     Dialogs.Invoke(form, "btnPrint_Click", null, EventArgs.Empty);
                 }
@@ -170,7 +179,7 @@ namespace Tests.DocumentJobs
             text = DocumentTests.PdfText(second);
             foreach (var value in new[] { 45m.ToString("F2"), 5.85m.ToString("F2"), 50.85m.ToString("F2") })
                 Assert.Contains(value, text);
-            Assert.Equal("13", Settings.Default.Vat);
+            Assert.Equal(13m, decimal.Parse(Settings.Default.Vat)); // as the VAT box shows it
             using (var db = TestDb.Open(_file))
             {
                 var invoices = db.INVOICE.Include(i => i.STATEMENT.Select(s => s.PROP)).OrderBy(i => i.serial).ToList();

@@ -148,6 +148,8 @@ namespace Tests.DocumentJobs
                     Dialogs.Invoke(form, "cmbInvoiceRow_Validating", series, new System.ComponentModel.CancelEventArgs());
                 }
                 Assert.Equal(("C", "Αριθμός: 1"), (series.Text, label.Text));
+                Dialogs.Field<TextBox>(form, "txbDate").Text = "05/05/2024"; // the new invoice's date
+                Assert.Equal(new DateTime(2024, 5, 5), Dialogs.Field<INVOICE>(form, "_invoice").date);
             }
             using (var db = TestDb.Open(file))
                 Assert.Equal(new[] { "A", "B", "C" }, db.INVOICE_ROW.Select(r => r.row).OrderBy(r => r));

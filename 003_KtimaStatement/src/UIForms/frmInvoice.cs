@@ -45,6 +45,7 @@ namespace KtimaStatement.UIForms {
 		private INVOICE_ROW _invoiceRow;
 		private List<INVOICE_ROW> _rows;
 		private readonly BindingSource _bsInvoicePolicy = new BindingSource();
+		private readonly BindingSource _bsInvoice = new BindingSource();
 
 		#endregion
 
@@ -105,18 +106,18 @@ namespace KtimaStatement.UIForms {
 			PopulateInvoiceRowComboBox(_rows);
 			InitializeInvoice();
 
-			txbDate.DataBindings.Add(new Binding("Text", _invoice, "date", false, dataSourceMode)
+			txbDate.DataBindings.Add(new Binding("Text", _bsInvoice, "date", false, dataSourceMode)
 			{
 				FormattingEnabled = true,
 				FormatString = "dd/MM/yyyy"
 			});
-			txbVatPercentage.DataBindings.Add("Text", _invoice, "VatPercentage", false, dataSourceMode);
+			txbVatPercentage.DataBindings.Add("Text", _bsInvoice, "VatPercentage", false, dataSourceMode);
 			SetSerialNumberLabel();
 
-			txbDiscount.DataBindings.Add("Text", _invoice, "DiscountPercentage", false, dataSourceMode);
-			txbFinalFee.DataBindings.Add("Text", _invoice, "FinalFee", false, dataSourceMode);
-			txbPreDiscountNoVat.DataBindings.Add("Text", _invoice, "PreDiscountNoVat", false, dataSourceMode);
-			txbPreDiscountWithVat.DataBindings.Add("Text", _invoice, "PreDiscountWithVat", false, dataSourceMode);
+			txbDiscount.DataBindings.Add("Text", _bsInvoice, "DiscountPercentage", false, dataSourceMode);
+			txbFinalFee.DataBindings.Add("Text", _bsInvoice, "FinalFee", false, dataSourceMode);
+			txbPreDiscountNoVat.DataBindings.Add("Text", _bsInvoice, "PreDiscountNoVat", false, dataSourceMode);
+			txbPreDiscountWithVat.DataBindings.Add("Text", _bsInvoice, "PreDiscountWithVat", false, dataSourceMode);
 			setDecimalTextBoxFormat();
 		}
 
@@ -163,6 +164,9 @@ namespace KtimaStatement.UIForms {
 				_invoice = INVOICE.GetNew(cmbInvoiceRow.SelectedItem as INVOICE_ROW);
 				// The VAT last typed (kept in Settings.Vat) carries over to every new invoice.
 				_invoice.VatPercentage = getParsedDecimalText(Settings.Default.Vat, _invoice.VatPercentage.ToString());
+				// The invoice boxes show the new invoice, whose amounts are worked out for the selected statements.
+				_bsInvoice.DataSource = _invoice;
+				updateTextBoxValues(0M);
 			}
 		}
 
@@ -324,7 +328,7 @@ namespace KtimaStatement.UIForms {
 			Cursor.Current = Cursors.WaitCursor;
 			try
 			{
-				// The text boxes stay bound to the form's first invoice, so the amount is set on this one here.
+				// The amounts are worked out again from the selected statements before printing.
 				_invoice.PreDiscountNoVat = getPreDiscountTotal();
 				_invoice.PostDiscountNoVat = getPostDiscountTotal(_invoice.DiscountPercentage);
 				_invoice.VatAmount = getVatAmount(_invoice.VatPercentage, _invoice.PostDiscountNoVat);
@@ -394,11 +398,11 @@ namespace KtimaStatement.UIForms {
 		private bool AreBenInformationValid()
 		{
 			var emptyFieldsError = string.Empty;
-			if (string.IsNullOrEmpty(_customer.name.Trim()))
+			if (string.IsNullOrEmpty(_customer.name?.Trim()))
 			{
 				emptyFieldsError = lblBenName.Text;
 			}
-			else if (string.IsNullOrEmpty(_customer.surname.Trim()))
+			else if (string.IsNullOrEmpty(_customer.surname?.Trim()))
 			{
 				emptyFieldsError = lblBenSurname.Text;
 			}
@@ -406,11 +410,11 @@ namespace KtimaStatement.UIForms {
 			{
 				emptyFieldsError = lblBenOccupation.Text;
 			}
-			else if (string.IsNullOrEmpty(_customer.ShortAddress.Trim()))
+			else if (string.IsNullOrEmpty((_customer.street + _customer.street_num + _customer.tk + _customer.kinotita).Trim()))
 			{
 				emptyFieldsError = lblBenAddress.Text;
 			}
-			else if (string.IsNullOrEmpty(_customer.afm.Trim()))
+			else if (string.IsNullOrEmpty(_customer.afm?.Trim()))
 			{
 				emptyFieldsError = lblBenAfm.Text;
 			}
@@ -434,7 +438,7 @@ namespace KtimaStatement.UIForms {
 		{
 			var emptyFieldsError = string.Empty;
 			// Checks stop at the first empty field, so only one is reported at a time.
-			if (string.IsNullOrEmpty(_group.afm.Trim()))
+			if (string.IsNullOrEmpty(_group.afm?.Trim()))
 			{
 				emptyFieldsError = lblGroupAfm.Text;
 			}
@@ -442,11 +446,11 @@ namespace KtimaStatement.UIForms {
 			{
 				emptyFieldsError = lblGroupDoy.Text;
 			}
-			else if (string.IsNullOrEmpty(_group.activity.Trim()))
+			else if (string.IsNullOrEmpty(_group.activity?.Trim()))
 			{
 				emptyFieldsError = lblGroupActivity.Text;
 			}
-			else if (string.IsNullOrEmpty(_group.phone.Trim()))
+			else if (string.IsNullOrEmpty(_group.phone?.Trim()))
 			{
 				emptyFieldsError = lblGroupPhone.Text;
 			}
