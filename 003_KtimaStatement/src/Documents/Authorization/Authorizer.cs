@@ -34,13 +34,13 @@ namespace KtimaStatement.Documents.Authorization
             Doy = doy;
             Surname = _ben.surname;
             Name = _ben.name;
-            // Joined parts leave a single space when both are empty, so these fields are never
-            // empty and always pass AreDataCorrect.
-            Father = _ben.f_name + " " + _ben.f_surname;
-            Mother = _ben.m_name + " " + _ben.m_surname;
+            // The checked fields are trimmed after joining, so one whose parts are all empty stays
+            // empty and fails AreDataCorrect; Spouse is not checked.
+            Father = (_ben.f_name + " " + _ben.f_surname).Trim();
+            Mother = (_ben.m_name + " " + _ben.m_surname).Trim();
             Spouse = _ben.s_name + " " + _ben.s_surname;
-            Address = _ben.street + " " + _ben.street_num;
-            CityTkCountry = _ben.kinotita + " " + _ben.tk + " " + _ben.country;
+            Address = (_ben.street + " " + _ben.street_num).Trim();
+            CityTkCountry = (_ben.kinotita + " " + _ben.tk + " " + _ben.country).Trim();
             // Dates use different separators: birth date "dd/MM/yyyy", ID date "dd-MM-yyyy". A
             // missing date gives an empty string.
             Birthdate = _ben.birthdate?.ToString("dd/MM/yyyy") ?? string.Empty;
