@@ -7,8 +7,6 @@ using System.Net;
 using System.Text.RegularExpressions;
 using Amazon.Runtime.CredentialManagement;
 using System.Collections.Generic;
-using System.Net.Security;
-using System.Security.Cryptography.X509Certificates;
 
 namespace AWSManager
 {
@@ -21,9 +19,6 @@ namespace AWSManager
         private const string IP_RANGE = "/32";
 
         private static readonly RegionEndpoint _region = RegionEndpoint.EUWest1;
-
-        // Tls 1.3 is not defined in SecurityProtocolType on older frameworks
-        private const SecurityProtocolType Tls13 = (SecurityProtocolType)12288;
 
         public AwsManager(string groupId)
         {
@@ -45,7 +40,7 @@ namespace AWSManager
             try
             {
                 // Tls 1.3 and below
-                ServicePointManager.SecurityProtocol = Tls13 | SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
+                ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls13 | SecurityProtocolType.Tls12 | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls;
             }
             catch (NotSupportedException)
 
@@ -97,20 +92,10 @@ namespace AWSManager
 
             var rdpSecGroup = LocateSecurityGroup(ec2Client);
 
-            IpRange newIpRange = new IpRange
-            {
-                CidrIp = newIp
-            };
-
-            IpRange oldIpRange = new IpRange
-            {
-                CidrIp = oldIp
-            };
-
             var awsReply = new AwsReply();
 
             var oldRules = rdpSecGroup.IpPermissions.Where(x => x.FromPort == fromPort && x.ToPort == toPort
-                    && x.Ipv4Ranges.Any(y => y.CidrIp.Equals(oldIpRange.CidrIp))).ToList();
+                    && x.Ipv4Ranges.Any(y => y.CidrIp.Equals(oldIp))).ToList();
             // Each matching rule is revoked with the old address only, so other addresses keep their access
             foreach (var rule in oldRules)
             {
@@ -265,9 +250,9 @@ namespace AWSManager
             try
             {
                 // Connects to a site, that shows current external ip
-                string externalResourceIp1 = new WebClient().DownloadString(CHECK_IP_SERVICE);
-                externalResourceIp1 = new Regex(@"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}").Matches(externalResourceIp1)[0].ToString();
-                return externalResourceIp1 + IP_RANGE;
+                string externalIp = new WebClient().DownloadString(CHECK_IP_SERVICE);
+                externalIp = new Regex(@"\d{1,3}\.\d{1,3}\.\d{1,3}\.\d{1,3}").Matches(externalIp)[0].ToString();
+                return externalIp + IP_RANGE;
             }
             catch (WebException exception)
             {
