@@ -1,10 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Drawing;
-using System.Threading.Tasks;
 using System.Drawing.Drawing2D;
-using System.Windows.Forms;
 
 namespace evsazaCreator
 {
@@ -22,16 +19,16 @@ namespace evsazaCreator
         public Bitmap createEvsaza(float xmin,float ymin,float xmax,float ymax,float gridsize,Bitmap mapForDrawing,int crs,Font font,int pad,TextDirection direction)
         {
             if (mapForDrawing == null) throw new ArgumentException("EvsazaCreator: map object is null");
-            Methods bcm = new Methods(xmin, ymin, xmax, ymax, gridsize, mapForDrawing.Width, crs, font, pad, direction);
+            GridGeometry grid = new GridGeometry(xmin, ymin, xmax, ymax, gridsize, mapForDrawing.Width, crs, font, pad, direction);
 
-            List<MyPoint> xpoints = bcm.getXpoints();
-            List<MyPoint> ypoints = bcm.getYpoints();
-            List<MyPoint> innerPoints = bcm.getInnerPoints();
+            List<MyPoint> xpoints = grid.getXpoints();
+            List<MyPoint> ypoints = grid.getYpoints();
+            List<MyPoint> innerPoints = grid.getInnerPoints();
 
-            List<MyPoint> xpointsPixels = bcm.listToPixel(xpoints);
-            List<MyPoint> ypointsPixels = bcm.listToPixel(ypoints);
-            List<MyPoint> innerPointsPixels = bcm.listToPixel(innerPoints);
-            List<Cross> crosses= bcm.getCrosses(innerPointsPixels);
+            List<MyPoint> xpointsPixels = grid.listToPixel(xpoints);
+            List<MyPoint> ypointsPixels = grid.listToPixel(ypoints);
+            List<MyPoint> innerPointsPixels = grid.listToPixel(innerPoints);
+            List<Cross> crosses= grid.getCrosses(innerPointsPixels);
 
 
             int width = mapForDrawing.Width;
@@ -39,43 +36,39 @@ namespace evsazaCreator
             int wantHeight = (int)((ymax-ymin)/(xmax-xmin)*width);
             // Allows one pixel of rounding slack. For an extent of 1000 by 500 and a width of 800,
             // wantHeight is 400, so heights from 399 to 401 pass.
-            int test = Math.Abs(mapForDrawing.Height - wantHeight);
-            if(test>1)
+            if(Math.Abs(mapForDrawing.Height - wantHeight)>1)
             {
-                string temp = ": map pixel height deviates from specifications" +
-                      "\nExpected pixels: " + wantHeight + " Found: " + mapForDrawing.Height;
-                throw new ArgumentException(TAG + temp);
+                throw new ArgumentException(TAG + ": map pixel height deviates from specifications" +
+                      "\nExpected pixels: " + wantHeight + " Found: " + mapForDrawing.Height);
             }
             // Ticks and labels use the height derived from the extent, not the bitmap's own
-            // height, so the frame and the Methods pixel mapping stay consistent.
-            height=(int)((ymax-ymin)/(xmax-xmin)*width);
-            Bitmap myBitmap = new Bitmap(bcm.Offset+width, bcm.Offset+height);
+            // height, so the frame and the GridGeometry pixel mapping stay consistent.
+            height=wantHeight;
+            Bitmap myBitmap = new Bitmap(grid.Offset+width, grid.Offset+height);
             //add borders
             Graphics gfx = Graphics.FromImage(myBitmap);
             Pen pen = new Pen(Brushes.Black, 2.0f);
             // The map goes to the right of the left margin and leaves the bottom margin empty for
             // x labels. Its own size is given so that its resolution does not scale it.
-            gfx.DrawImage(mapForDrawing, bcm.Offset, 0, mapForDrawing.Width, mapForDrawing.Height);
+            gfx.DrawImage(mapForDrawing, grid.Offset, 0, mapForDrawing.Width, mapForDrawing.Height);
             gfx.SmoothingMode = SmoothingMode.HighQuality;
             gfx.InterpolationMode = InterpolationMode.HighQualityBicubic;
-            Rectangle rect = new Rectangle(bcm.Offset, 0, width, height);
+            Rectangle rect = new Rectangle(grid.Offset, 0, width, height);
             gfx.DrawRectangle(pen, rect);
             
 
             
             //external points
-            foreach (MyPoint temp in xpointsPixels)
+            foreach (MyPoint p in xpointsPixels)
             {
-                MyPoint p = temp;
                 // X ticks start on the bottom frame edge, because toPixel maps their ymin Y values
                 // to pixelHeight, and they rise crs pixels into the map.
                 Point a = new Point((int)p.X, (int)p.Y);
                 Point b = new Point((int)p.X, ((int)p.Y) - crs);
                 gfx.DrawLine(pen, a, b);
             }
-            foreach (MyPoint temp in ypointsPixels)
+            foreach (MyPoint p in ypointsPixels)
             {
-                MyPoint p = temp;
                 // Y ticks start on the left frame edge, because an xmin X maps to Offset, and they
                 // extend crs pixels right into the map.
                 Point a = new Point((int)p.X, (int)p.Y);
@@ -83,12 +76,12 @@ namespace evsazaCreator
                 gfx.DrawLine(pen, a, b);
             }
             //inner points
-            foreach (Cross temp in crosses)
+            foreach (Cross cross in crosses)
             {
-                Point a = new Point((int)temp.left.X, (int)temp.left.Y);
-                Point b = new Point((int)temp.right.X, (int)temp.right.Y);
-                Point c = new Point((int)temp.up.X, (int)temp.up.Y);
-                Point d = new Point((int)temp.down.X, (int)temp.down.Y);
+                Point a = new Point((int)cross.left.X, (int)cross.left.Y);
+                Point b = new Point((int)cross.right.X, (int)cross.right.Y);
+                Point c = new Point((int)cross.up.X, (int)cross.up.Y);
+                Point d = new Point((int)cross.down.X, (int)cross.down.Y);
                 gfx.DrawLine(pen, c, d);
                 gfx.DrawLine(pen, a, b);
             }
@@ -97,9 +90,8 @@ namespace evsazaCreator
             if (direction == TextDirection.Parallel)//text parallel to axis
             {
                 //xpoints
-                foreach (MyPoint temp in xpointsPixels)
+                foreach (MyPoint point in xpointsPixels)
                 {
-                    var point = temp;
                     // IndexOf finds this same object, since MyPoint does not override Equals. That
                     // keeps the pixel list and the value list aligned by position.
                     var index = xpointsPixels.IndexOf(point);
@@ -116,17 +108,16 @@ namespace evsazaCreator
                     gfx.DrawString(text, font, Brushes.Black, myp.X, myp.Y);
                 }
                 //ypoints
-                foreach (var temp in ypointsPixels)
+                foreach (var point in ypointsPixels)
                 {
-                    var point = (MyPoint)temp;
                     var index = ypointsPixels.IndexOf(point);
                     var text = ypoints[index].Ys;
                     SizeF textSize = gfx.MeasureString(text, font);
                     //move point to match text
-                    point.X -= ((float)textSize.Height / 2) + pad;
-                    point.Y += (float)textSize.Width / 2;
+                    point.X -= (textSize.Height / 2) + pad;
+                    point.Y += textSize.Width / 2;
                     // Stops the top of the rotated text from going above the image.
-                    if (point.Y - textSize.Width < 0) point.Y = (float)textSize.Width;
+                    if (point.Y - textSize.Width < 0) point.Y = textSize.Width;
                     var gfxState = gfx.Save();
                     gfx.ResetTransform();
                     // The rotation is applied first and the translation is appended, so the text
@@ -141,16 +132,15 @@ namespace evsazaCreator
 
             else //if text direction Vertical
             {
-                foreach (var temp in xpointsPixels)
+                foreach (var point in xpointsPixels)
                 {
-                    var point = (MyPoint)temp;
                     var index = xpointsPixels.IndexOf(point);
                     var text = xpoints[index].Xs;
-                    var textSize = (SizeF)gfx.MeasureString(text, font);
+                    var textSize = gfx.MeasureString(text, font);
                     // The rotated x label is centered on the tick, and its bottom sits a full text
                     // length below the frame.
-                    point.X -= (float)textSize.Height / 2;
-                    point.Y += (float)textSize.Width;
+                    point.X -= textSize.Height / 2;
+                    point.Y += textSize.Width;
                     var gfxState = gfx.Save();
                     gfx.ResetTransform();
                     gfx.RotateTransform(-90);
@@ -158,9 +148,8 @@ namespace evsazaCreator
                     gfx.DrawString(text, font, Brushes.Black, 0, 0);
                     gfx.Restore(gfxState);
                 }
-                foreach (var temp in ypointsPixels)
+                foreach (var point in ypointsPixels)
                 {
-                    var point = (MyPoint)temp;
                     var index = ypointsPixels.IndexOf(point);
                     var text = ypoints[index].Ys;
                     SizeF textSize = gfx.MeasureString(text, font);

@@ -10,7 +10,7 @@ namespace evsazaCreator
     /// <summary>
     /// Grid geometry for one extent: grid values, the value-to-pixel mapping and the label margin.
     /// </summary>
-    class Methods
+    class GridGeometry
     {
         private const string TAG = "BitMapCreator Methods";
         private float xmin;
@@ -35,7 +35,7 @@ namespace evsazaCreator
         }
         #endregion
         private int pixelHeight;
-        public Methods(float xmin,float ymin,float xmax,float ymax,float gridsize,int pixelWidth , int crs,Font font, int pad,TextDirection direction)
+        public GridGeometry(float xmin,float ymin,float xmax,float ymax,float gridsize,int pixelWidth , int crs,Font font, int pad,TextDirection direction)
         {
             this.xmin = xmin;
             this.xmax = xmax;
@@ -132,16 +132,16 @@ namespace evsazaCreator
             var maxX = this.getXpoints().Select(p => p.X).DefaultIfEmpty().Max();
             var maxY = this.getYpoints().Select(p => p.Y).DefaultIfEmpty().Max();
             var maxString = maxX > maxY ? maxX.ToString() : maxY.ToString();
-            var size = (SizeF)TextRenderer.MeasureText(maxString, font);
+            var size = TextRenderer.MeasureText(maxString, font);
             if (this.direction == TextDirection.Vertical)
             {
                 // Vertical mode writes y labels horizontally, so the margin needs the text width.
                 // Parallel mode rotates them, so the text height is enough.
-                Offset = (int) size.Width + pad;
+                Offset = size.Width + pad;
             }
             else
             {
-                Offset = (int)size.Height + pad;
+                Offset = size.Height + pad;
             }
         }
 
@@ -153,8 +153,7 @@ namespace evsazaCreator
         {
             List<MyPoint> temp = new List<MyPoint>();
             //convert to float or decimal for different system compability 
-            float zwischen = (float)Math.Ceiling(xmin / gridsize);
-            float currentPoint = zwischen * gridsize;
+            float currentPoint = (float)Math.Ceiling(xmin / gridsize) * gridsize;
             do
             {
                 // A value equal to xmin lies on the frame, so it gets no tick.
@@ -169,8 +168,7 @@ namespace evsazaCreator
         {
             List<MyPoint> temp = new List<MyPoint>();
             //convert to float or decimal for different system compability 
-            float zwischen = (float)Math.Ceiling(ymin / gridsize);
-            float currentPoint = zwischen * gridsize;
+            float currentPoint = (float)Math.Ceiling(ymin / gridsize) * gridsize;
             do
             {
                 if(currentPoint!=ymin)temp.Add(new MyPoint(xmin, currentPoint));
@@ -187,10 +185,8 @@ namespace evsazaCreator
         {
             List<float> xpoints=new List<float>();
             List<float> ypoints = new List<float>();
-            float zwischen = (float)Math.Ceiling(xmin / gridsize);
-            float currentX = zwischen * gridsize;
-            float zwischen2= (float)Math.Ceiling(ymin / gridsize);
-            float currentY = zwischen2 * gridsize;
+            float currentX = (float)Math.Ceiling(xmin / gridsize) * gridsize;
+            float currentY = (float)Math.Ceiling(ymin / gridsize) * gridsize;
             do
             {
                 if (currentX != xmin) xpoints.Add(currentX);
@@ -205,13 +201,11 @@ namespace evsazaCreator
             }
             while (currentY < ymax);
             List<MyPoint> retList = new List<MyPoint>();
-            foreach (var t in xpoints)
+            foreach (var x in xpoints)
             {
-                var tx = (float)t;
-                foreach( var m in ypoints)
+                foreach( var y in ypoints)
                 {
-                    var my=(float)m;
-                    retList.Add(new MyPoint(tx, my));
+                    retList.Add(new MyPoint(x, y));
                 }
                 
             }
