@@ -35,9 +35,9 @@ namespace GallaLia
                 plainTextWithSaltBytes[plainText.Length + j] = salt[j];
             }
 
-            using (var hashedPwd = SHA512.Create())
+            using (var sha512 = SHA512.Create())
             {
-                return hashedPwd.ComputeHash(plainTextWithSaltBytes);
+                return sha512.ComputeHash(plainTextWithSaltBytes);
             }
         }
 
@@ -92,9 +92,8 @@ namespace GallaLia
                 if (Guid.TryParse(credential.Key, out salt))
                 {
                     var hashedPwd = Hash(plainTextPassword, salt.ToByteArray());
-                    var oldPwd = credential.Value;
-                    
-                    isEqual = CompareByteArrays(hashedPwd, oldPwd);
+
+                    isEqual = CompareByteArrays(hashedPwd, credential.Value);
                 }
 
                 if (isEqual)
