@@ -15,8 +15,8 @@ namespace Sydevex.UrlTemplateTiles
         /// Invariant culture keeps tile numbers free of locale-specific digits or grouping.
         /// </summary>
         protected internal static readonly CultureInfo FormatProvider = CultureInfo.InvariantCulture;
-        protected internal const string TILE_ROW = "{x}";
-        protected internal const string TILE_COL = "{y}";
+        protected internal const string TILE_COL = "{x}";
+        protected internal const string TILE_ROW = "{y}";
         protected internal const string TILE_LEVEL = "{z}";
 
         protected internal string _urlFormatString;
@@ -83,7 +83,7 @@ namespace Sydevex.UrlTemplateTiles
         private string ReplaceTemplateTags(string template)
         {
             // Every other brace is doubled so that string.Format keeps it as a literal.
-            return template.Replace("{", "{{").Replace("}", "}}").Replace("{" + TILE_ROW + "}", "{0}").Replace("{" + TILE_COL + "}", "{1}").Replace("{" + TILE_LEVEL + "}", "{2}");
+            return template.Replace("{", "{{").Replace("}", "}}").Replace("{" + TILE_COL + "}", "{0}").Replace("{" + TILE_ROW + "}", "{1}").Replace("{" + TILE_LEVEL + "}", "{2}");
         }
     }
 }
