@@ -18,7 +18,7 @@ namespace Sydevex.UrlTemplateTiles
         private void InitializeComponent()
         {
             this.pnlMap = new System.Windows.Forms.Panel();
-            this.button1 = new System.Windows.Forms.Button();
+            this.btnUrlManagement = new System.Windows.Forms.Button();
             this.urlManager = new Sydevex.UrlTemplateTiles.UrlManagerControl(false, "");
             this.SuspendLayout();
             // 
@@ -29,15 +29,15 @@ namespace Sydevex.UrlTemplateTiles
             this.pnlMap.Size = new System.Drawing.Size(518, 463);
             this.pnlMap.TabIndex = 0;
             // 
-            // button1
+            // btnUrlManagement
             // 
-            this.button1.Location = new System.Drawing.Point(536, 12);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(75, 23);
-            this.button1.TabIndex = 1;
-            this.button1.Text = "button1";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.btnUrlManagement.Location = new System.Drawing.Point(536, 12);
+            this.btnUrlManagement.Name = "btnUrlManagement";
+            this.btnUrlManagement.Size = new System.Drawing.Size(75, 23);
+            this.btnUrlManagement.TabIndex = 1;
+            this.btnUrlManagement.Text = "button1";
+            this.btnUrlManagement.UseVisualStyleBackColor = true;
+            this.btnUrlManagement.Click += new System.EventHandler(this.btnUrlManagement_Click);
             // 
             // urlManager
             // 
@@ -53,7 +53,7 @@ namespace Sydevex.UrlTemplateTiles
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1388, 691);
             this.Controls.Add(this.urlManager);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.btnUrlManagement);
             this.Controls.Add(this.pnlMap);
             this.Name = "frmMain";
             this.Text = "Form1";
@@ -64,7 +64,7 @@ namespace Sydevex.UrlTemplateTiles
         #endregion
 
         private System.Windows.Forms.Panel pnlMap;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button btnUrlManagement;
         private Sydevex.UrlTemplateTiles.UrlManagerControl urlManager;
     }
 }

@@ -6,11 +6,7 @@ using BruTile.Web;
 using NetTopologySuite.Geometries;
 using SharpMap;
 using SharpMap.Forms;
-
-// UI TEST
-using System.IO;
 using SharpMap.Layers;
-using Sydevex.UrlTemplateTiles;
 
 namespace Sydevex.UrlTemplateTiles
 {
@@ -95,7 +91,7 @@ namespace Sydevex.UrlTemplateTiles
             _mapBox.Refresh();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void btnUrlManagement_Click(object sender, EventArgs e)
         {
             frmUrlManagement frmManage = new frmUrlManagement();
             DialogResult result = frmManage.ShowDialog();

@@ -49,7 +49,7 @@ namespace Tests.UrlTemplateTiles
             }))
             {
                 form.Show();
-                Click(form, "button1");
+                Click(form, "btnUrlManagement");
                 var layer = Assert.IsType<TemplateTileLayer>(Assert.Single(MapOf(form).BackgroundLayer));
                 Assert.Equal("Mine", layer.LayerName);
             }
