@@ -1,18 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BruTile;
-using BruTile.Web;
-
-// SHARPMAP
-using SharpMap.Layers;
-// SHARPMAP
-
-// BACKGROUND MANAGEMTNT
 using System.IO;
-// BACKGROUND MANAGEMTNT
-
-
 using Sydevex.WinForm.LanguageManager;
 
 namespace Sydevex.UrlTemplateTiles
@@ -51,7 +40,6 @@ namespace Sydevex.UrlTemplateTiles
         /// never starts empty in file mode.
         /// </summary>
         public static readonly UrlEntry DefaultOsmUrl = new UrlEntry("OSM", "http://a.tile.openstreetmap.org/{z}/{x}/{y}.png");
-        // BACKGROUND MANAGEMTNT
         private const string SAVEFILE_NAME = "urlSaveFile.txt";
         /// <summary>
         /// A name containing '#' splits into three parts, so that line is dropped on the next load.
@@ -64,7 +52,6 @@ namespace Sydevex.UrlTemplateTiles
         private string DefaultSaveFile => Path.Combine(Path.GetTempPath(), SAVEFILE_NAME);
         private const string DEFAULT_LANGUAGE_VERSION = "el-GR";
         private const string MANIFEST_RESOURCE_NAME = "Sydevex.UrlTemplateTiles.LanguageResources.frmTranslation";
-        // BACKGROUND MANAGEMTNT
 
         public List<UrlEntry> UrlEntries => _bs.DataSource as List<UrlEntry> ?? new List<UrlEntry>();
         /// <summary>
@@ -167,11 +154,11 @@ namespace Sydevex.UrlTemplateTiles
             // Add this selected url if it isn't already there
             if(_bs != null)
             {
-                var existDataForTest = _bs.DataSource as List<UrlEntry>;
+                var entries = _bs.DataSource as List<UrlEntry>;
                 // IndexOf uses UrlEntry's equality, so whether a same-named entry counts as a
                 // duplicate depends on that type. Nothing is added unless the source is a List of
                 // UrlEntry.
-                if (existDataForTest != null && existDataForTest.IndexOf(urlEntry) == -1)
+                if (entries != null && entries.IndexOf(urlEntry) == -1)
                     _bs.Add(urlEntry);
                 // Refreshes the grid even when nothing was added.
                 _bs.ResetBindings(false);
@@ -393,7 +380,7 @@ namespace Sydevex.UrlTemplateTiles
         }
         #endregion
 
-        #region PivateMethods
+        #region PrivateMethods
         private bool IsUriTemplateOk(string uriTemplate)
         {
             // Checked before the tile factory sees it; placeholders such as {x} must survive Uri
@@ -403,7 +390,6 @@ namespace Sydevex.UrlTemplateTiles
             return uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps;
         }
 
-        // BACKGROUND MANAGEMTNT
         /// <summary>
         /// Loads urls from the save file in the temporary folder
         /// </summary>
@@ -433,8 +419,7 @@ namespace Sydevex.UrlTemplateTiles
             // CreateText truncates, so the whole list is rewritten on each save.
             using (StreamWriter sw = File.CreateText(DefaultSaveFile))
             {
-                var entriesToList = GetUrlEntriesAsStringList();
-                foreach (string entryItem in entriesToList)
+                foreach (string entryItem in GetUrlEntriesAsStringList())
                     sw.WriteLine(entryItem);
             }
         }
@@ -471,7 +456,6 @@ namespace Sydevex.UrlTemplateTiles
                 MessageBoxDefaultButton.Button1,
                 MessageBoxOptions.DefaultDesktopOnly);
         }
-        // BACKGROUND MANAGEMTNT
         #endregion
     }
 }
