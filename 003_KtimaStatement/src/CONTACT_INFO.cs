@@ -1,8 +1,5 @@
 namespace KtimaStatement
 {
-    using System.Data.Entity;
-    using System.Data.Entity.Infrastructure;
-
     /// <summary>
     /// Contact details for one statement, keyed by statement_id and owner ben_id.
     /// </summary>

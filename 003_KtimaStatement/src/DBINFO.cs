@@ -1,9 +1,6 @@
 namespace KtimaStatement
 {
     using System;
-    using System.Data.Entity;
-    using System.Data.Entity.Infrastructure;
-    using System.Linq;
 
     /// <summary>
     /// One schema version record with its validity window.

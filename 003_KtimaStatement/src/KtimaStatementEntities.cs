@@ -2,8 +2,6 @@ namespace KtimaStatement
 {
     using System;
     using System.Data.Entity;
-    using System.ComponentModel.DataAnnotations.Schema;
-    using System.Data.Common;
     using System.Data.Entity.Infrastructure;
     using System.Data.Entity.Core.EntityClient;
     using KtimaStatement.Classes;

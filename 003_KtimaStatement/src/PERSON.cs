@@ -1,6 +1,5 @@
 namespace KtimaStatement
 {
-    using System;
     using System.Collections.Generic;
     
     /// <summary>

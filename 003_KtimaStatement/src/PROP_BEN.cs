@@ -1,8 +1,3 @@
-using System.ComponentModel.DataAnnotations;
-
-
-
-
 namespace KtimaStatement
 {
     public class PROP_BEN

@@ -1,5 +1,3 @@
-using KtimaStatement.Classes;
-
 namespace KtimaStatement
 {
     public class SCANNED_DOC : EntityExtension

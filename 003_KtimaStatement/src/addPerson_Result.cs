@@ -1,8 +1,6 @@
 namespace KtimaStatement
 {
     using System;
-    using System.Data.Entity;
-    using System.Data.Entity.Infrastructure;
 
     /// <summary>
     /// Row shape for addPerson results; either column may be null.
