@@ -1,4 +1,4 @@
-using IGeometry = NetTopologySuite.Geometries.Geometry;
+using Geometry = NetTopologySuite.Geometries.Geometry;
 using KtimaStatement.Classes;
 using KtimaStatement.LayerClasses;
 using KtimaStatement.Properties;
@@ -158,9 +158,9 @@ namespace KtimaStatement
             var dataSource = (layer.DataSource as KmlProvider);
             if (dataSource.Geometries.Count > 0)
             {
-                foreach (KeyValuePair<Placemark, List<IGeometry>> test in dataSource.Geometries)
+                foreach (KeyValuePair<Placemark, List<Geometry>> placemarkGeometries in dataSource.Geometries)
                 {
-                    IGeometry firstGeometry = test.Value.FirstOrDefault();
+                    Geometry firstGeometry = placemarkGeometries.Value.FirstOrDefault();
                     OgcGeometryType geoType;
                     if (Enum.TryParse(firstGeometry.GeometryType, out geoType))
                     {
