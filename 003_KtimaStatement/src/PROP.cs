@@ -481,14 +481,14 @@ namespace KtimaStatement
             {
                 return false;
             }
-            return !gdalBgrs.TrueForAll(temp => string.Compare(background, temp.UserName) != 0);
+            return !gdalBgrs.TrueForAll(bgr => string.Compare(background, bgr.UserName) != 0);
         }
         public CustomGdalLayer GetCustomBackground()
         {
             var gdalBgrs = Utils.UserSettingToBackgrounds<CustomGdalLayer>(Settings.Default.UserCustomBackgroundsFilePaths);
             if (BackgroundIsInUserSettings())
             {
-                return gdalBgrs.Find(temp => string.Compare(temp.UserName, background) == 0);
+                return gdalBgrs.Find(bgr => string.Compare(bgr.UserName, background) == 0);
             }
             return null;
         }
