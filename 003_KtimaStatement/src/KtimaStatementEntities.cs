@@ -175,7 +175,7 @@ namespace KtimaStatement
 
         private DBINFO GetDatabaseSchema() => this.DBINFO.Where(x => x.ValidTo == null).FirstOrDefault();
 
-        private DBINFO GetFrameworkSchema() => KtimaStatement.DBINFO.SchemaVersionFromString(!string.IsNullOrEmpty("1.0.1.0") ? "1.0.1.0" : DEFAULT_SCHEMA_VERSION);
+        private DBINFO GetFrameworkSchema() => KtimaStatement.DBINFO.SchemaVersionFromString(!string.IsNullOrEmpty(Sql.FRAMEWORK_SCHEMA_VERSION) ? Sql.FRAMEWORK_SCHEMA_VERSION : DEFAULT_SCHEMA_VERSION);
 
         private void UpdateBasedOnComparison(DBINFO database, DBINFO framework)
         {
