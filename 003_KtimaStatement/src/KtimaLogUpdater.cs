@@ -33,17 +33,17 @@ namespace KtimaStatement
             _context = context;
         }
 
-        public void CheckAndUpdate(bool useNotFounfMessage)
+        public void CheckAndUpdate(bool useNotFoundMessage)
         {
             DeleteAndReCreateUpdateFolder();
-            SetNotFoundMessage(useNotFounfMessage);
+            SetNotFoundMessage(useNotFoundMessage);
             InvokeUpdater();
         }
 
 
-        private void SetNotFoundMessage(bool useNotFountMessage)
+        private void SetNotFoundMessage(bool useNotFoundMessage)
         {
-            if (useNotFountMessage)
+            if (useNotFoundMessage)
             {
                 _showNotFoundMessageDel = () => { return MessageBox.Show(@"Δεν βρέθηκε νέα έκδοση του " + AutoUpdater.AppTitle, @"Έλεγχος ενημέρωσης", MessageBoxButtons.OK, MessageBoxIcon.Information); };
             }
