@@ -1255,7 +1255,7 @@ namespace KtimaStatement.Documents
         private void AddMapImage()
         {
             Paragraph p = _section3.AddParagraph();
-            EvsazaCreator kc = new EvsazaCreator();
+            EvsazaCreator creator = new EvsazaCreator();
             p.Format.LeftIndent = "7.7mm";
             p.Format.SpaceBefore = "6.2mm";
 
@@ -1280,21 +1280,21 @@ namespace KtimaStatement.Documents
                     var H = map.Map.Envelope.Height;
                     var MAX = new Coordinate(center.X + W / 2, center.Y + H / 2);
                     var MIN = new Coordinate(center.X - (W / 2), center.Y - (H / 2));
-                    Envelope sixEnv = new Envelope(MAX, MIN);
+                    Envelope evsazaEnv = new Envelope(MAX, MIN);
                     // The extra 25 pixels in height leave room for the grid labels. If no layers
                     // exist, or the envelope is degenerate, this blank bitmap is inserted instead.
-                    Bitmap sixImage = new Bitmap(map.Width, map.Height + 25);
+                    Bitmap evsazaImage = new Bitmap(map.Width, map.Height + 25);
                     if (map.Map.Layers.Count > 0 || map.Map.BackgroundLayer.Count > 0)
                     {
                         Bitmap resBitmp = (Bitmap)map.Map.GetMap();
                         float gridSize = (float)MigraDocUtilities.CalculateGridSize(map.Map.Envelope.Width);
                         if ((float)map.Map.Envelope.MinX < (float)map.Map.Envelope.MaxX)
                         {
-                            sixImage = kc.createEvsaza((float)sixEnv.MinX, (float)sixEnv.MinY, (float)sixEnv.MaxX, (float)sixEnv.MaxY, gridSize, resBitmp, 10, new System.Drawing.Font("Arial", 11f), 10, TextDirection.Parallel);
+                            evsazaImage = creator.createEvsaza((float)evsazaEnv.MinX, (float)evsazaEnv.MinY, (float)evsazaEnv.MaxX, (float)evsazaEnv.MaxY, gridSize, resBitmp, 10, new System.Drawing.Font("Arial", 11f), 10, TextDirection.Parallel);
                         }
                     }
 
-                    p.AddCustomImage(sixImage);
+                    p.AddCustomImage(evsazaImage);
                 }
                 catch (Exception ex)
                 {
