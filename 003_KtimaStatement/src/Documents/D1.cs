@@ -754,13 +754,13 @@ namespace KtimaStatement.Documents
             Row r1 = t3.AddRow();
             if (_prop.SUBPROP.Count != 0 && _prop.BLD.Count == 0)
             {
-                SUBPROP para = _prop.SUBPROP.First();
+                SUBPROP subprop = _prop.SUBPROP.First();
 
-                r1.Cells[0].AddText(para.apt_vert, "", false).Format.Alignment = ParagraphAlignment.Center;
-                r1.Cells[1].AddText(para.floor, "", false).Format.Alignment = ParagraphAlignment.Center;
-                r1.Cells[2].AddText(para.apt_num, "", false).Format.Alignment = ParagraphAlignment.Center;
-                r1.Cells[3].AddText(para.area?.ToString(DECIMAL_FORMAT) ?? string.Empty, "", false).Format.Alignment = ParagraphAlignment.Center;
-                r1.Cells[4].AddText(para.year, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[0].AddText(subprop.apt_vert, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[1].AddText(subprop.floor, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[2].AddText(subprop.apt_num, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[3].AddText(subprop.area?.ToString(DECIMAL_FORMAT) ?? string.Empty, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[4].AddText(subprop.year, "", false).Format.Alignment = ParagraphAlignment.Center;
             }
         }
 
@@ -821,7 +821,7 @@ namespace KtimaStatement.Documents
                 for (int j = 0; j < sup.FOLLOWUP.Count && j < 2; j++)
                 {
                     FOLLOWUP foll = sup.FOLLOWUP.ElementAt(j);
-                    int l = -1;
+                    int cellNum = -1;
                     if (foll.LUT_LAND_USE != null)
                     {
                         string val = foll.LUT_LAND_USE.land_use_descr;
@@ -830,21 +830,21 @@ namespace KtimaStatement.Documents
                         // still written.
                         if (string.Compare(val, "Αποθήκη", ignoreCase: true) == 0)
                         {
-                            l = j == 0 ? 0 : 7;
+                            cellNum = j == 0 ? 0 : 7;
                         }
                         else if (string.Compare(val, "Θέση Στάθμευσης", ignoreCase: true) == 0)
                         {
-                            l = j == 0 ? 2 : 9;
+                            cellNum = j == 0 ? 2 : 9;
                         }
                         else if (string.Compare(val, "Άλλος χώρος", ignoreCase: true) == 0)
                         {
-                            l = j == 0 ? 4 : 11;
+                            cellNum = j == 0 ? 4 : 11;
                         }
                     }
 
-                    if (l != -1)
+                    if (cellNum != -1)
                     {
-                        Paragraph par = r1.Cells[l].AddParagraph();
+                        Paragraph par = r1.Cells[cellNum].AddParagraph();
                         Image img = par.AddImage(images[3]);
                         par.Format.Alignment = ParagraphAlignment.Center;
                         img.WrapFormat.Style = WrapStyle.Through;
