@@ -2,7 +2,6 @@ using System.Linq;
 using MigraDocCore.DocumentObjectModel;
 using MigraDocCore.DocumentObjectModel.Shapes;
 using MigraDocCore.DocumentObjectModel.Tables;
-using Section = MigraDocCore.DocumentObjectModel.Section;
 
 
 namespace KtimaStatement.Documents
