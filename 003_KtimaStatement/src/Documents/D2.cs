@@ -440,9 +440,9 @@ namespace KtimaStatement.Documents
             for (int i = 0; i < 4 && i < _prop.DOC.Count; i++)
             {
                 DOC doc = _prop.DOC.ElementAt(i);
-                string space1 = doc.LUT_DOC_TYPE != null ? doc.LUT_DOC_TYPE.doc_type_descr : string.Empty;               
+                string doctype = doc.LUT_DOC_TYPE != null ? doc.LUT_DOC_TYPE.doc_type_descr : string.Empty;               
 
-                table.Rows[i].Cells[0].AddText(space1);
+                table.Rows[i].Cells[0].AddText(doctype);
                 table.Rows[i].Cells[1].AddText(doc.doc_num).Format.Alignment = ParagraphAlignment.Center;
                 table.Rows[i].Cells[2].AddText(doc.DocDate).Format.Alignment = ParagraphAlignment.Center;
                 table.Rows[i].Cells[3].AddText(doc.doc_issuer_name);
@@ -507,25 +507,25 @@ namespace KtimaStatement.Documents
             for (int i = 0; i < 8 && i < _prop.DOC_OTHER.Count; i++)
             {
                 DOC_OTHER doc = _prop.DOC_OTHER.ElementAt(i);
-                string space1 = string.Empty;
+                string doctype = string.Empty;
                 // A description that is not blank takes precedence over the document type's
                 // description.
                 if (string.IsNullOrWhiteSpace(doc.description))
                 {
-                    space1 = doc.LUT_DOC_TYPE != null ? doc.LUT_DOC_TYPE.doc_type_descr : string.Empty;
+                    doctype = doc.LUT_DOC_TYPE != null ? doc.LUT_DOC_TYPE.doc_type_descr : string.Empty;
                 }
                 else
                 {
-                    space1 = doc.description;
+                    doctype = doc.description;
                 }
 
                 if (i < 4)
                 {
-                    table.Rows[i].Cells[0].AddText(space1);
+                    table.Rows[i].Cells[0].AddText(doctype);
                 }
                 else
                 {
-                    table.Rows[i - 4].Cells[2].AddText(space1);
+                    table.Rows[i - 4].Cells[2].AddText(doctype);
                 }
 
             }
