@@ -304,10 +304,10 @@ namespace KtimaStatement.Documents
                 t.AddColumn("9.43cm");
                 var r = t.AddRow();
 
-                string space1 = string.Empty;
-                string space2 = string.Empty;
-                string space3 = string.Empty;
-                string space4 = string.Empty;
+                string rightName = string.Empty;
+                string markText = string.Empty;
+                string tableShare = string.Empty;
+                string lineShare = string.Empty;
 
                 // Stays -1 when LUT_RIGHT_TYPE is null or its id is not "0" to "3". All fields
                 // then stay empty and no mark is drawn.
@@ -320,16 +320,16 @@ namespace KtimaStatement.Documents
                             // Codes "0" and "1" print the right's name and its share in the table.
                             // Code "2" prints no text and only the mark. Code "3" prints
                             // _prop.text next to the mark and the share on a line of its own.
-                            space1 = "Πλήρης κυριότητα"; space2 = string.Empty; space3 = _prop.FormattedFraction; space4 = string.Empty; right_type = 0;
+                            rightName = "Πλήρης κυριότητα"; markText = string.Empty; tableShare = _prop.FormattedFraction; lineShare = string.Empty; right_type = 0;
                             break;
                         case "1":
-                            space1 = "Ψιλή κυριότητα"; space2 = string.Empty; space3 = _prop.FormattedFraction; space4 = string.Empty; right_type = 1;
+                            rightName = "Ψιλή κυριότητα"; markText = string.Empty; tableShare = _prop.FormattedFraction; lineShare = string.Empty; right_type = 1;
                             break;
                         case "2":
-                            space1 = string.Empty; space2 = string.Empty; space3 = string.Empty; space4 = string.Empty; right_type = 2;
+                            rightName = string.Empty; markText = string.Empty; tableShare = string.Empty; lineShare = string.Empty; right_type = 2;
                             break;
                         case "3":
-                            space1 = string.Empty; space2 = _prop.text ?? string.Empty; space3 = string.Empty; space4 = _prop.FormattedFraction; right_type = 3;
+                            rightName = string.Empty; markText = _prop.text ?? string.Empty; tableShare = string.Empty; lineShare = _prop.FormattedFraction; right_type = 3;
                             break;
                     }
                 }
@@ -337,8 +337,8 @@ namespace KtimaStatement.Documents
 
 
 
-                r.Cells[0].AddText(space1);
-                r.Cells[1].AddText(space3);
+                r.Cells[0].AddText(rightName);
+                r.Cells[1].AddText(tableShare);
                 r.Cells[1].Format.Alignment = ParagraphAlignment.Center;
                 r.Cells[2].AddText(string.Empty);
 
@@ -370,7 +370,7 @@ namespace KtimaStatement.Documents
             p = _section_legal.AddParagraph();
             p.Format.SpaceBefore = "-1mm";
             p.Format.LeftIndent = "10.6cm";                
-            p.AddFormattedText(space2);
+            p.AddFormattedText(markText);
 
             p = _section_legal.AddParagraph();
             p.Format.SpaceBefore = "3mm";
