@@ -60,8 +60,7 @@ namespace KtimaStatement
             // Time parts are not zero-padded, so 09:05:03 becomes "9_5_3" and names do not sort by
             // time. Names collide within the same second.
             var timeText = string.Join("_", now.Hour, now.Minute, now.Second);
-            var filename = string.Join("_", now.ToString("dd-MM-yyyy"), timeText);
-            return filename;
+            return string.Join("_", now.ToString("dd-MM-yyyy"), timeText);
         }
     }
 }

@@ -534,8 +534,7 @@ namespace KtimaStatement.Documents
             Row r2 = t.AddRow();
             r2.TopPadding = "3.4mm";
 
-            Cell c = r2.Cells[0];
-            c.AddText(_prop.area?.ToString(DECIMAL_FORMAT) ?? string.Empty, "", false);
+            r2.Cells[0].AddText(_prop.area?.ToString(DECIMAL_FORMAT) ?? string.Empty, "", false);
 
             r2.Cells[1].MergeRight = 2;
             r2.Cells[1].AddText(_prop.LUT_LAND_USE != null ? _prop.LUT_LAND_USE.land_use_descr : string.Empty, "13cm", false);
