@@ -28,12 +28,12 @@ namespace KtimaStatement
             this.Build = build;
             this.Revision = revision;
         }
-        public static DBINFO SchemaVersionFromString(string lastUsedSchemaVersion)
+        public static DBINFO SchemaVersionFromString(string versionText)
         {
             DBINFO version = new DBINFO();
-            if (!string.IsNullOrEmpty(lastUsedSchemaVersion))
+            if (!string.IsNullOrEmpty(versionText))
             {
-                string[] split = lastUsedSchemaVersion.Split('.');
+                string[] split = versionText.Split('.');
                 version = new DBINFO()
                 {
                     Major = short.Parse(split[0]),
