@@ -1,4 +1,4 @@
-using IGeometry = NetTopologySuite.Geometries.Geometry;
+using Geometry = NetTopologySuite.Geometries.Geometry;
 using KtimaStatement.Classes;
 using KtimaStatement.LayerClasses;
 using KtimaStatement.Properties;
@@ -6,13 +6,10 @@ using NetTopologySuite.Geometries;
 using SharpKml.Dom;
 using SharpMap;
 using SharpMap.Converters.WellKnownText;
-using SharpMap.Data;
 using SharpMap.Data.Providers;
 using SharpMap.Layers;
 using System;
 using System.Collections.Generic;
-using System.ComponentModel.DataAnnotations;
-using System.Data;
 using System.Data.Entity.Spatial;
 using System.IO;
 using System.Linq;
@@ -161,9 +158,9 @@ namespace KtimaStatement
             var dataSource = (layer.DataSource as KmlProvider);
             if (dataSource.Geometries.Count > 0)
             {
-                foreach (KeyValuePair<Placemark, List<IGeometry>> test in dataSource.Geometries)
+                foreach (KeyValuePair<Placemark, List<Geometry>> placemarkGeometries in dataSource.Geometries)
                 {
-                    IGeometry firstGeometry = test.Value.FirstOrDefault();
+                    Geometry firstGeometry = placemarkGeometries.Value.FirstOrDefault();
                     OgcGeometryType geoType;
                     if (Enum.TryParse(firstGeometry.GeometryType, out geoType))
                     {
@@ -484,14 +481,14 @@ namespace KtimaStatement
             {
                 return false;
             }
-            return !gdalBgrs.TrueForAll(temp => string.Compare(background, temp.UserName) != 0);
+            return !gdalBgrs.TrueForAll(bgr => string.Compare(background, bgr.UserName) != 0);
         }
         public CustomGdalLayer GetCustomBackground()
         {
             var gdalBgrs = Utils.UserSettingToBackgrounds<CustomGdalLayer>(Settings.Default.UserCustomBackgroundsFilePaths);
             if (BackgroundIsInUserSettings())
             {
-                return gdalBgrs.Find(temp => string.Compare(temp.UserName, background) == 0);
+                return gdalBgrs.Find(bgr => string.Compare(bgr.UserName, background) == 0);
             }
             return null;
         }

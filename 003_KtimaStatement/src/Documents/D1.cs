@@ -534,8 +534,7 @@ namespace KtimaStatement.Documents
             Row r2 = t.AddRow();
             r2.TopPadding = "3.4mm";
 
-            Cell c = r2.Cells[0];
-            c.AddText(_prop.area?.ToString(DECIMAL_FORMAT) ?? string.Empty, "", false);
+            r2.Cells[0].AddText(_prop.area?.ToString(DECIMAL_FORMAT) ?? string.Empty, "", false);
 
             r2.Cells[1].MergeRight = 2;
             r2.Cells[1].AddText(_prop.LUT_LAND_USE != null ? _prop.LUT_LAND_USE.land_use_descr : string.Empty, "13cm", false);
@@ -754,13 +753,13 @@ namespace KtimaStatement.Documents
             Row r1 = t3.AddRow();
             if (_prop.SUBPROP.Count != 0 && _prop.BLD.Count == 0)
             {
-                SUBPROP para = _prop.SUBPROP.First();
+                SUBPROP subprop = _prop.SUBPROP.First();
 
-                r1.Cells[0].AddText(para.apt_vert, "", false).Format.Alignment = ParagraphAlignment.Center;
-                r1.Cells[1].AddText(para.floor, "", false).Format.Alignment = ParagraphAlignment.Center;
-                r1.Cells[2].AddText(para.apt_num, "", false).Format.Alignment = ParagraphAlignment.Center;
-                r1.Cells[3].AddText(para.area?.ToString(DECIMAL_FORMAT) ?? string.Empty, "", false).Format.Alignment = ParagraphAlignment.Center;
-                r1.Cells[4].AddText(para.year, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[0].AddText(subprop.apt_vert, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[1].AddText(subprop.floor, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[2].AddText(subprop.apt_num, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[3].AddText(subprop.area?.ToString(DECIMAL_FORMAT) ?? string.Empty, "", false).Format.Alignment = ParagraphAlignment.Center;
+                r1.Cells[4].AddText(subprop.year, "", false).Format.Alignment = ParagraphAlignment.Center;
             }
         }
 
@@ -821,7 +820,7 @@ namespace KtimaStatement.Documents
                 for (int j = 0; j < sup.FOLLOWUP.Count && j < 2; j++)
                 {
                     FOLLOWUP foll = sup.FOLLOWUP.ElementAt(j);
-                    int l = -1;
+                    int cellNum = -1;
                     if (foll.LUT_LAND_USE != null)
                     {
                         string val = foll.LUT_LAND_USE.land_use_descr;
@@ -830,21 +829,21 @@ namespace KtimaStatement.Documents
                         // still written.
                         if (string.Compare(val, "Αποθήκη", ignoreCase: true) == 0)
                         {
-                            l = j == 0 ? 0 : 7;
+                            cellNum = j == 0 ? 0 : 7;
                         }
                         else if (string.Compare(val, "Θέση Στάθμευσης", ignoreCase: true) == 0)
                         {
-                            l = j == 0 ? 2 : 9;
+                            cellNum = j == 0 ? 2 : 9;
                         }
                         else if (string.Compare(val, "Άλλος χώρος", ignoreCase: true) == 0)
                         {
-                            l = j == 0 ? 4 : 11;
+                            cellNum = j == 0 ? 4 : 11;
                         }
                     }
 
-                    if (l != -1)
+                    if (cellNum != -1)
                     {
-                        Paragraph par = r1.Cells[l].AddParagraph();
+                        Paragraph par = r1.Cells[cellNum].AddParagraph();
                         Image img = par.AddImage(images[3]);
                         par.Format.Alignment = ParagraphAlignment.Center;
                         img.WrapFormat.Style = WrapStyle.Through;
@@ -1255,7 +1254,7 @@ namespace KtimaStatement.Documents
         private void AddMapImage()
         {
             Paragraph p = _section3.AddParagraph();
-            EvsazaCreator kc = new EvsazaCreator();
+            EvsazaCreator creator = new EvsazaCreator();
             p.Format.LeftIndent = "7.7mm";
             p.Format.SpaceBefore = "6.2mm";
 
@@ -1280,21 +1279,21 @@ namespace KtimaStatement.Documents
                     var H = map.Map.Envelope.Height;
                     var MAX = new Coordinate(center.X + W / 2, center.Y + H / 2);
                     var MIN = new Coordinate(center.X - (W / 2), center.Y - (H / 2));
-                    Envelope sixEnv = new Envelope(MAX, MIN);
+                    Envelope evsazaEnv = new Envelope(MAX, MIN);
                     // The extra 25 pixels in height leave room for the grid labels. If no layers
                     // exist, or the envelope is degenerate, this blank bitmap is inserted instead.
-                    Bitmap sixImage = new Bitmap(map.Width, map.Height + 25);
+                    Bitmap evsazaImage = new Bitmap(map.Width, map.Height + 25);
                     if (map.Map.Layers.Count > 0 || map.Map.BackgroundLayer.Count > 0)
                     {
                         Bitmap resBitmp = (Bitmap)map.Map.GetMap();
                         float gridSize = (float)MigraDocUtilities.CalculateGridSize(map.Map.Envelope.Width);
                         if ((float)map.Map.Envelope.MinX < (float)map.Map.Envelope.MaxX)
                         {
-                            sixImage = kc.createEvsaza((float)sixEnv.MinX, (float)sixEnv.MinY, (float)sixEnv.MaxX, (float)sixEnv.MaxY, gridSize, resBitmp, 10, new System.Drawing.Font("Arial", 11f), 10, TextDirection.Parallel);
+                            evsazaImage = creator.createEvsaza((float)evsazaEnv.MinX, (float)evsazaEnv.MinY, (float)evsazaEnv.MaxX, (float)evsazaEnv.MaxY, gridSize, resBitmp, 10, new System.Drawing.Font("Arial", 11f), 10, TextDirection.Parallel);
                         }
                     }
 
-                    p.AddCustomImage(sixImage);
+                    p.AddCustomImage(evsazaImage);
                 }
                 catch (Exception ex)
                 {
