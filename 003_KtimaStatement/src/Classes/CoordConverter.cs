@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using ICoordinateSystem = ProjNet.CoordinateSystems.CoordinateSystem;
-using IPoint = NetTopologySuite.Geometries.Point;
-using KtimaStatement;
 using NetTopologySuite.Geometries;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
@@ -13,7 +10,7 @@ namespace KtimaStatement.Classes
     /// </summary>
     public class CoordConverter
     {
-        SortedList<string, ICoordinateSystem> ReferenceSystems = new SortedList<string, ICoordinateSystem>();
+        SortedList<string, CoordinateSystem> ReferenceSystems = new SortedList<string, CoordinateSystem>();
         CoordinateTransformationFactory ctFactory = new CoordinateTransformationFactory();
         /// <summary>
         /// Each resource line is "code;WKT", split on '\r'; a following '\n' stays at the start of
@@ -29,7 +26,7 @@ namespace KtimaStatement.Classes
             {
                 if (string.IsNullOrEmpty(line.Trim()) == false)
                 {
-                    ICoordinateSystem sys = cFac.CreateFromWkt(line.Split(';')[1]);
+                    CoordinateSystem sys = cFac.CreateFromWkt(line.Split(';')[1]);
                     // Keyed by authority code text, so Transform takes codes such as "2100"; a
                     // duplicate code makes Add throw.
                     ReferenceSystems.Add(sys.AuthorityCode.ToString(), sys);
@@ -37,15 +34,13 @@ namespace KtimaStatement.Classes
             }
         }
 
-        public IPoint Transform(Coordinate c, string fromEPSG, string toEPSG)
+        public Point Transform(Coordinate c, string fromEPSG, string toEPSG)
         {
             // An unknown code throws KeyNotFoundException. The result point is tagged with the
             // toEPSG code.
-            var math = ctFactory.CreateFromCoordinateSystems(ReferenceSystems[fromEPSG], ReferenceSystems[toEPSG]).MathTransform.Transform(c);
+            var transformed = ctFactory.CreateFromCoordinateSystems(ReferenceSystems[fromEPSG], ReferenceSystems[toEPSG]).MathTransform.Transform(c);
 
-            var gf_to = new GeometryFactory(new PrecisionModel(), int.Parse(toEPSG));
-
-            return gf_to.CreatePoint(math);
+            return new GeometryFactory(new PrecisionModel(), int.Parse(toEPSG)).CreatePoint(transformed);
         }
     }
 }
