@@ -11,13 +11,11 @@ using System.Data;
 using System.Data.Entity;
 using System.Data.Entity.Infrastructure;
 using System.Data.Entity.Validation;
-using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using System.Diagnostics;
 using System.Threading;
 using TreasureHunt;
 using SharpMap.Layers;
@@ -823,25 +821,25 @@ namespace KtimaStatement.Classes
                         // Every link column is checked. A null or non-string value is marked as
                         // FileNotFound.
                         var cell = row.Cells[column.Index];
-                        var flag = !File.Exists(cell.Value as string ?? string.Empty) ?
+                        var pathType = !File.Exists(cell.Value as string ?? string.Empty) ?
                             CellFilePathType.FileNotFound :
                             CellFilePathType.FileFound;
-                        cell.Mark(flag);
+                        cell.Mark(pathType);
                     }
                 }
             }
         }
 
         /// <summary>
-        /// The symbol is added only when the denominator equals defaultNumerator. A value of 100
+        /// The symbol is added only when the denominator equals defaultDenominator. A value of 100
         /// gives "%", any other value gives "‰". For example, fraction "25" with denominator 100
         /// gives "25%".
         /// </summary>
-        internal static string GetFormattedFraction(decimal? denominator, string fraction, decimal defaultNumerator)
+        internal static string GetFormattedFraction(decimal? denominator, string fraction, decimal defaultDenominator)
         {
-            if (denominator.HasValue && denominator.Value == defaultNumerator)
+            if (denominator.HasValue && denominator.Value == defaultDenominator)
             {
-                string symbol = defaultNumerator == 100m ? "%" : "‰";
+                string symbol = defaultDenominator == 100m ? "%" : "‰";
                 fraction += symbol;
             }
             return fraction;
