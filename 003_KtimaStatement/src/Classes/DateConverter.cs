@@ -67,7 +67,7 @@ namespace KtimaStatement.Classes {
             Date = Convert(value);
 
             // A null Date clears the flag as well, so the two are either both set or both null.
-            Flag = Date == null ? null : (short?)Flag;
+            Flag = Date == null ? null : Flag;
         }
 
         /// <summary>
@@ -98,9 +98,9 @@ namespace KtimaStatement.Classes {
         /// of throwing when nothing matches.
         /// </summary>
         private DateTime? Convert(string s) {
-            DateTime @out;
-            if (DateTime.TryParseExact(s.Trim(), datePatterns, Culture, DateTimeStyle, out @out))
-                return @out;
+            DateTime date;
+            if (DateTime.TryParseExact(s.Trim(), datePatterns, Culture, DateTimeStyle, out date))
+                return date;
             return null;
         }
 
