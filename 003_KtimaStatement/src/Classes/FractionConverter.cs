@@ -47,31 +47,31 @@ namespace KtimaStatement.Classes
             }
             else if (value.Contains(FRACTION_SEPARATOR_STR))
             {
-                decimal tmp, tmp2, tmp4, tmp5;
+                decimal numerator, parsed, parsedNumerator, denominator;
                 // Only the first two parts are used. Text after a second separator is ignored.
                 string[] parts = value.Split(FRACTION_SEPARATOR_CHAR);
                 // If either part fails to parse or the denominator is zero, both parts stay null.
-                if (decimal.TryParse(parts[0], out tmp) && decimal.TryParse(parts[1], out tmp5) && tmp5 != decimal.Zero)
+                if (decimal.TryParse(parts[0], out numerator) && decimal.TryParse(parts[1], out denominator) && denominator != decimal.Zero)
                 {
                     if(parts[0].Count(x => x.Equals(".") || x.Equals(",")) <= 1)
                     {
-                        decimal.TryParse(parts[0], out tmp2);
-                        Numerator = tmp2;
+                        decimal.TryParse(parts[0], out parsed);
+                        Numerator = parsed;
                     }
                     else
                     {
-                        decimal.TryParse(parts[0], out tmp4);
-                        Numerator = tmp4;
+                        decimal.TryParse(parts[0], out parsedNumerator);
+                        Numerator = parsedNumerator;
                     }
                     if (parts[1].Count(x => x.Equals(".") || x.Equals(",")) <= 1)
                     {
-                        decimal.TryParse(parts[1], out tmp2);
-                        Denominator = tmp2;
+                        decimal.TryParse(parts[1], out parsed);
+                        Denominator = parsed;
                     }
                     else
                     {
-                        decimal.TryParse(parts[1], out tmp5);
-                        Denominator = tmp5;
+                        decimal.TryParse(parts[1], out denominator);
+                        Denominator = denominator;
                     }
                 }
             }
@@ -85,15 +85,15 @@ namespace KtimaStatement.Classes
                 }
                 if (value.Count(x => x.Equals(".") || x.Equals(",")) <= 1)
                 {
-                    decimal tmp;
-                    decimal.TryParse(value, out tmp);
-                    Numerator = tmp;
+                    decimal number;
+                    decimal.TryParse(value, out number);
+                    Numerator = number;
                 }
                 else
                 {
-                    decimal tmp;
-                    decimal.TryParse(value, out tmp);
-                    Numerator = tmp * (Denominator / _defaultDenominator);
+                    decimal number;
+                    decimal.TryParse(value, out number);
+                    Numerator = number * (Denominator / _defaultDenominator);
                 }
             }
         }
