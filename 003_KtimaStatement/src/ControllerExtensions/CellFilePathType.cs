@@ -1,6 +1,3 @@
-using System.Windows.Forms;
-using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-
 namespace KtimaStatement.ControllerExtensions
 {
     /// <summary>
