@@ -64,12 +64,11 @@ namespace KtimaStatement.Classes
             {
                 // Every "\0"-separated part becomes an item. An empty string leaves the existing
                 // items as they are instead of clearing them.
-                string[] array = s.Split('\0');
+                string[] items = s.Split('\0');
                 c.Items.Clear();
-                foreach (string item in array)
+                foreach (string item in items)
                 {
-                    s = item;
-                    c.Items.Add(s);
+                    c.Items.Add(item);
                 }
             }
         }
@@ -115,7 +114,7 @@ namespace KtimaStatement.Classes
                 var s = (SplitContainer)c.Parent;
                 // "SC1" and "SC2" are matched by GetChildByName when restoring. Both panels of a
                 // split container need no Name of their own.
-                return Convert.ToString(c.Equals(s.Panel1) ? "SC1" : "SC2");
+                return c.Equals(s.Panel1) ? "SC1" : "SC2";
             }
             else if (c is ToolStripContentPanel || c is ToolStripPanel)
             {
@@ -197,7 +196,7 @@ namespace KtimaStatement.Classes
             // The element holds a "Text" child. History boxes also get an "Items" child holding
             // the "\0"-separated list.
             XmlNode n = l.OwnerDocument.CreateElement(c.Name);
-            n.AppendChild(GetControlValue(l, "Text", Convert.ToString(c.Text)));
+            n.AppendChild(GetControlValue(l, "Text", c.Text));
             if (Convert.ToString(c.Tag) == TextBoxWithHistoryTag)
                 n.AppendChild(GetControlValue(l, "Items", ComboBoxGetItems(c)));
             return n;
@@ -259,8 +258,7 @@ namespace KtimaStatement.Classes
 
         static XmlNode GetControlValue(XmlDocument l, RightControl c)
         {
-            var x = l.CreateElement(c.Name);
-            return x;
+            return l.CreateElement(c.Name);
         }
 
         static XmlNode GetControlValue(XmlNode l, ListBox c)
@@ -455,7 +453,7 @@ namespace KtimaStatement.Classes
                 // The current items are walked from last to first and each is moved to the front.
                 // The result is the box's own order in front of the saved history. The current
                 // text then goes ahead of all of them.
-                for (int i = c.Items.Count - 1; i >= 0; i += -1)
+                for (int i = c.Items.Count - 1; i >= 0; i--)
                     s = ComboBoxItemsAddItem(s, Convert.ToString(c.Items[i]));
                 if (!string.IsNullOrEmpty(c.Text))
                     s = ComboBoxItemsAddItem(s, c.Text);
