@@ -1,5 +1,4 @@
 using ProjNet.CoordinateSystems.Transformations;
-using IGeometry = NetTopologySuite.Geometries.Geometry;
 using NetTopologySuite.Geometries;
 using SharpMap.Data.Providers;
 using SharpMap.Forms;
@@ -413,7 +412,7 @@ namespace KtimaStatement.LayerClasses
                 // copy is removed again below so the caller's list stays open. With 4 clicked
                 // points the polygon gets 5 coordinates and the list returns to 4.
                 coordinates.Add(coordinates.ElementAt(0));
-                var polyCollection = new List<IGeometry>();
+                var polyCollection = new List<Geometry>();
                 GeometryFactory geometryFactory = new GeometryFactory(new PrecisionModel(), BACKGROUND_SRID);
                 polyCollection.Add(geometryFactory.CreatePolygon(coordinates.ToArray()));
 

@@ -1,4 +1,3 @@
-using ICoordinateSystem = ProjNet.CoordinateSystems.CoordinateSystem;
 using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 
@@ -18,7 +17,7 @@ namespace KtimaStatement.LayerClasses
         /// <summary>
         /// The Greek Grid (GGRS87) coordinate system.
         /// </summary>
-        private ICoordinateSystem cggrs;
+        private CoordinateSystem cggrs;
 
         /// <summary>
         /// The WKT definition of the Greek Grid (EPSG:2100).
