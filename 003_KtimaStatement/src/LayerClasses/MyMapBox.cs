@@ -96,16 +96,16 @@ namespace KtimaStatement.LayerClasses
         {
             if (e.Button == MouseButtons.Left)
             {
-                var imagePos = Map.ImageToWorld(e.Location);
+                var worldPos = Map.ImageToWorld(e.Location);
                 // Stored pins are kept in egsa87; when the map shows web mercator the click is
                 // converted back before it is stored, and the pin layer converts it again for
                 // display.
                 if (_globalTranformation != null)
                 {
-                    imagePos = Transformations.GetInstance.GoogleMercator2Egsa.MathTransform.Transform(imagePos);
+                    worldPos = Transformations.GetInstance.GoogleMercator2Egsa.MathTransform.Transform(worldPos);
                 }
-                AddPinFromCoordinates(imagePos, LayerNames.PIN);
-                _prop.GPS.Add(new GPS(_prop, imagePos.X, imagePos.Y));
+                AddPinFromCoordinates(worldPos, LayerNames.PIN);
+                _prop.GPS.Add(new GPS(_prop, worldPos.X, worldPos.Y));
                 Refresh();
             }
         }
@@ -115,15 +115,15 @@ namespace KtimaStatement.LayerClasses
             switch (e.Button)
             {
                 case MouseButtons.Left:
-                    var imagePos = Map.ImageToWorld(e.Location);
+                    var worldPos = Map.ImageToWorld(e.Location);
                     if (_globalTranformation != null)
                     {
                         // Polygon vertices are stored in egsa87 like pins, so they match the
                         // system used when the shape is saved with EGSA_SRID.
-                        imagePos = Transformations.GetInstance.GoogleMercator2Egsa.MathTransform.Transform(imagePos);
+                        worldPos = Transformations.GetInstance.GoogleMercator2Egsa.MathTransform.Transform(worldPos);
                     }
-                    AddPinFromCoordinates(imagePos, LayerNames.POLYGON_PIN);
-                    _polygonCoordinates.Add(imagePos);
+                    AddPinFromCoordinates(worldPos, LayerNames.POLYGON_PIN);
+                    _polygonCoordinates.Add(worldPos);
                     break;
 
                 // A right click undoes the last vertex: its coordinate and its pin are removed
@@ -663,9 +663,9 @@ namespace KtimaStatement.LayerClasses
                 {
                     // Replacing the background list fires ListChanged, which switches all layers
                     // to egsa87 through BackgroundLayer_ListChanged.
-                    CustomGdalLayer calc = new CustomGdalLayer(string.Empty, filename);
+                    CustomGdalLayer background = new CustomGdalLayer(string.Empty, filename);
                     Map.BackgroundLayer.Clear();
-                    Map.BackgroundLayer.Add(calc);
+                    Map.BackgroundLayer.Add(background);
 
                     Refresh();
                 }
