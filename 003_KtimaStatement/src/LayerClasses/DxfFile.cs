@@ -357,18 +357,18 @@ namespace KtimaStatement.LayerClasses
                 // present or Find returns null and Substring throws.
                 if (fea.GetFieldAsString(1) == "AcDbEntity:AcDbText:AcDbText" && StyleString.StartsWith("LABEL("))
                 {
-                    List<string> s = Regex.Matches(StyleString, "(?:\"(?:\\\\.|[^\"\\\\])*\"|[^,\"])+").Cast<Match>().Select(m => m.Value).ToList();
+                    List<string> styleParts = Regex.Matches(StyleString, "(?:\"(?:\\\\.|[^\"\\\\])*\"|[^,\"])+").Cast<Match>().Select(m => m.Value).ToList();
 
-                    if (s.Exists(x => x.StartsWith("a:")))
+                    if (styleParts.Exists(x => x.StartsWith("a:")))
 
                     {
-                        Rotation = Convert.ToDouble(s.Find(x => x.StartsWith("a:")).Substring(2), CultureInfo.InvariantCulture);
+                        Rotation = Convert.ToDouble(styleParts.Find(x => x.StartsWith("a:")).Substring(2), CultureInfo.InvariantCulture);
                     }
                     // OGR writes numbers with a decimal point and the size with its ground unit
                     // "g", and the colour last, before the closing parenthesis.
-                    Height = Convert.ToDouble(s.Find(x => x.StartsWith("s:")).Substring(2).TrimEnd('g'), CultureInfo.InvariantCulture);
-                    Color = ColorTranslator.FromHtml(s.Find(x => x.StartsWith("c:")).Substring(2).TrimEnd(')'));
-                    TextString = s.Find(x => x.StartsWith("t:")).Substring(2);
+                    Height = Convert.ToDouble(styleParts.Find(x => x.StartsWith("s:")).Substring(2).TrimEnd('g'), CultureInfo.InvariantCulture);
+                    Color = ColorTranslator.FromHtml(styleParts.Find(x => x.StartsWith("c:")).Substring(2).TrimEnd(')'));
+                    TextString = styleParts.Find(x => x.StartsWith("t:")).Substring(2);
                     // Removes the quotes around the text value.
                     TextString = TextString.Substring(1, TextString.Length - 2);
 
@@ -376,46 +376,46 @@ namespace KtimaStatement.LayerClasses
                     // Re-encodes bytes into a UTF-16 little-endian buffer: a 195 lead byte and the
                     // byte after it become one character in the 0x0300 block, skipping a 142,194
                     // pair when present; every other byte becomes a character below 256.
-                    byte[] teststr = System.Text.Encoding.Default.GetBytes(TextString);
+                    byte[] textBytes = System.Text.Encoding.Default.GetBytes(TextString);
 
                     List<byte> bytes = new List<byte>();
-                    for (int i = 0; i < teststr.Length; i++)
+                    for (int i = 0; i < textBytes.Length; i++)
                     {
-                        if (i <= teststr.Length - 2)
+                        if (i <= textBytes.Length - 2)
                         {
-                            if (teststr[i] == 195)
+                            if (textBytes[i] == 195)
                             {
-                                if (i <= teststr.Length - 4)
+                                if (i <= textBytes.Length - 4)
                                 {
-                                    if (teststr[i + 1] == 142 && teststr[i + 2] == 194)
+                                    if (textBytes[i + 1] == 142 && textBytes[i + 2] == 194)
                                     {
-                                        bytes.Add(teststr[i + 3]);
+                                        bytes.Add(textBytes[i + 3]);
                                         bytes.Add(3);
                                         i = i + 3;
                                     }
                                     else
                                     {
-                                        bytes.Add(teststr[i + 1]);
+                                        bytes.Add(textBytes[i + 1]);
                                         bytes.Add(3);
                                         i = i + 1;
                                     }
                                 }
                                 else
                                 {
-                                    bytes.Add(teststr[i + 1]);
+                                    bytes.Add(textBytes[i + 1]);
                                     bytes.Add(3);
                                     i = i + 1;
                                 }
                             }
                             else
                             {
-                                bytes.Add(teststr[i]);
+                                bytes.Add(textBytes[i]);
                                 bytes.Add(0);
                             }
                         }
                         else
                         {
-                            bytes.Add(teststr[i]);
+                            bytes.Add(textBytes[i]);
                             bytes.Add(0);
                         }
                     }
