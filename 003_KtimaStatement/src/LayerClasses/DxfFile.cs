@@ -99,7 +99,6 @@ namespace KtimaStatement.LayerClasses
         public List<dxfEntity> GetEntities()
         {
             List<dxfEntity> entitiesList = new List<dxfEntity>();
-            GeometryFactory gf = new GeometryFactory();
 
             for (int i = 0; i < _layers.Count; i++)
             {
@@ -157,7 +156,7 @@ namespace KtimaStatement.LayerClasses
         {
             List<dxfEntity> dxfs = GetEntities();
             List<Coordinate> coords = new List<Coordinate>();
-            foreach (KtimaStatement.LayerClasses.DxfFile.dxfEntity dxf in dxfs)
+            foreach (dxfEntity dxf in dxfs)
             {
                 coords.AddRange(dxf.Geom.Coordinates);
             }
@@ -166,7 +165,6 @@ namespace KtimaStatement.LayerClasses
         public List<dxfTextEntity> GetTextEntities()
         {
             List<dxfTextEntity> entitiesList = new List<dxfTextEntity>();
-            GeometryFactory gf = new GeometryFactory();
 
             for (int i = 0; i < _layers.Count; i++)
             {
@@ -330,8 +328,7 @@ namespace KtimaStatement.LayerClasses
                     {
                         throw e;
                     }
-                    NetTopologySuite.Geometries.Geometry g = SharpMap.Converters.WellKnownBinary.GeometryFromWKB.Parse(buffer, gf);
-                    Geom = g;
+                    Geom = SharpMap.Converters.WellKnownBinary.GeometryFromWKB.Parse(buffer, gf);
                     geom.Dispose();
                 }
             }
@@ -349,8 +346,6 @@ namespace KtimaStatement.LayerClasses
             public dxfTextEntity(Feature fea) : base(fea)
             {
                 string StyleString = fea.GetStyleString();
-
-                GeometryFactory gf = new GeometryFactory();
 
                 // The label style is split on the commas outside quoted values, so a text value
                 // that contains a comma stays whole, and the s:, c: and t: parts must all be
