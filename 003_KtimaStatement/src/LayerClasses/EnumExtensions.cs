@@ -31,8 +31,8 @@ namespace KtimaStatement.LayerClasses
             {
             // Throws if the enum member carries no LayerTypeMetadata attribute, or if the value is
             // not a named member of BackgroundLayers.
-            var layer = (LayerTypeMetadata)typeof(BackgroundLayers).GetMember(layerType.ToString())[0].GetCustomAttributes(typeof(LayerTypeMetadata), false)[0];
-            return layer.LayerType;
+            var metadata = (LayerTypeMetadata)typeof(BackgroundLayers).GetMember(layerType.ToString())[0].GetCustomAttributes(typeof(LayerTypeMetadata), false)[0];
+            return metadata.LayerType;
             }
         }
     }

@@ -70,14 +70,14 @@ namespace KtimaStatement.LayerClasses
                 throw new Exception("Σφάλμα στην ανάγνωση του αρχείου kml: " + e.Message);
             }
 
-            KmlFile k;
+            KmlFile kml;
             using (sr)
             {
-                k = KmlFile.Load(sr);
+                kml = KmlFile.Load(sr);
             }
 
             KmlProvider provider = new KmlProvider(
-                k,
+                kml,
                 new WgsToEgsa());
 
             VectorLayer layer = new VectorLayer(LayerNames.KML_KMZ_ELEMENT.ToString(), provider)
