@@ -1,9 +1,4 @@
-using PdfSharpCore.Drawing;
-using System.Data.Entity;
-using System.Data.SqlClient;
-using System.Windows.Forms;
 using TreasureHunt;
-using KtimaStatement.LayerClasses;
 
 namespace KtimaStatement.Documents
 {

@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using MigraDocCore.DocumentObjectModel;
 using MigraDocCore.DocumentObjectModel.Tables;

@@ -1,5 +1,4 @@
 using System;
-using KtimaStatement.Properties;
 using MigraDocCore.DocumentObjectModel;
 using MigraDocCore.DocumentObjectModel.Tables;
 

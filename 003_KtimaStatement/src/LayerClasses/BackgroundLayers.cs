@@ -1,5 +1,4 @@
 using NetTopologySuite.Geometries;
-using System.Windows.Forms;
 
 namespace KtimaStatement.LayerClasses
 {

@@ -1,5 +1,4 @@
 using SharpMap.Layers;
-using KtimaStatement.Properties;
 
 namespace KtimaStatement.LayerClasses
 {

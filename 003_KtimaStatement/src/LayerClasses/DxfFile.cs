@@ -3,7 +3,6 @@ using OSGeo.OGR;
 using System.Collections.Generic;
 using NetTopologySuite.Geometries;
 using System.Drawing;
-using SharpMap.Converters.WellKnownBinary;
 using SharpMap.Data;
 using SharpMap.Data.Providers;
 using SharpMap.Layers;

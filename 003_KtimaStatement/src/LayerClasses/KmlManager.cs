@@ -2,10 +2,7 @@ using System;
 using System.IO;
 using SharpMap.Layers;
 using SharpKml.Engine;
-using SharpMap.Data.Providers;
-using SharpKml;
 using System.Windows.Forms;
-using SharpKml.Dom;
 namespace KtimaStatement.LayerClasses
 {
     public class KmlManager

@@ -14,7 +14,6 @@ using System.Linq;
 using System.Windows.Forms;
 using KtimaStatement.Classes;
 using SharpMap.Converters.WellKnownText;
-using Point = NetTopologySuite.Geometries.Point;
 using Polygon = NetTopologySuite.Geometries.Polygon;
 using KtimaStatement.Properties;
 

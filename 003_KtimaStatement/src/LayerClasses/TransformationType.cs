@@ -1,5 +1,4 @@
 using NetTopologySuite.Geometries;
-using ProjNet.CoordinateSystems;
 using ProjNet.CoordinateSystems.Transformations;
 
 namespace KtimaStatement.LayerClasses
