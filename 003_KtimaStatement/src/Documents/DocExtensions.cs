@@ -20,13 +20,12 @@ namespace KtimaStatement.Documents
 
         public static Paragraph AddText(this TextFrame txf, string text, string space)
         {
-            var fontName = FONT_NAME;
             var fontSize = (Unit) 10;
 
             // A null or empty text becomes empty so the width measurement below always gets a
             // string.
             text = string.IsNullOrEmpty(text) ? string.Empty : text;
-            Font font = new Font(fontName, fontSize);
+            Font font = new Font(FONT_NAME, fontSize);
             // Text wider than the space is cut to the longest prefix that fits at 10pt; the font
             // size itself is never reduced here.
             if (TooWide(text, font, space))

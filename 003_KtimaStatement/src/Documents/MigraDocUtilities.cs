@@ -32,21 +32,21 @@ namespace KtimaStatement.Documents
 
         #region [Draw Border Lines]
         /// <summary>
-        /// Returns a grid step of roughly a third of a1, floored to its leading digit: 900 gives
+        /// Returns a grid step of roughly a third of width, floored to its leading digit: 900 gives
         /// 300, 100 gives 30.
         /// </summary>
-        public static double CalculateGridSize(double a1)
+        public static double CalculateGridSize(double width)
         {
 
             //Integer value for 3rds and linear scale
-            double pow = Math.Pow(10, Math.Floor(Math.Log10(a1)));
+            double pow = Math.Pow(10, Math.Floor(Math.Log10(width)));
 
-            // If a third of a1 has no digit at the top decimal place, one place lower is used: 2
+            // If a third of width has no digit at the top decimal place, one place lower is used: 2
             // gives 0.6.
-            if (Math.Floor((a1 / 3.0) / pow) != 0)
-                return Math.Floor((a1 / 3.0) / pow) * pow;
+            if (Math.Floor((width / 3.0) / pow) != 0)
+                return Math.Floor((width / 3.0) / pow) * pow;
             else
-                return Math.Floor((a1 / 3.0) / (pow / 10.0)) * pow / 10.0;
+                return Math.Floor((width / 3.0) / (pow / 10.0)) * pow / 10.0;
         }
         #endregion
     }
