@@ -114,14 +114,14 @@ namespace KtimaStatement.Documents
             var bulletScript = GetBulletPointsScript();
             for (int i = 0; i < bulletScript.Length; ++i)
             {
-                var pLInfo = new ListInfo()
+                var listInfo = new ListInfo()
                 {
-                    ContinuePreviousList = (i > 0) ? true : false,
+                    ContinuePreviousList = i > 0,
                     ListType = ListType.BulletList1
                 };
                 tPar = _section1.AddParagraph(bulletScript[i]);
                 tPar.Style = BULLET_LIST;
-                tPar.Format.ListInfo = pLInfo;
+                tPar.Format.ListInfo = listInfo;
             }
             // Adds the breaks to the last bullet paragraph, so the method expects at least one
             // bullet.
@@ -180,9 +180,8 @@ namespace KtimaStatement.Documents
         {
             PageSetup pSetup = _doc.DefaultPageSetup.Clone();
             // Page width minus the left and right margins, taken in points and cast to int.
-            int availableSpace = (int)((float)pSetup.PageWidth - ((float)pSetup.LeftMargin +
+            return (int)((float)pSetup.PageWidth - ((float)pSetup.LeftMargin +
                                            (float)pSetup.RightMargin));
-            return availableSpace;
         }
         #endregion
 
