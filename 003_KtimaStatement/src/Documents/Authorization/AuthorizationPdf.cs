@@ -89,9 +89,9 @@ namespace KtimaStatement.Documents.Authorization
             // Each style gets its own font clone so later changes such as Bold on the table style
             // do not touch the shared static font.
             _doc.Styles.AddStyle(PARAGRAPH_STYLE, "Normal").ParagraphFormat.Font = _font.Clone();
-            var table = _doc.Styles.AddStyle(TABLE_PARAGRAPH_STYLE, "Normal");
-            table.ParagraphFormat.Font = _font.Clone();
-            table.Font.Bold = true;
+            var tableStyle = _doc.Styles.AddStyle(TABLE_PARAGRAPH_STYLE, "Normal");
+            tableStyle.ParagraphFormat.Font = _font.Clone();
+            tableStyle.Font.Bold = true;
         }
 
         private void AddHeader()
@@ -140,8 +140,7 @@ namespace KtimaStatement.Documents.Authorization
 
         private void AddAuthorization()
         {
-            var paragraphText = FormatAuthorizationText(_issuer);
-            var para = _section1.AddParagraph(paragraphText);
+            var para = _section1.AddParagraph(FormatAuthorizationText(_issuer));
             para.Style = PARAGRAPH_STYLE;
             para.Format.SpaceBefore = "1cm";
             para.Format.Alignment = ParagraphAlignment.Justify;
@@ -161,28 +160,26 @@ namespace KtimaStatement.Documents.Authorization
         public static string FormatAuthorizationText(AuthIssuer issuer)
         {
             // Articles follow the issuer's gender: "στον"/"τον" for male, "στην"/"την" for female.
-            var mr = issuer.IsMale ? "στον" : "στην";
-            var tin = issuer.IsMale ? "τον" : "την";
-            var fat = "του";
-            var hwnEgla = new[] { "Γ", "Β", "Δ", "Χ", "Φ", "Θ", "Μ", "Ν", "Λ", "Ρ", "Σ", "Ζ" };
+            var toArticle = issuer.IsMale ? "στον" : "στην";
+            var article = issuer.IsMale ? "τον" : "την";
+            var fatherArticle = "του";
+            var nuDroppingInitials = new[] { "Γ", "Β", "Δ", "Χ", "Φ", "Θ", "Μ", "Ν", "Λ", "Ρ", "Σ", "Ζ" };
             // For a female name starting with one of these capitals, the final ν is dropped:
             // "στην" becomes "στη". Example: "Μαρία" gives "στη Μαρία". Blank names skip the
             // check.
             if (!issuer.IsMale && !string.IsNullOrEmpty(issuer.Name) && issuer.Name.Trim().Length > 0 &&
-                hwnEgla.Contains(issuer.Name.TrimStart().ToUpper().Substring(0, 1)))
+                nuDroppingInitials.Contains(issuer.Name.TrimStart().ToUpper().Substring(0, 1)))
             {
-                mr = mr.Remove(mr.Length - 1, 1);
+                toArticle = toArticle.Remove(toArticle.Length - 1, 1);
             }
 
-            var paragraphText = $"παρέχω την εξουσιοδότηση {mr} {issuer.Name} {fat} {issuer.FatherName} κάτοικο {issuer.City}, {issuer.Address}, " +
-                                $"με αριθμό δελτίου αστυν. ταυτότητας {issuer.IdNumber}/{issuer.IdDate} που εκδόθηκε από το {issuer.IdIssuer}, να με εκπροσωπεί, " +
-                                "υποβάλλοντας σε κάθε αρμόδιο γραφείο Κτηματογράφησης τη δήλωση του Νόμου 2308/1995, αρχική, " +
-                                "τροποποιητική ή διορθωτική, μαζί με τα απαραίτητα συνημμένα δικαιολογητικά και λοιπά έγγραφα και να παραλάβει το σχετικό αποδεικτικό υποβολής. " +
-                                $"Επίσης εξουσιοδοτώ {tin} ανωτέρω να με εκπροσωπεί στα Κτηματολογικά Γραφεία της χώρας και σε άλλες δημόσιες Αρχές, " +
-                                "με το δικαίωμα, αντ’ εμού και για λογαριασμό μου, όπως υπογράφει και υποβάλει αρμοδίως αντιρρήσεις, ένσταση, προσφυγή, " +
-                                "αίτηση ακυρώσεως κ.λπ. σχετικά με κάθε είδους δικαιώματά μου επί ακινήτων καταχωρημένων σε οποιοδήποτε Κτηματολόγιο.";
-
-            return paragraphText;
+            return $"παρέχω την εξουσιοδότηση {toArticle} {issuer.Name} {fatherArticle} {issuer.FatherName} κάτοικο {issuer.City}, {issuer.Address}, " +
+                   $"με αριθμό δελτίου αστυν. ταυτότητας {issuer.IdNumber}/{issuer.IdDate} που εκδόθηκε από το {issuer.IdIssuer}, να με εκπροσωπεί, " +
+                   "υποβάλλοντας σε κάθε αρμόδιο γραφείο Κτηματογράφησης τη δήλωση του Νόμου 2308/1995, αρχική, " +
+                   "τροποποιητική ή διορθωτική, μαζί με τα απαραίτητα συνημμένα δικαιολογητικά και λοιπά έγγραφα και να παραλάβει το σχετικό αποδεικτικό υποβολής. " +
+                   $"Επίσης εξουσιοδοτώ {article} ανωτέρω να με εκπροσωπεί στα Κτηματολογικά Γραφεία της χώρας και σε άλλες δημόσιες Αρχές, " +
+                   "με το δικαίωμα, αντ’ εμού και για λογαριασμό μου, όπως υπογράφει και υποβάλει αρμοδίως αντιρρήσεις, ένσταση, προσφυγή, " +
+                   "αίτηση ακυρώσεως κ.λπ. σχετικά με κάθε είδους δικαιώματά μου επί ακινήτων καταχωρημένων σε οποιοδήποτε Κτηματολόγιο.";
         }
     }
 }
