@@ -152,9 +152,6 @@ namespace KtimaStatement.Documents.Authorization
             signature.Style = PARAGRAPH_STYLE;
             signature.Format.SpaceBefore = "1cm";
             signature.Format.Alignment = ParagraphAlignment.Center;
-            signature.Style = PARAGRAPH_STYLE;
-            signature.Format.SpaceBefore = "1cm";
-            signature.Format.Alignment = ParagraphAlignment.Center;
         }
 
         public static string FormatAuthorizationText(AuthIssuer issuer)
