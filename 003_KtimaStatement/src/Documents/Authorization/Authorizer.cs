@@ -27,9 +27,9 @@ namespace KtimaStatement.Documents.Authorization
 
         private readonly BEN _ben;
 
-        public Authorizer(BEN b, string doy)
+        public Authorizer(BEN ben, string doy)
         {
-            _ben = b;
+            _ben = ben;
             Doy = doy;
             Surname = _ben.surname;
             Name = _ben.name;
