@@ -158,37 +158,37 @@ namespace KtimaStatement.Documents
             headRow.Format.Alignment = ParagraphAlignment.Center;
 
             Row row1 = tab.AddRow();
-            var para = row1.Cells[0].AddParagraph("ΕΠΩΝΥΜΙΑ");
-            para.Format.Font.Bold = true;
-            para.Format.Alignment = ParagraphAlignment.Center;
+            var nameLabel = row1.Cells[0].AddParagraph("ΕΠΩΝΥΜΙΑ");
+            nameLabel.Format.Font.Bold = true;
+            nameLabel.Format.Alignment = ParagraphAlignment.Center;
             row1.Cells[1].AddParagraph(_customer.name + " " + _customer.surname).Format.LeftIndent = Unit.FromMillimeter(1);
             // The name spans columns 1 to 3 because this row has no ΑΦΜ or ΔΟΥ pair.
             row1.Cells[1].MergeRight = 2;
             // Add second row
             Row row2 = tab.AddRow();
-            var cell12 = row2.Cells[0].AddParagraph("ΕΠΑΓΓΕΛΜΑ");
-            cell12.Format.Font.Bold = true;
-            cell12.Format.Alignment = ParagraphAlignment.Center;
+            var occupationLabel = row2.Cells[0].AddParagraph("ΕΠΑΓΓΕΛΜΑ");
+            occupationLabel.Format.Font.Bold = true;
+            occupationLabel.Format.Alignment = ParagraphAlignment.Center;
 
             row2.Cells[1].AddParagraph(_customer.Occupation).Format.LeftIndent = Unit.FromMillimeter(1);
 
-            var cell22 = row2.Cells[2].AddParagraph("ΑΦΜ");
-            cell22.Format.Font.Bold = true;
-            cell22.Format.Alignment = ParagraphAlignment.Center;
+            var afmLabel = row2.Cells[2].AddParagraph("ΑΦΜ");
+            afmLabel.Format.Font.Bold = true;
+            afmLabel.Format.Alignment = ParagraphAlignment.Center;
 
             row2.Cells[3].AddParagraph(_customer.afm).Format.Alignment = ParagraphAlignment.Center;
 
             // Add third row
             Row row3 = tab.AddRow();
-            var cell13 = row3.Cells[0].AddParagraph("ΔΙΕΥΘΥΝΣΗ");
-            cell13.Format.Font.Bold = true;
-            cell13.Format.Alignment = ParagraphAlignment.Center;
+            var addressLabel = row3.Cells[0].AddParagraph("ΔΙΕΥΘΥΝΣΗ");
+            addressLabel.Format.Font.Bold = true;
+            addressLabel.Format.Alignment = ParagraphAlignment.Center;
 
             row3.Cells[1].AddParagraph(_customer.ShortAddress).Format.LeftIndent = Unit.FromMillimeter(1);
 
-            var cell23 = row3.Cells[2].AddParagraph("ΔΟΥ");
-            cell23.Format.Font.Bold = true;
-            cell23.Format.Alignment = ParagraphAlignment.Center;
+            var doyLabel = row3.Cells[2].AddParagraph("ΔΟΥ");
+            doyLabel.Format.Font.Bold = true;
+            doyLabel.Format.Alignment = ParagraphAlignment.Center;
 
             row3.Cells[3].AddParagraph(_customer.Doy).Format.Alignment = ParagraphAlignment.Center;
         }
