@@ -280,7 +280,7 @@ namespace KtimaStatement.LayerClasses
         /// </summary>
         private LabelStyle LabelTheme(FeatureDataRow row)
         {
-            SharpMap.Styles.LabelStyle labelStyle = new SharpMap.Styles.LabelStyle();
+            LabelStyle labelStyle = new LabelStyle();
             float height = 10f * (float)(double)row["Height"] * 750f / (float)Map.MapScale;
             // At 7 points or less the label is drawn with a near-zero font, hiding it when zoomed
             // out without removing it.
