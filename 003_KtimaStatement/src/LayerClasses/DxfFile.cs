@@ -3,7 +3,6 @@ using OSGeo.OGR;
 using System.Collections.Generic;
 using NetTopologySuite.Geometries;
 using System.Drawing;
-using SharpMap.Converters.WellKnownBinary;
 using SharpMap.Data;
 using SharpMap.Data.Providers;
 using SharpMap.Layers;
@@ -99,7 +98,6 @@ namespace KtimaStatement.LayerClasses
         public List<dxfEntity> GetEntities()
         {
             List<dxfEntity> entitiesList = new List<dxfEntity>();
-            GeometryFactory gf = new GeometryFactory();
 
             for (int i = 0; i < _layers.Count; i++)
             {
@@ -157,7 +155,7 @@ namespace KtimaStatement.LayerClasses
         {
             List<dxfEntity> dxfs = GetEntities();
             List<Coordinate> coords = new List<Coordinate>();
-            foreach (KtimaStatement.LayerClasses.DxfFile.dxfEntity dxf in dxfs)
+            foreach (dxfEntity dxf in dxfs)
             {
                 coords.AddRange(dxf.Geom.Coordinates);
             }
@@ -166,7 +164,6 @@ namespace KtimaStatement.LayerClasses
         public List<dxfTextEntity> GetTextEntities()
         {
             List<dxfTextEntity> entitiesList = new List<dxfTextEntity>();
-            GeometryFactory gf = new GeometryFactory();
 
             for (int i = 0; i < _layers.Count; i++)
             {
@@ -283,7 +280,7 @@ namespace KtimaStatement.LayerClasses
         /// </summary>
         private LabelStyle LabelTheme(FeatureDataRow row)
         {
-            SharpMap.Styles.LabelStyle labelStyle = new SharpMap.Styles.LabelStyle();
+            LabelStyle labelStyle = new LabelStyle();
             float height = 10f * (float)(double)row["Height"] * 750f / (float)Map.MapScale;
             // At 7 points or less the label is drawn with a near-zero font, hiding it when zoomed
             // out without removing it.
@@ -330,8 +327,7 @@ namespace KtimaStatement.LayerClasses
                     {
                         throw e;
                     }
-                    NetTopologySuite.Geometries.Geometry g = SharpMap.Converters.WellKnownBinary.GeometryFromWKB.Parse(buffer, gf);
-                    Geom = g;
+                    Geom = SharpMap.Converters.WellKnownBinary.GeometryFromWKB.Parse(buffer, gf);
                     geom.Dispose();
                 }
             }
@@ -350,25 +346,23 @@ namespace KtimaStatement.LayerClasses
             {
                 string StyleString = fea.GetStyleString();
 
-                GeometryFactory gf = new GeometryFactory();
-
                 // The label style is split on the commas outside quoted values, so a text value
                 // that contains a comma stays whole, and the s:, c: and t: parts must all be
                 // present or Find returns null and Substring throws.
                 if (fea.GetFieldAsString(1) == "AcDbEntity:AcDbText:AcDbText" && StyleString.StartsWith("LABEL("))
                 {
-                    List<string> s = Regex.Matches(StyleString, "(?:\"(?:\\\\.|[^\"\\\\])*\"|[^,\"])+").Cast<Match>().Select(m => m.Value).ToList();
+                    List<string> styleParts = Regex.Matches(StyleString, "(?:\"(?:\\\\.|[^\"\\\\])*\"|[^,\"])+").Cast<Match>().Select(m => m.Value).ToList();
 
-                    if (s.Exists(x => x.StartsWith("a:")))
+                    if (styleParts.Exists(x => x.StartsWith("a:")))
 
                     {
-                        Rotation = Convert.ToDouble(s.Find(x => x.StartsWith("a:")).Substring(2), CultureInfo.InvariantCulture);
+                        Rotation = Convert.ToDouble(styleParts.Find(x => x.StartsWith("a:")).Substring(2), CultureInfo.InvariantCulture);
                     }
                     // OGR writes numbers with a decimal point and the size with its ground unit
                     // "g", and the colour last, before the closing parenthesis.
-                    Height = Convert.ToDouble(s.Find(x => x.StartsWith("s:")).Substring(2).TrimEnd('g'), CultureInfo.InvariantCulture);
-                    Color = ColorTranslator.FromHtml(s.Find(x => x.StartsWith("c:")).Substring(2).TrimEnd(')'));
-                    TextString = s.Find(x => x.StartsWith("t:")).Substring(2);
+                    Height = Convert.ToDouble(styleParts.Find(x => x.StartsWith("s:")).Substring(2).TrimEnd('g'), CultureInfo.InvariantCulture);
+                    Color = ColorTranslator.FromHtml(styleParts.Find(x => x.StartsWith("c:")).Substring(2).TrimEnd(')'));
+                    TextString = styleParts.Find(x => x.StartsWith("t:")).Substring(2);
                     // Removes the quotes around the text value.
                     TextString = TextString.Substring(1, TextString.Length - 2);
 
@@ -376,46 +370,46 @@ namespace KtimaStatement.LayerClasses
                     // Re-encodes bytes into a UTF-16 little-endian buffer: a 195 lead byte and the
                     // byte after it become one character in the 0x0300 block, skipping a 142,194
                     // pair when present; every other byte becomes a character below 256.
-                    byte[] teststr = System.Text.Encoding.Default.GetBytes(TextString);
+                    byte[] textBytes = System.Text.Encoding.Default.GetBytes(TextString);
 
                     List<byte> bytes = new List<byte>();
-                    for (int i = 0; i < teststr.Length; i++)
+                    for (int i = 0; i < textBytes.Length; i++)
                     {
-                        if (i <= teststr.Length - 2)
+                        if (i <= textBytes.Length - 2)
                         {
-                            if (teststr[i] == 195)
+                            if (textBytes[i] == 195)
                             {
-                                if (i <= teststr.Length - 4)
+                                if (i <= textBytes.Length - 4)
                                 {
-                                    if (teststr[i + 1] == 142 && teststr[i + 2] == 194)
+                                    if (textBytes[i + 1] == 142 && textBytes[i + 2] == 194)
                                     {
-                                        bytes.Add(teststr[i + 3]);
+                                        bytes.Add(textBytes[i + 3]);
                                         bytes.Add(3);
                                         i = i + 3;
                                     }
                                     else
                                     {
-                                        bytes.Add(teststr[i + 1]);
+                                        bytes.Add(textBytes[i + 1]);
                                         bytes.Add(3);
                                         i = i + 1;
                                     }
                                 }
                                 else
                                 {
-                                    bytes.Add(teststr[i + 1]);
+                                    bytes.Add(textBytes[i + 1]);
                                     bytes.Add(3);
                                     i = i + 1;
                                 }
                             }
                             else
                             {
-                                bytes.Add(teststr[i]);
+                                bytes.Add(textBytes[i]);
                                 bytes.Add(0);
                             }
                         }
                         else
                         {
-                            bytes.Add(teststr[i]);
+                            bytes.Add(textBytes[i]);
                             bytes.Add(0);
                         }
                     }

@@ -2,10 +2,7 @@ using System;
 using System.IO;
 using SharpMap.Layers;
 using SharpKml.Engine;
-using SharpMap.Data.Providers;
-using SharpKml;
 using System.Windows.Forms;
-using SharpKml.Dom;
 namespace KtimaStatement.LayerClasses
 {
     public class KmlManager
@@ -70,14 +67,14 @@ namespace KtimaStatement.LayerClasses
                 throw new Exception("Σφάλμα στην ανάγνωση του αρχείου kml: " + e.Message);
             }
 
-            KmlFile k;
+            KmlFile kml;
             using (sr)
             {
-                k = KmlFile.Load(sr);
+                kml = KmlFile.Load(sr);
             }
 
             KmlProvider provider = new KmlProvider(
-                k,
+                kml,
                 new WgsToEgsa());
 
             VectorLayer layer = new VectorLayer(LayerNames.KML_KMZ_ELEMENT.ToString(), provider)

@@ -1,5 +1,4 @@
 using ProjNet.CoordinateSystems.Transformations;
-using IGeometry = NetTopologySuite.Geometries.Geometry;
 using NetTopologySuite.Geometries;
 using SharpMap.Data.Providers;
 using SharpMap.Forms;
@@ -15,7 +14,6 @@ using System.Linq;
 using System.Windows.Forms;
 using KtimaStatement.Classes;
 using SharpMap.Converters.WellKnownText;
-using Point = NetTopologySuite.Geometries.Point;
 using Polygon = NetTopologySuite.Geometries.Polygon;
 using KtimaStatement.Properties;
 
@@ -97,16 +95,16 @@ namespace KtimaStatement.LayerClasses
         {
             if (e.Button == MouseButtons.Left)
             {
-                var imagePos = Map.ImageToWorld(e.Location);
+                var worldPos = Map.ImageToWorld(e.Location);
                 // Stored pins are kept in egsa87; when the map shows web mercator the click is
                 // converted back before it is stored, and the pin layer converts it again for
                 // display.
                 if (_globalTranformation != null)
                 {
-                    imagePos = Transformations.GetInstance.GoogleMercator2Egsa.MathTransform.Transform(imagePos);
+                    worldPos = Transformations.GetInstance.GoogleMercator2Egsa.MathTransform.Transform(worldPos);
                 }
-                AddPinFromCoordinates(imagePos, LayerNames.PIN);
-                _prop.GPS.Add(new GPS(_prop, imagePos.X, imagePos.Y));
+                AddPinFromCoordinates(worldPos, LayerNames.PIN);
+                _prop.GPS.Add(new GPS(_prop, worldPos.X, worldPos.Y));
                 Refresh();
             }
         }
@@ -116,15 +114,15 @@ namespace KtimaStatement.LayerClasses
             switch (e.Button)
             {
                 case MouseButtons.Left:
-                    var imagePos = Map.ImageToWorld(e.Location);
+                    var worldPos = Map.ImageToWorld(e.Location);
                     if (_globalTranformation != null)
                     {
                         // Polygon vertices are stored in egsa87 like pins, so they match the
                         // system used when the shape is saved with EGSA_SRID.
-                        imagePos = Transformations.GetInstance.GoogleMercator2Egsa.MathTransform.Transform(imagePos);
+                        worldPos = Transformations.GetInstance.GoogleMercator2Egsa.MathTransform.Transform(worldPos);
                     }
-                    AddPinFromCoordinates(imagePos, LayerNames.POLYGON_PIN);
-                    _polygonCoordinates.Add(imagePos);
+                    AddPinFromCoordinates(worldPos, LayerNames.POLYGON_PIN);
+                    _polygonCoordinates.Add(worldPos);
                     break;
 
                 // A right click undoes the last vertex: its coordinate and its pin are removed
@@ -413,7 +411,7 @@ namespace KtimaStatement.LayerClasses
                 // copy is removed again below so the caller's list stays open. With 4 clicked
                 // points the polygon gets 5 coordinates and the list returns to 4.
                 coordinates.Add(coordinates.ElementAt(0));
-                var polyCollection = new List<IGeometry>();
+                var polyCollection = new List<Geometry>();
                 GeometryFactory geometryFactory = new GeometryFactory(new PrecisionModel(), BACKGROUND_SRID);
                 polyCollection.Add(geometryFactory.CreatePolygon(coordinates.ToArray()));
 
@@ -664,9 +662,9 @@ namespace KtimaStatement.LayerClasses
                 {
                     // Replacing the background list fires ListChanged, which switches all layers
                     // to egsa87 through BackgroundLayer_ListChanged.
-                    CustomGdalLayer calc = new CustomGdalLayer(string.Empty, filename);
+                    CustomGdalLayer background = new CustomGdalLayer(string.Empty, filename);
                     Map.BackgroundLayer.Clear();
-                    Map.BackgroundLayer.Add(calc);
+                    Map.BackgroundLayer.Add(background);
 
                     Refresh();
                 }
