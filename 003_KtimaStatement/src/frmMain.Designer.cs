@@ -449,7 +449,7 @@ namespace KtimaStatement
             this.gridStatement.RowHeadersDefaultCellStyle = dataGridViewCellStyle7;
             this.gridStatement.Size = new System.Drawing.Size(868, 128);
             this.gridStatement.TabIndex = 0;
-            this.gridStatement.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridStatement_CellDoubleClick);
+            this.gridStatement.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridStatement_CellClick);
             this.gridStatement.CellMouseDown += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grid_CellMouseDown);
             this.gridStatement.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.grid_DataError);
             // 

@@ -567,7 +567,7 @@ namespace KtimaStatement
         /// <param name="sender">The sender.</param>
         /// <param name="e">The <see cref="DataGridViewCellEventArgs"/> instance containing the event data.</param>
 
-        private void gridStatement_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void gridStatement_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             var grid = sender as DataGridView;
 

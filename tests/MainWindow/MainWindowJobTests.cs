@@ -172,10 +172,10 @@ namespace Tests.MainWindow
 
                 var grid = MainKit.F<DataGridView>(form, "gridStatement");
                 var rights = grid.Columns["colNbrOfRights"].Index;
-                MainKit.Do(form, "gridStatement_CellDoubleClick", grid, new DataGridViewCellEventArgs(rights - 1, 0));
+                MainKit.Do(form, "gridStatement_CellClick", grid, new DataGridViewCellEventArgs(rights - 1, 0));
                 Assert.DoesNotContain(Application.OpenForms.OfType<frmSecondary>(), f => f.Statement == statements[0]);
-                MainKit.Do(form, "gridStatement_CellDoubleClick", grid, new DataGridViewCellEventArgs(rights, 0));
-                MainKit.Do(form, "gridStatement_CellDoubleClick", grid, new DataGridViewCellEventArgs(rights, 0));
+                MainKit.Do(form, "gridStatement_CellClick", grid, new DataGridViewCellEventArgs(rights, 0));
+                MainKit.Do(form, "gridStatement_CellClick", grid, new DataGridViewCellEventArgs(rights, 0));
                 var opened = Application.OpenForms.OfType<frmSecondary>().Single(f => f.Statement == statements[0]);
                 Assert.Same(statements[0], opened.Statement);
                 opened.Dispose();
