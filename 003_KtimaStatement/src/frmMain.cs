@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using System.Data.Entity;
 using KtimaStatement.Documents;
 using KtimaStatement.Classes;
 using KtimaStatement.PartialEntitiesClasses;
@@ -24,9 +23,9 @@ namespace KtimaStatement
         private readonly KtimaStatement.PartialEntitiesClasses.EntityListLoader _entityLoader;
         private TrialLicenseStatus _trialStatus;
 
-        private System.Predicate<BEN> GetBenFilter(bool withLegalIndentityFilter)
+        private System.Predicate<BEN> GetBenFilter(bool withLegalEntityFilter)
         {
-            if (withLegalIndentityFilter)
+            if (withLegalEntityFilter)
                 return filterByLegalEntityStatus;
             else return filterByNonLegalEntityStatus;
         }
@@ -62,7 +61,7 @@ namespace KtimaStatement
             // The whole BEN table is loaded with ToList before filtering, because a Predicate can
             // only run in memory. The result is a List, which callers rely on when they cast
             // bsBen.DataSource back to List<BEN>.
-            return _context.BEN.ToList().FindAll(GetBenFilter(withLegalEntityStatus)); ;
+            return _context.BEN.ToList().FindAll(GetBenFilter(withLegalEntityStatus));
         }
 
         /// <summary>
@@ -354,8 +353,7 @@ namespace KtimaStatement
 
         protected void itemAddBen_Click(object sender, EventArgs e)
         {
-            BEN newBen = new BEN( _user )
-            ;
+            BEN newBen = new BEN( _user );
 
             // The new owner goes both into the grid list and into the context. MoveLast then
             // selects it so the edit panels show it.
@@ -436,11 +434,11 @@ namespace KtimaStatement
             var heightDifference = pnlA1PhysicalEntity.Size.Height - pnlA2LegalEntity.Size.Height;
 
             //Calculate the new vertical position of the address panel
-            var yLocationOfA1PhysicalEntity = pnlA2LegalEntity.Visible ? pnlA2Address.Location.Y - heightDifference
+            var yLocationOfAddress = pnlA2LegalEntity.Visible ? pnlA2Address.Location.Y - heightDifference
                 : pnlA2Address.Location.Y + heightDifference;
 
             //Be sure that the panel with the address will be in the right place
-            pnlA2Address.Location = new System.Drawing.Point(pnlA2Address.Location.X, yLocationOfA1PhysicalEntity);
+            pnlA2Address.Location = new System.Drawing.Point(pnlA2Address.Location.X, yLocationOfAddress);
 
             // The address panel moves by the height difference between the two panels: 322 − 98 =
             // 224. It goes up 224 when the legal panel shows and down 224 when it hides, for
@@ -588,7 +586,7 @@ namespace KtimaStatement
                     // An open window for the same statement is reused, and restored if minimized,
                     // instead of opening a second one.
                     var formInstance = Application.OpenForms.OfType<frmSecondary>()
-                            .Where(x => x.Statement.statement_id == statement.statement_id).FirstOrDefault() as frmSecondary;
+                            .Where(x => x.Statement.statement_id == statement.statement_id).FirstOrDefault();
 
                     if (formInstance == null)
                     {
@@ -766,10 +764,10 @@ namespace KtimaStatement
         {
             // The clipboard text must parse as a property id followed by a statement id, and both
             // must match the stored PROP.
-            if (Clipboard.ContainsText() && PROP.TextIsPropIdentity(Clipboard.GetText(), out long[] array))
+            if (Clipboard.ContainsText() && PROP.TextIsPropIdentity(Clipboard.GetText(), out long[] ids))
             {
-                long originPropId = array[0];
-                long originStatementId = array[1];
+                long originPropId = ids[0];
+                long originStatementId = ids[1];
                 PROP prop = _context.PROP.FirstOrDefault(x => x.prop_id == originPropId && x.statement_id == originStatementId);
                 if (prop != null)
                 {
@@ -797,7 +795,7 @@ namespace KtimaStatement
         {
             // The paste item shows only when the clipboard holds text that parses as a property
             // identity.
-            if (Clipboard.ContainsText() && PROP.TextIsPropIdentity(Clipboard.GetText(), out long[] array))
+            if (Clipboard.ContainsText() && PROP.TextIsPropIdentity(Clipboard.GetText(), out long[] ids))
             {
                 itemPasteProp.Visible = true;
             }
@@ -926,10 +924,10 @@ namespace KtimaStatement
             CheckForUpdates(false);
         }
 
-        private void CheckForUpdates(bool useNoMessageFound)
+        private void CheckForUpdates(bool useNotFoundMessage)
         {
             KtimaLogUpdater updater = new KtimaLogUpdater(_context);
-            updater.CheckAndUpdate(useNoMessageFound);
+            updater.CheckAndUpdate(useNotFoundMessage);
         }
     }
 }
