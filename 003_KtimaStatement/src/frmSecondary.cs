@@ -1,24 +1,16 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Data.Entity;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Windows.Controls;
 using System.Windows.Forms;
 using KtimaStatement.ControllerExtensions;
 using KtimaStatement.Classes;
 using KtimaStatement.Documents;
 using KtimaStatement.Properties;
-using AlphaBox = System.Windows.Controls.AlphaBox;
-using CharacterCasing = System.Windows.Forms.CharacterCasing;
-using DigitBox = System.Windows.Controls.DigitBox;
-using MessageBox = System.Windows.Forms.MessageBox;
-using MessageBoxButtons = System.Windows.Forms.MessageBoxButtons;
-using TextBox = System.Windows.Forms.TextBox;
 
 namespace KtimaStatement
 {
@@ -366,19 +358,19 @@ namespace KtimaStatement
             // An existing CONTACT_INFO selects "Down". Otherwise the form is bound to a
             // placeholder that is not added to the context, so nothing is stored until the user
             // chooses "Down".
-            var c_hangable = _statement.CONTACT_INFO;
-            if (c_hangable != null)
+            var contactInfo = _statement.CONTACT_INFO;
+            if (contactInfo != null)
             {
                 rdbContactDown.Checked = true;
-                c_hangable.UseInfo = true;
+                contactInfo.UseInfo = true;
             }
             else
             {
                 // default  useinfo for entity
-                c_hangable = new CONTACT_INFO { UseInfo = false };
+                contactInfo = new CONTACT_INFO { UseInfo = false };
                 rdbContactUp.Checked = true;
             }
-            bsContact.DataSource = c_hangable;
+            bsContact.DataSource = contactInfo;
 
             //----------------------
             rdbContactDown.CheckedChanged += rdbContact_CheckedChanged;
@@ -391,12 +383,11 @@ namespace KtimaStatement
         {
             // Commits any pending cell edit before the current row is read.
             gridDelegate.EndEdit();
-            var oCurrent = bsDelegate.Current;
-            var cD = oCurrent as DELEGATE;
-            if (cD == null) return;
+            var selectedDelegate = bsDelegate.Current as DELEGATE;
+            if (selectedDelegate == null) return;
             if (Messages.DeleteWarning("Επιβεβαίωση διαγραφής") != DialogResult.Yes) return;
-            if (_context.DELEGATE.Local.Contains(cD))
-                _context.DELEGATE.Remove(cD);
+            if (_context.DELEGATE.Local.Contains(selectedDelegate))
+                _context.DELEGATE.Remove(selectedDelegate);
             bsDelegate.RemoveCurrent();
         }
 
@@ -418,25 +409,25 @@ namespace KtimaStatement
         /// </summary>
         private void rdbContact_CheckedChanged(object sender, EventArgs e)
         {
-            var c_hangable = _statement.CONTACT_INFO ?? null;
+            var contactInfo = _statement.CONTACT_INFO;
             if (rdbContactDown.Checked)
             {
-                if (c_hangable == null)
+                if (contactInfo == null)
                 {
-                    c_hangable = new CONTACT_INFO(_statement);
-                    _context.CONTACT_INFO.Add(c_hangable);
+                    contactInfo = new CONTACT_INFO(_statement);
+                    _context.CONTACT_INFO.Add(contactInfo);
                 }
-                c_hangable.UseInfo = true;
-                bsContact.DataSource = c_hangable;
+                contactInfo.UseInfo = true;
+                bsContact.DataSource = contactInfo;
                 pnlContact.Enabled = true;
                 txbEmailAlt.Enabled = true;
             }
             if (rdbContactUp.Checked)
             {
-                if (c_hangable != null)
+                if (contactInfo != null)
                 {
-                    _context.CONTACT_INFO.Remove(c_hangable);
-                    bsContact.Remove(c_hangable);
+                    _context.CONTACT_INFO.Remove(contactInfo);
+                    bsContact.Remove(contactInfo);
                 }
                 // reset bs for ui rendering
                 bsContact.DataSource = new CONTACT_INFO { UseInfo = false };
@@ -457,9 +448,9 @@ namespace KtimaStatement
                 if (dial.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(dial.FileName))
                 {
                     // New rows start with type id 1 until the user picks a type in the grid.
-                    var sD = new SCANNED_DOC(dial.FileName, _statement) { scanned_doc_desc_id = 1 };
-                    bsScannedDocFilePath.List.Add(sD);
-                    _context.SCANNED_DOC.Add(sD);
+                    var scannedDoc = new SCANNED_DOC(dial.FileName, _statement) { scanned_doc_desc_id = 1 };
+                    bsScannedDocFilePath.List.Add(scannedDoc);
+                    _context.SCANNED_DOC.Add(scannedDoc);
                     bsScannedDocFilePath.ResetBindings(false);
                     bsScannedDocFilePath.MoveLast();
                 }
@@ -469,13 +460,12 @@ namespace KtimaStatement
         private void itemDeleteScannedDocFilePath_Click(object sender, EventArgs e)
         {
             gridScannedDoc.EndEdit();
-            var oCurrent = bsScannedDocFilePath.Current;
-            var cD = oCurrent as SCANNED_DOC;
-            if (cD == null) return;
+            var selectedScannedDoc = bsScannedDocFilePath.Current as SCANNED_DOC;
+            if (selectedScannedDoc == null) return;
             if (Messages.DeleteWarning("Επιβεβαίωση διαγραφής") != DialogResult.Yes) return;
        
-            if (_context.SCANNED_DOC.Local.Contains(cD))
-                _context.SCANNED_DOC.Remove(cD);
+            if (_context.SCANNED_DOC.Local.Contains(selectedScannedDoc))
+                _context.SCANNED_DOC.Remove(selectedScannedDoc);
             bsScannedDocFilePath.RemoveCurrent();
         }
         #endregion
@@ -601,7 +591,7 @@ namespace KtimaStatement
                             // RightControlList holds one control per property tab in tab order, so
                             // the tab at index i maps to list entry i - 2. Removing from the list
                             // must stay paired with removing the tab.
-                            RightControlList.RemoveAt((i - 2));
+                            RightControlList.RemoveAt(i - 2);
                             Utils.SaveContext(_context);
                             tabHeadControl.TabPages.Remove(tab);
                             selectTabIndex = i;
