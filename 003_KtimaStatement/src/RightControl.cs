@@ -90,7 +90,7 @@ namespace KtimaStatement
             if (_prop.right_type_id == "3")
                 EnableDouliaTextBox();
             gridDoc.EditingControlShowing += new Classes.Utils(_context).grid_EditingControlShowing;
-            SetADversePossessionCheckBoxesState();
+            SetAdversePossessionCheckBoxesState();
             // Props that have divided units but no buildings open on the divided-units tab.
             if (_prop.SUBPROP.Count != 0 && _prop.BLD.Count == 0)
             {
@@ -169,7 +169,7 @@ namespace KtimaStatement
             }
         }
 
-        private void SetADversePossessionCheckBoxesState()
+        private void SetAdversePossessionCheckBoxesState()
         {
             if (!_prop.isAdversePossession.HasValue)
             {
