@@ -29,7 +29,7 @@ namespace KtimaStatement.UIForms
             if (IsPersonInDataBase(out person) &&
                 DoLoginNameAndOldPasswordMatch(person) &&
                 AreNewPasswordAndConfirmationEqual() &&
-                IsNewPasswordUniqueInDb(person) &&
+                IsNewPasswordNotCurrent(person) &&
                 SendPasswordToDataBase(person))
             {
                 MessageBox.Show(@"H αλλαγή του κωδικού έγινε με επιτυχία", @"Επιτυχής αλλαγή κωδικού");
@@ -69,7 +69,7 @@ namespace KtimaStatement.UIForms
                 return false;
             }
 
-            if (!(bool)person.is_active)
+            if (!person.is_active)
             {
                 ShowErrorMessageBox($@"O χρήστης {txbLoginName.Text} δεν έχει ενεργοποιηθεί.", @"Μη ενεργός χρήστης");
                 return false;
@@ -130,7 +130,7 @@ namespace KtimaStatement.UIForms
         /// True: Αν ο κωδικός δεν είναι ο τρέχων κωδικός του χρήστη.
         /// False: Αν ο κωδικός χρησιμοποιείται ήδη από τον χρήστη.
         /// </returns>
-        private bool IsNewPasswordUniqueInDb(PERSON person)
+        private bool IsNewPasswordNotCurrent(PERSON person)
         {
             var credentials = new Dictionary<string, byte[]> { { person.salt, person.pwd } };
 
