@@ -122,8 +122,7 @@ namespace KtimaStatement.UIForms
         /// </summary>
         private void SaveIssuerSettings()
         {
-            var settingsValue = _issuer.ToSettingString();
-            Properties.Settings.Default.DefaultAuthorizationIssuer = settingsValue;
+            Properties.Settings.Default.DefaultAuthorizationIssuer = _issuer.ToSettingString();
             Properties.Settings.Default.Save();
         }
 
@@ -235,12 +234,12 @@ namespace KtimaStatement.UIForms
             {
                 // The PDF document is built before the dialog, so it is created even if the user
                 // cancels.
-                var quoteDocument = new AuthorizationPdf(_issuer, _authorizer);
+                var authorizationPdf = new AuthorizationPdf(_issuer, _authorizer);
                 var saveDialog = MyDialog.GetSaveFileDialog("pdf files (*.pdf)|*.pdf");
                 saveDialog.FileName = String.Join("_", "auth", _authorizer.Name, _authorizer.Surname);
                 if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
-                    quoteDocument.GetDocument(saveDialog.FileName);
+                    authorizationPdf.GetDocument(saveDialog.FileName);
                 } 
             }
             else
