@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Data.Entity;
 using System.IO;
 using System.Linq;
@@ -376,8 +375,8 @@ namespace KtimaStatement.UIForms {
 		{
 			// Invoices still Added or Detached in this series are removed from the context, so
 			// cancelling leaves none pending for a later save.
-			var emptyInvoices = _rows.SelectMany(x => x.INVOICE).ToList();
-			foreach (var invoice in emptyInvoices)
+			var seriesInvoices = _rows.SelectMany(x => x.INVOICE).ToList();
+			foreach (var invoice in seriesInvoices)
 			{
 				var invoiceState = _context.Entry(invoice).State;
 				if ((invoiceState == EntityState.Added) || (invoiceState == EntityState.Detached))
