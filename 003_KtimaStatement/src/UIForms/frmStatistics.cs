@@ -790,12 +790,12 @@ namespace KtimaStatement.UIForms
                 // intervalInDays days. With 7, days 0–6 from startDate share a key and days 7–13
                 // share the next. The +1 only shifts the key and does not change which rows group
                 // together.
-                var dates = (from statement in _context.STATEMENT
+                var groups = (from statement in _context.STATEMENT
                              where statement.BEN.person_id == _user.person_id
                              && (DateTime.Compare(statement.date, startDate) >= 0
                              && DateTime.Compare(statement.date, endDate) <= 0)
-                             select new { statement, timeSpan = DbFunctions.DiffDays(statement.date, startDate) / intervalInDays + 1 } into h__TransparentIdentifier0
-                             group h__TransparentIdentifier0.statement by h__TransparentIdentifier0.timeSpan into StatementGroup
+                             select new { statement, bucket = DbFunctions.DiffDays(statement.date, startDate) / intervalInDays + 1 } into bucketedStatement
+                             group bucketedStatement.statement by bucketedStatement.bucket into StatementGroup
                              select new QueryGroup
                              {
                                  // Dates keeps every statement date in the bucket. Callers use its
@@ -804,18 +804,18 @@ namespace KtimaStatement.UIForms
                                  GroupCount = StatementGroup.Count()
                              }).ToList().OrderBy(r => r.Dates.FirstOrDefault());
 
-                return dates.ToList();
+                return groups.ToList();
             }
 
             internal List<QueryGroup> QueryForCompletedStatements(DateTime startDate, DateTime endDate, int intervalInDays)
             {
-                var dates = (from statement in _context.STATEMENT
+                var groups = (from statement in _context.STATEMENT
                              where (statement.BEN.person_id == _user.person_id
                              && (DateTime.Compare(statement.date, startDate) >= 0
                              && DateTime.Compare(statement.date, endDate) <= 0)
                              && statement.completed)
-                             select new { statement, timeSpan = DbFunctions.DiffDays(statement.date, startDate) / intervalInDays + 1 } into h__TransparentIdentifier0
-                             group h__TransparentIdentifier0.statement by h__TransparentIdentifier0.timeSpan into StatementGroup
+                             select new { statement, bucket = DbFunctions.DiffDays(statement.date, startDate) / intervalInDays + 1 } into bucketedStatement
+                             group bucketedStatement.statement by bucketedStatement.bucket into StatementGroup
                              select new QueryGroup
                              {
                                  // Same bucketing as QueryForCreatedStatements, limited to
@@ -824,17 +824,17 @@ namespace KtimaStatement.UIForms
                                  GroupCount = StatementGroup.Count()
                              }).ToList().OrderBy(r => r.Dates.FirstOrDefault());
 
-                return dates.ToList();
+                return groups.ToList();
             }
 
             internal List<QueryGroup> QueryForCreatedProp(DateTime startDate, DateTime endDate, int intervalInDays)
             {
-                var dates = (from statement in _context.STATEMENT
+                var groups = (from statement in _context.STATEMENT
                              where statement.BEN.person_id == _user.person_id
                              && (DateTime.Compare(statement.date, startDate) >= 0
                              && DateTime.Compare(statement.date, endDate) <= 0)
-                             select new { statement, timeSpan = DbFunctions.DiffDays(statement.date, startDate) / intervalInDays + 1 } into h__TransparentIdentifier0
-                             group h__TransparentIdentifier0.statement by h__TransparentIdentifier0.timeSpan into StatementGroup
+                             select new { statement, bucket = DbFunctions.DiffDays(statement.date, startDate) / intervalInDays + 1 } into bucketedStatement
+                             group bucketedStatement.statement by bucketedStatement.bucket into StatementGroup
                              select new QueryGroup
                              {
                                  // Here a bucket's value is the sum of rights over its statements,
@@ -844,18 +844,18 @@ namespace KtimaStatement.UIForms
                                  GroupCount = StatementGroup.Select(x => x.PROP.Count).Sum()
                              }).ToList().OrderBy(r => r.Dates.FirstOrDefault());
 
-                return dates.ToList();
+                return groups.ToList();
             }
 
             internal List<QueryGroup> QueryForCompletedProp(DateTime startDate, DateTime endDate, int intervalInDays)
             {
-                var dates = (from statement in _context.STATEMENT
+                var groups = (from statement in _context.STATEMENT
                              where statement.BEN.person_id == _user.person_id
                              && (DateTime.Compare(statement.date, startDate) >= 0
                              && DateTime.Compare(statement.date, endDate) <= 0)
                              && statement.completed
-                             select new { statement, timeSpan = DbFunctions.DiffDays(statement.date, startDate) / intervalInDays + 1 } into h__TransparentIdentifier0
-                             group h__TransparentIdentifier0.statement by h__TransparentIdentifier0.timeSpan into StatementGroup
+                             select new { statement, bucket = DbFunctions.DiffDays(statement.date, startDate) / intervalInDays + 1 } into bucketedStatement
+                             group bucketedStatement.statement by bucketedStatement.bucket into StatementGroup
                              select new QueryGroup
                              {
                                  // Same bucketing as QueryForCreatedProp, limited to completed
@@ -864,7 +864,7 @@ namespace KtimaStatement.UIForms
                                  GroupCount = StatementGroup.Select(x => x.PROP.Count).Sum()
                              }).ToList().OrderBy(r => r.Dates.FirstOrDefault());
 
-                return dates.ToList();
+                return groups.ToList();
             }
 
             /// <summary>
