@@ -95,8 +95,7 @@ namespace KtimaStatement.UIForms
         {
             if (urlEntries != null)
             {
-                string entriesString = Utils.ListOfBackgroundsToString(urlEntries);
-                Settings.Default.UserXyzBackgrounds = entriesString;
+                Settings.Default.UserXyzBackgrounds = Utils.ListOfBackgroundsToString(urlEntries);
                 Settings.Default.Save();
             }
         }
