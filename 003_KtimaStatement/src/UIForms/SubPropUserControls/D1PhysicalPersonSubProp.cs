@@ -1,5 +1,4 @@
 using System;
-using System.Data.Entity;
 using System.Linq;
 using System.Windows.Forms;
 using KtimaStatement.Classes;
@@ -125,11 +124,11 @@ namespace KtimaStatement.UIForms.SubPropUserControls
             var currentSubProp = GetBsSubProp().Current as SUBPROP;
             if (currentSubProp != null)
             {
-                var radioBool = currentSubProp.GetRadioButtonState();
+                var buttonStates = currentSubProp.GetRadioButtonState();
 
                 for (int i = 0; i < GetControlRadioButtons().Length; i++)
                 {
-                    GetControlRadioButtons()[i].Checked = radioBool[i];
+                    GetControlRadioButtons()[i].Checked = buttonStates[i];
                 }
             }
         }

@@ -1,9 +1,7 @@
 using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using KtimaStatement.Classes;
-using KtimaStatement.Properties;
 
 namespace KtimaStatement.UIForms.SubPropUserControls
 {
@@ -15,7 +13,7 @@ namespace KtimaStatement.UIForms.SubPropUserControls
     {
         private KtimaStatementEntities _context;
         private PROP _prop;
-        private readonly RadioButton[] _controlsRadioButons;
+        private readonly RadioButton[] _controlRadioButtons;
         private BindingSource _bsSubProp;
 
         private IContainer components;
@@ -33,7 +31,7 @@ namespace KtimaStatement.UIForms.SubPropUserControls
             InitializeComponent();
             _context = context;
             _prop = prop;
-            _controlsRadioButons = new RadioButton[0];
+            _controlRadioButtons = new RadioButton[0];
             // ToList takes a snapshot, so records added to _prop.SUBPROP later do not appear here,
             // and rows added through the binding source do not reach that collection.
             _bsSubProp = new BindingSource {DataSource = _prop.SUBPROP.ToList()};
@@ -62,7 +60,7 @@ namespace KtimaStatement.UIForms.SubPropUserControls
         /// </summary>
         public RadioButton[] GetControlRadioButtons()
         {
-            return _controlsRadioButons;
+            return _controlRadioButtons;
         }
 
         protected override void Dispose(bool disposing)

@@ -1,9 +1,7 @@
 using System.ComponentModel;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using KtimaStatement.Classes;
-using KtimaStatement.Properties;
 
 namespace KtimaStatement.UIForms.SubPropUserControls
 {
