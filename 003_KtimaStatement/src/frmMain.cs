@@ -206,12 +206,12 @@ namespace KtimaStatement
                 AutoCompleteStringCollection source = new AutoCompleteStringCollection();
 
                 // Owners without a street are left out of the suggestion list.
-                var domainSetStreets =
+                var nonNullStreets =
                     from s in streets
                     where s != null
                     select s;
 
-                var values = domainSetStreets.Select(s => s).ToArray();
+                var values = nonNullStreets.Select(s => s).ToArray();
 
                 source.AddRange(values);
 
