@@ -500,8 +500,7 @@ namespace KtimaStatement.UIForms {
 
 		private void grid_DataError(object sender, DataGridViewDataErrorEventArgs e)
 		{
-			var dgv = sender as DataGridView;
-			Utils.Grid_DataError(dgv, e);
+			Utils.Grid_DataError(sender, e);
 		}
 
 		private void cmbInvoiceRow_Validating(object sender, CancelEventArgs e)
