@@ -332,7 +332,7 @@ namespace KtimaStatement
             // columns open the file at that path.
             if (grid.Columns[e.ColumnIndex] is DataGridViewButtonColumn && e.RowIndex >= 0)
             {
-                using (OpenFileDialog dialog = Classes.MyDialog.GetOpenFileDialog("Αρχεία (*.pdf;*.tif;*.jpg)|*.pdf;*.jpg;*.tif", "Εισαγωγή διαδρομής σκαναρισμένου τίτλου", ""))
+                using (OpenFileDialog dialog = Classes.MyDialog.GetOpenFileDialog(Classes.MyDialog.SCANNED_DOC_DIALOG_FILTER, Classes.MyDialog.SCANNED_DOC_DIALOG_TITLE, ""))
                 {
                     if (dialog.ShowDialog() == DialogResult.OK)
                     {

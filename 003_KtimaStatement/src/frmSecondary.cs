@@ -442,8 +442,8 @@ namespace KtimaStatement
         private void itemAddScannedFilePath_Click(object sender, EventArgs e)
         {
             gridScannedDoc.EndEdit();
-            using (var dial = MyDialog.GetOpenFileDialog("Αρχεία (*.pdf;*.tif;*.jpg)|*.pdf;*.jpg;*.tif",
-                "Εισαγωγή διαδρομής σκαναρισμένου τίτλου", string.Empty))
+            using (var dial = MyDialog.GetOpenFileDialog(MyDialog.SCANNED_DOC_DIALOG_FILTER,
+                MyDialog.SCANNED_DOC_DIALOG_TITLE, string.Empty))
             {
                 if (dial.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(dial.FileName))
                 {

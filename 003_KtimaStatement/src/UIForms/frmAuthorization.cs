@@ -136,7 +136,7 @@ namespace KtimaStatement.UIForms
             var emptyFieldMessage = CheckForEmptyFields();
             if (emptyFieldMessage == string.Empty)
             {
-                var saveDialog = MyDialog.GetSaveFileDialog("docx files (*.docx)|*.docx");
+                var saveDialog = MyDialog.GetSaveFileDialog(MyDialog.SAVEFILE_DIALOG_DOCX_FILES);
                 // Suggested name is "auth_Name_Surname". A null name or surname leaves an empty
                 // segment, such as "auth__Surname".
                 saveDialog.FileName = String.Join("_", "auth", _authorizer.Name, _authorizer.Surname);
@@ -235,7 +235,7 @@ namespace KtimaStatement.UIForms
                 // The PDF document is built before the dialog, so it is created even if the user
                 // cancels.
                 var authorizationPdf = new AuthorizationPdf(_issuer, _authorizer);
-                var saveDialog = MyDialog.GetSaveFileDialog("pdf files (*.pdf)|*.pdf");
+                var saveDialog = MyDialog.GetSaveFileDialog(MyDialog.SAVEFILE_DIALOG_PDF_FILES);
                 saveDialog.FileName = String.Join("_", "auth", _authorizer.Name, _authorizer.Surname);
                 if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
