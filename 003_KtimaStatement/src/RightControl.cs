@@ -715,5 +715,264 @@ namespace KtimaStatement
         {
             Classes.Utils.Grid_DataError(sender, e);
         }
+
+        private void InitializeBackgroundToolStripItems()
+        {
+            AddBackgroundToolStripItems<LayerClasses.CustomGdalLayer>();
+            AddBackgroundToolStripItems<SharpMap.Layers.TileLayer>();
+            var background = _prop.background;
+            ToolStripMenuItem found = dropdownMapBackground.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(x => string.Compare(x.Text, _prop.GetBackgroundTrueName()) == 0);
+            if (found != null)
+            {
+                found.CheckState = CheckState.Checked;
+                if (found.Name.Contains(LayerClasses.BackgroundLayers.CUSTOM.ToString()))
+                {
+                    item_ClickCustomBackgroundItem(found, EventArgs.Empty);
+                }
+                else if (found.Name.Contains(LayerClasses.BackgroundLayers.XYZ.ToString()))
+                {
+                    item_ClickXyzItem(found, EventArgs.Empty);
+                }
+                else
+                    throw new NotSupportedException(string.Format(LAYER_TYPE_ERROR, string.Empty));
+            }
+            else
+            {
+                found = dropdownMapBackground.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(x =>
+                    string.Compare(x.Text, "OSM") == 0);
+                if (found != null)
+                    item_ClickXyzItem(found, EventArgs.Empty);
+            }
+        }
+
+        private void ReSetDropDownMapBackground<T>() where T : SharpMap.Layers.ILayer
+        {
+            RemovePreviousBackgroundItems<T>();
+            AddBackgroundToolStripItems<T>();
+            _mapBox.Refresh();
+        }
+
+        private void RemovePreviousBackgroundItems<T>() where T : SharpMap.Layers.ILayer
+        {
+            Func<ToolStripMenuItem, bool> check = null;
+            if (typeof(T).IsAssignableFrom(typeof(LayerClasses.CustomGdalLayer)))
+            {
+                check = x => x.Name.Contains(LayerClasses.BackgroundLayers.CUSTOM.ToString());
+            }
+            else if (typeof(T).IsAssignableFrom(typeof(Sydevex.UrlTemplateTiles.TemplateTileLayer)))
+            {
+                check = x => x.Name.Contains(LayerClasses.BackgroundLayers.XYZ.ToString());
+            }
+            else
+                throw new NotSupportedException(string.Format(LAYER_TYPE_ERROR, typeof(T).Name));
+            if (check != null)
+            {
+                dropdownMapBackground.DropDownItems.OfType<ToolStripMenuItem>().Where(check).ToList().ForEach(i => dropdownMapBackground.DropDownItems.Remove(i));
+            }
+        }
+
+        public void AddBackgroundToolStripItems<T>() where T : SharpMap.Layers.ILayer
+        {
+            var settingToUse = DetermineUserSettingToUse<T>();
+            var backgrounds = Classes.Utils.UserSettingToBackgrounds<T>(settingToUse);
+            if (typeof(T).IsAssignableFrom(typeof(LayerClasses.CustomGdalLayer)))
+            {
+                CreateCustomBackgroundToolStripItems(backgrounds.Cast<LayerClasses.CustomGdalLayer>().ToList());
+            }
+            else if (typeof(T).IsAssignableFrom(typeof(Sydevex.UrlTemplateTiles.TemplateTileLayer)))
+            {
+                CreateXyzBackgroundToolStripItems(backgrounds.Cast<Sydevex.UrlTemplateTiles.TemplateTileLayer>().ToList());
+            }
+            else
+                throw new NotSupportedException(string.Format(LAYER_TYPE_ERROR, typeof(T).Name));
+        }
+
+        private void CreateXyzBackgroundToolStripItems(List<Sydevex.UrlTemplateTiles.TemplateTileLayer> backgrounds)
+        {
+            int index = 0;
+            foreach (var entry in backgrounds)
+            {
+                var menuItem = new ToolStripMenuItem()
+                {
+                    CheckOnClick = true,
+                    Size = _toolStripMenuItemSize,
+                    Tag = entry.Template,
+                    Name = LayerClasses.BackgroundLayers.XYZ.ToString() + "_" + index++.ToString(),
+                    Text = entry.LayerName
+                };
+                var item = menuItem;
+                item.Click += item_ClickXyzItem;
+                int itemSeparatorIndex = dropdownMapBackground.DropDownItems.IndexOf(itemSeparatorXzy);
+                dropdownMapBackground.DropDownItems.Insert(itemSeparatorIndex + 1, item);
+            }
+        }
+
+        private void item_ClickXyzItem(object sender, EventArgs args)
+        {
+            var item = sender as ToolStripMenuItem;
+            if (item == null)
+                return;
+            var owner = item.OwnerItem as ToolStripDropDownButton;
+
+            SharpMap.Layers.TileLayer background = Sydevex.UrlTemplateTiles.AlaCarteTileFactory.Create(new Sydevex.UrlTemplateTiles.UrlEntry(item.Text, item.Tag as string));
+            _mapBox.AddXyzBackground(background);
+            _prop.SetBackground(item.Text, LayerClasses.BackgroundLayers.XYZ);
+            lblError.Text = string.Empty;
+            CheckClickedItem(owner, item);
+        }
+
+        private void item_UrlTemplateController(object sender, EventArgs e)
+        {
+            using (UIForms.frmXyzBackgroundManager f = new UIForms.frmXyzBackgroundManager())
+            {
+                f.ShowDialog();
+                ReSetDropDownMapBackground<Sydevex.UrlTemplateTiles.TemplateTileLayer>();
+                if (f.SelectedLayer != null)
+                {
+                    var layerNameDefinedByUser = f.SelectedLayer.LayerName;
+                    _mapBox.AddXyzBackground(f.SelectedLayer);
+                    _prop.SetBackground(layerNameDefinedByUser, LayerClasses.BackgroundLayers.XYZ);
+                    var xyzBackground = dropdownMapBackground.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(x =>
+                    x.Text.Equals(layerNameDefinedByUser, StringComparison.Ordinal));
+                    if (xyzBackground != null)
+                    {
+                        xyzBackground.Checked = true;
+                    }
+                }
+                else
+                {
+                    string true_name = _prop.GetBackgroundTrueName();
+
+                    var xyzBackground = dropdownMapBackground.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(x =>
+                      x.Text.Equals(true_name, StringComparison.Ordinal));
+                    if (xyzBackground != null)
+                    {
+                        xyzBackground.Checked = true;
+                        return;
+                    }
+                    xyzBackground = dropdownMapBackground.DropDownItems.OfType<ToolStripMenuItem>().Where(x =>
+                        x.Text.Equals(Sydevex.UrlTemplateTiles.UrlManagerControl.DefaultOsmUrl.Name, StringComparison.Ordinal) &&
+                        x.Tag.Equals(Sydevex.UrlTemplateTiles.UrlManagerControl.DefaultOsmUrl.Template)).FirstOrDefault();
+                    xyzBackground.Checked = true;
+
+                    _mapBox.AddXyzBackground(Sydevex.UrlTemplateTiles.AlaCarteTileFactory.Create(
+                    new Sydevex.UrlTemplateTiles.UrlEntry(Sydevex.UrlTemplateTiles.UrlManagerControl.DefaultOsmUrl.Name, Sydevex.UrlTemplateTiles.UrlManagerControl.DefaultOsmUrl.Template)));
+                    _prop.SetBackground(Sydevex.UrlTemplateTiles.UrlManagerControl.DefaultOsmUrl.Name, LayerClasses.BackgroundLayers.XYZ);
+                }
+            }
+        }
+
+        private void item_ManageCustomBackgroundClick(object sender, EventArgs e)
+        {
+            using (frmCustomBackgroundManager f = new frmCustomBackgroundManager())
+            {
+                f.ShowDialog();
+                if (f.DialogResult == DialogResult.OK)
+                    ReSetDropDownMapBackground<LayerClasses.CustomGdalLayer>();
+                if (f.SelectedBackground != null)
+                {
+                    _mapBox.AddBackgroundLayerFromFile(f.SelectedBackground.FilePath);
+                    _prop.SetBackground(f.SelectedBackground.UserName, LayerClasses.BackgroundLayers.CUSTOM);
+                    lblError.Text = string.Empty;
+                    itemCustomBackgroundManager.Checked = false;
+                }
+            }
+        }
+
+        private void item_ClickCustomBackgroundItem(object sender, EventArgs args)
+        {
+            var item = sender as ToolStripMenuItem;
+            var owner = item.OwnerItem as ToolStripDropDownButton;
+
+            _mapBox.AddBackgroundLayerFromFile(item.Tag as string);
+            _prop.SetBackground(item.Text, LayerClasses.BackgroundLayers.CUSTOM);
+            lblError.Text = string.Empty;
+            CheckClickedItem(owner, item);
+        }
+
+        private void item_ClickDeactivateBackground(object sender, EventArgs args)
+        {
+            var item = sender as ToolStripMenuItem;
+            var owner = item.OwnerItem as ToolStripDropDownButton;
+
+            _mapBox.DeactivateBackgroundLayer();
+            lblError.Text = string.Empty;
+
+            CheckClickedItem(owner, item);
+        }
+
+        private static System.Drawing.Size _toolStripMenuItemSize = new System.Drawing.Size(248, 22);
+
+        private void CreateCustomBackgroundToolStripItems(List<LayerClasses.CustomGdalLayer> backgrounds)
+        {
+            int index = 0;
+            backgrounds.Reverse();
+            foreach (var entry in backgrounds)
+            {
+                var item = new ToolStripMenuItem()
+                {
+                    CheckOnClick = true,
+                    Size = _toolStripMenuItemSize,
+                    Tag = entry.FilePath,
+                    Name = LayerClasses.BackgroundLayers.CUSTOM.ToString() + "_" + index++.ToString(),
+                    Text = entry.UserName
+                };
+
+                item.Click += item_ClickCustomBackgroundItem;
+                int itemSeparatorIndex = dropdownMapBackground.DropDownItems.IndexOf(itemSeparatorCustom);
+                dropdownMapBackground.DropDownItems.Insert(itemSeparatorIndex + 1, item);
+            }
+        }
+
+        private string DetermineUserSettingToUse<T>() where T : SharpMap.Layers.ILayer
+        {
+            if (typeof(T).IsAssignableFrom(typeof(Sydevex.UrlTemplateTiles.TemplateTileLayer)))
+                return Properties.Settings.Default.UserXyzBackgrounds;
+            if (typeof(T).IsAssignableFrom(typeof(LayerClasses.CustomGdalLayer)))
+                return Properties.Settings.Default.UserCustomBackgroundsFilePaths;
+            throw new NotSupportedException(string.Format(LAYER_TYPE_ERROR, typeof(T).Name));
+        }
+
+        private void _mapBox_DoubleMouseClick(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right)
+            {
+                _mapBox.MouseClick -= _mapBox.MouseAddPolygonCoordinateClickhandler;
+                _mapBox.MouseClick -= _mapBox.MouseAddPinCoordinateClickHandler;
+                var itemDrawPolygone = dropdownMapChoises.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(x => x.Name.Equals("itemDrawPolygone"));
+                var itemStopDraw = dropdownMapChoises.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(x => x.Name.Equals("itemStopDraw"));
+                if (itemDrawPolygone != null && itemStopDraw != null && itemDrawPolygone.Checked)
+                {
+                    itemDrawPolygone.Checked = false;
+                    itemStopDraw.Checked = true;
+                }
+            }
+        }
+
+        private void _mapBox_MouseHover(object sender, EventArgs e)
+        {
+            var itemDrawPolygone = dropdownMapChoises.DropDownItems.OfType<ToolStripMenuItem>().FirstOrDefault(x => x.Name.Equals("itemDrawPolygone"));
+            if (itemDrawPolygone != null && itemDrawPolygone.Checked)
+            {
+                var pnlLocation = new System.Drawing.Point(pnlMap.Location.X, pnlMap.Location.Y);
+                this.toolTipRightControl.Show("Διπλο δεξί κλικ για παύση σχεδίασης", pnlMap, pnlLocation, 3000);
+            }
+        }
+
+        public SharpMap.Forms.ToolBar.MapZoomToolStrip MapZoomNavigator { get { return this.mapToolStrip; } }
+
+        public string RightControlUISettings
+        {
+            get
+            {
+                return Classes.UISaver.GetControlValues(this, this.ExcludedControls.ToArray());
+            }
+        }
+
+        public PROP Prop { get { return this._prop; } }
+
+        private readonly List<Control> ExcludedControls = new List<Control>();
+
+        private const string LAYER_TYPE_ERROR = "Layer type {0} not supported.";
     }
 }
