@@ -39,7 +39,7 @@ namespace KtimaStatement
 
         /// <summary>
         /// The presence of db.json next to the executable decides which named connection string is
-        /// used; its content is only read later, in SetSpecialDbConnectionString.
+        /// used; its content is only read later, in GetSpecialDbConnectionString.
         /// </summary>
         public void SetupConnectionString()
         {
@@ -70,7 +70,7 @@ namespace KtimaStatement
                 {
                     // The configured provider string is used as a format template, so it must hold
                     // placeholders {0} to {4} for server, port, username, password and catalog.
-                    entityBuilder.ProviderConnectionString = SetSpecialDbConnectionString(entityBuilder);
+                    entityBuilder.ProviderConnectionString = GetSpecialDbConnectionString(entityBuilder);
                 }
                 else
                 {
@@ -94,7 +94,7 @@ namespace KtimaStatement
         /// Returns an empty string if db.json has disappeared since SetupConnectionString checked
         /// it.
         /// </summary>
-        private string SetSpecialDbConnectionString(EntityConnectionStringBuilder conStringBuilder)
+        private string GetSpecialDbConnectionString(EntityConnectionStringBuilder conStringBuilder)
         {
             var connectionString = string.Empty;
             var fileInfo = new System.IO.FileInfo(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db.json"));
