@@ -298,10 +298,27 @@ namespace KtimaStatement
                 {
                     bsBen.Position = 0; // Mono's grid would place its cursor at the old position in the new, shorter list
                     bsBen.DataSource = result;
+                    RebindBenGrid();
                     return;
                 }
             }
-            else { bsBen.DataSource = GetBenDataSource(ckbLegalEntity.Checked); }
+            else { bsBen.DataSource = GetBenDataSource(ckbLegalEntity.Checked); RebindBenGrid(); }
+        }
+
+        /// <summary>
+        /// After the owner list is swapped. Mono's grid reads its columns by the properties of the type of the first
+        /// owner it was bound with (an EF proxy or a plain BEN), and for an empty list Mono raises no CurrentChanged
+        /// and its bindings keep the last owner's fields. So the grid is bound anew, an empty list empties the fields
+        /// as .NET does, and the statements follow the current owner, or none.
+        /// </summary>
+        private void RebindBenGrid()
+        {
+            gridBen.DataSource = null;
+            gridBen.DataSource = bsBen; // raises DataBindingComplete
+            if (bsBen.Count == 0)
+                foreach (Binding field in bsBen.CurrencyManager.Bindings)
+                    if (field.PropertyName == "Text") field.Control.Text = "";
+            refreshStatementGrid();
         }
 
         #endregion
@@ -408,7 +425,6 @@ namespace KtimaStatement
             // Order matters. The list is reloaded first, so the search fields and suggestions that
             // follow are built from the new list.
             LoadUnLoadLegalEntityBen(ckbLegalEntity.Checked);
-            gridBen_DataBindingComplete(gridBen, null); // Mono's grid raises it only when its own DataSource is set
 
             AdjustPanelsVisibilityAndLocation(ckbLegalEntity.Checked);
 
@@ -420,6 +436,7 @@ namespace KtimaStatement
             //The number of loaded Bens is not going to be large, so we load all data 
             bsBen.Position = 0; // as in SearchMethod
             bsBen.DataSource = GetBenDataSource(loadLegalEntity);
+            RebindBenGrid();
         }
 
         private void AdjustPanelsVisibilityAndLocation(bool legalEntityPanelVisible)

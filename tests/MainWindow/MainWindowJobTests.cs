@@ -100,6 +100,11 @@ namespace Tests.MainWindow
                 MainKit.F<ComboBox>(form, "cmbSearchField").SelectedValue = "surname";
                 MainKit.Search(form, "παπα");
                 Assert.Equal(new[] { "ΠΑΠΑΔΟΠΟΥΛΟΣ", "ΠΑΠΑΣ" }, MainKit.Owners(form));
+                Assert.Single(MainKit.Statements(form));
+                MainKit.Search(form, "zzz");                           // no hits: no owner, so no statements to delete
+                Assert.Null(MainKit.F<BindingSource>(form, "bsBen").Current);
+                Assert.Equal("", MainKit.F<TextBox>(form, "txbBenSurname_Seat").Text);
+                Assert.Empty(MainKit.Statements(form));
                 MainKit.Search(form, "");
                 Assert.Equal(3, MainKit.Owners(form).Length);
 
@@ -130,6 +135,10 @@ namespace Tests.MainWindow
                 MainKit.F<TextBox>(form, "txbBenAfm").Text = "090000045";
                 Assert.True(form.ValidateChildren());
                 MainKit.Do(form, "itemSaveBen_Click");
+                MainKit.F<ComboBox>(form, "cmbSearchField").SelectedValue = "surname";
+                MainKit.Search(form, "ιωαν");                          // a plain BEN among the loaded proxies
+                Assert.Equal("ΙΩΑΝΝΟΥ", MainKit.F<DataGridView>(form, "gridBen").Rows[0].Cells["surname"].FormattedValue);
+                MainKit.Search(form, "");
 
                 MainKit.F<CheckBox>(form, "ckbLegalEntity").Checked = true;
                 MainKit.Do(form, "itemAddBen_Click");
